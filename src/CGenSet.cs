@@ -1,14 +1,5 @@
 using System;
-using Microsoft.ApplicationBlocks.Data;
 using System.Windows.Forms;
-using WES_database_Library;
-using Microsoft.ApplicationBlocks.UIProcess;
-using TorraRo.Properties;
-using PVTClass;
-using ManagedCodeLayer;
-using WellPerfDataAccess;
-using ePCore;
-using ePMathLib;
 using System.Resources;
 
 namespace PanSysData

@@ -3,12 +3,8 @@ namespace PanSysData
     using System;
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
-    using AxiPlotLibrary;
-    using iPlotLibrary;
-    using WellTestCommon;
     using TorraRo;
     using BELRENOPlotComp;
-    using BELRENOCommonSysData;
     using WELLPERFORMANCESERVERLib;
 
 	using System.IO;

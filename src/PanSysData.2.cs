@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using WFTPlotComp;
+using BELRENOPlotComp;
 using PVTCalClass;
 
 /*********************************************************
@@ -788,10 +788,10 @@ namespace PanSysData
     /// </summary>
     public class AnnotationInfo
     {
-        public WFTPlotComp.AnnotationData annotationData;
+        public BELRENOPlotComp.AnnotationData annotationData;
         public int iAnnotationIndex;//What index in annotation array it's supposed to be
         public AnnotationInfo(){}//vanila Constructor
-        public AnnotationInfo(WFTPlotComp.AnnotationData AD, int index)
+        public AnnotationInfo(BELRENOPlotComp.AnnotationData AD, int index)
         {
             annotationData = AD;
             iAnnotationIndex = index;

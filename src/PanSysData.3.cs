@@ -1,7 +1,5 @@
 using System;
 
-using PanSysRunTime.CSCode;
-using PanDraw;
 
 namespace PanSysData
 {

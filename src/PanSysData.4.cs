@@ -6,49 +6,8 @@ namespace PanSysData
     using System.Drawing;
     using System.Windows.Forms;
     using TorraRo;
-    public struct AXIS
-    {
-        public double fScaleFrom;
-        public double fScaleTo;
-        public double fMinRange;
-        public double fMaxRange;
-        public double fMajorTickInt;
-        public double fMinorTickInt;
-        public int iColumn;
-        public int iPosType;
-        public int iAxisType;
-        public int iIntervals;
-        public string szCaption;
-        public int iUnitID;
-        public bool bSetScale;
-    }
-    /// <summary>
-    /// The array pt is jagged, so each row can differ in length. Its rows are null until assigned.
-    /// </summary>
-    public struct DATASET
-    {
-        public long lpszColumnNames;
-        public byte bColumnTypes;
-        /// <summary>
-        /// The array pt is jagged, so each row can differ in length. Its rows are null until
-        /// assigned.
-        /// </summary>
-        public double[][] pt;
-    }
 
-    public struct DESCRIPT
-    {
-        public int hFont;
-        public int Colour;
-        public short iTextCentre;
-    }
 
-    public struct EXTDATA
-    {
-        public double dTime;
-        public double dValueP;
-        public double dValueT;
-    }
 
     public struct FLOW_PERIOD
     {
@@ -137,7 +96,7 @@ namespace PanSysData
         /// assigned.
         /// </summary>
         public double[][][] dFRMarkersForToolbar = new double[3][][];
-        private IPanUtils objPanUtils = new PanUtilsClass();
+        private IPanUtils objPanUtils = new IPanUtils();
         /// <summary>
         /// This has a fixed capacity of 20 entries. Indexing past 19 throws
         /// IndexOutOfRangeException.
@@ -437,18 +396,6 @@ namespace PanSysData
         public INTERSECT_ENTRY[] lpIntersects;
     }
 
-    public struct IPRDATA
-    {
-        public IPREXDATA pExdata;
-        public int iResult;
-        public IPRPOINT[] arrayIPRPoints;
-        public int LAYER_ID;
-        public IPRCHECKBOXFLAGS pIPRCheckBoxFlags;
-        public int iBestMatchResult;
-        public int iGraphToUse;
-        public string szAlternativeText;
-        public bool bShowPlot;
-    }
     #region Strucrures
     public struct IPR_ANALYSIS_DATA
     {
@@ -1171,7 +1118,7 @@ namespace PanSysData
     {
         public ArrayList arrChildForms;
         public ArrayList arrGraphPlots;
-        public WFTPlotComp.PlotClass arrToolbar;
+        public BELRENOPlotComp.PlotClass arrToolbar;
         public ArrayList arrGraphNames;
         public ArrayList arrToolPanel;
     }
@@ -1469,284 +1416,7 @@ namespace PanSysData
         public int iDataColumnID;
     }
 
-    public struct GEN_DATA
-    {
-        public double fPermeability;
-        public double fSkin;
-        public double fNonDarcySkin;
-        public double fStorage;
-        public double fDualPorosityInterporosityCoeff;
-        public double fMultiPhasePseudoK;
-        public double fMultiPhasePseudoS;
-        public double fFracSkin;
-        public double fFracCond;
-        public double fFracHalfLen;
-        public double fOmega;
-        public double fLambda;
-        public double fNumGeoFactors;
-        public double fGeoFactor1;
-        public double fGeoFactor2;
-        public double fGeoFactor3;
-        public double fGeoFactor4;
-        public double fRadiusOfDOI;
-        public double fD1;
-        public double fD2;
-        public double fD3;
-        public double fD4;
-        public double fEffDist;
-        public double fTransEffect;
-        public double fTopPerfDist;
-        public double fPerfHeight;
-        public double fFracHeight;
-        public double fFracOffset;
-        public double fHorWellOffset;
-        public double fHorWellHalfLen;
-        public double fVertDepth;
-        public double fDrawDown;
-        public double fRadPseudo;
-        public double fRadTurbulence;
-        public double fKx_Ky;
-        public double fKx_Kz;
-        public double fPsi;
-        public double fKx;
-        public double fKy;
-        public double fKz;
-        public double fDzPrime;
-        public double fYBar;
-        public double fZBar;
-        public double fAlpha;
-        public double fPresInit;
-        public double fPSISlope;
-        public double fUInit;
-        public double fUSlope;
-        public double fUCoeffCT;
-        public double fHeight;
-        public double fPres1Hr;
-        public double fPermThick;
-        public double fPermThick1;
-        public double fPressure;
-        public double fPressure1;
-        public double fPressure2;
-        public double fSimTime;
-        public double fSimTime1;
-        public double fYHeight;
-        public double fZHeight;
-        public double fWellXCoord;
-        public double fWellYCoord;
-        public double fImageXCoord;
-        public double fImageYCoord;
-        public bool bRealWell;
-        public bool bCheckSSI;
-        public bool bQuarterSymmetry;
-        public bool bXFracFace;
-        public double fCA;
-        public double fEllipsoidConstant;
-        public double fAquiferConstant;
-        public double fAquiferTimeConst;
-        public double fAquiferSkin;
-        public double fForeCondRate;
-        public double fForeFlowRate;
-        public double fForeWellHeadP;
-        public double fForeBoundP;
-        public int iForeAnalysisType;
-        public double fTC1;
-        public double fTC2;
-        public double fTC3;
-        public double fTC4;
-        public double fRDistFromLeft;
-        public double fRDistFromTop;
-        public double fRDistFromBottom;
-        public double fRDistFromRight;
-        public double fSumKh;
-        public double fKxKy;
-        public double fKxKz;
-        public double fSumPhiCtH;
-        public double fKyKx;
-        public double fKyKz;
-        public double fQmodel;
-        public double fInitialGasInPlace;
-        public double fCanCoef;
-        public double fNanCoef;
-        public double fDrainageArea;
-        public double fLITExp1;
-        public double fLITExp2;
-        public double fGenericStartAngle;
-        public double fGenericEndAngle;
-        public double fSecondaryBoundary;
-        public double fSecondaryPermeability;
-        public double fSecondarySkin;
-        public double fSecondaryAquiferPresure;
-        public double fSecondaryStartAngle;
-        public double fSecondaryEndAngle;
-        public double[] fFieldTrend;             //array of doubles[MAXGAUGE - 1]
-        public double fInitialOil;
-        public double fD;
-        public double fWellboreHoleVolume;
-        public double fTubinglength;
-        public double fTubingDiameter;
-        public double fTubingHoleDepth;
-        public double fBubblePointPressure;
-        public double fReservoirDepth;
-        public double fMixtureViscosity;
-        public double fO;
 
-        /// <summary>
-        /// Setup ignores the array passed in and gives fFieldTrend a new array of MAXGAUGE - 1
-        /// zeros. The struct's own field is what holds the result.
-        /// </summary>
-        public void Setup(double[] fFieldTrend)
-        {
-            // With 200 here, the array has 199 entries, valid at indices 0 through 198.
-            int MAXGAUGE = 200;
-            // Overwriting the parameter means the caller's array is neither read nor filled.
-            fFieldTrend = new double[MAXGAUGE - 1];
-            this.fFieldTrend = fFieldTrend;
-            for (int Index = 0; Index < MAXGAUGE - 1; Index++)
-            {
-                this.fFieldTrend[Index] = 0;
-            }
-        }
-    }
-
-    //Was    strut gen_model_data
-    public struct GEN_MODEL_DATA // Generic entities
-    {
-        public double dPermeability;
-        public double dSkin;
-        public double dNonDarcySkin;
-        public double dStorage;
-        public double dDualPorosityInterporosityCoeff;
-        public double dMultiPhasePseudoK;
-        public double dMultiPhasePseudoS;
-        public double dFracSkin;                   // skin along fractures
-        public double dFracCond;                   // fracture conductivity
-        public double dFracHalfLen;                // fracture half length
-        public double dOmega;                      // dual porosity
-        public double dLambda;                     // dual porosity
-        public double dNumGeoFactors;              // number of geometric factors - Gringarten 2 factors,perrine 4 factors
-        public double dGeoFactor1;                 // geometric factors
-        public double dGeoFactor2;                 // geometric factors
-        public double dGeoFactor3;                 // geometric factors
-        public double dGeoFactor4;                 // geometric factors
-        public double dRadiusOfDOI;                // radius of investigation - perrine
-        public double dD1;                         // Distance of well from top layer as a fraction
-        public double dD2;                         // Distance of well from top of second layer
-        public double dD3;                         // Distance of well from bottom of second layer
-        public double dD4;                         // Distance of well from bottom layer
-        public double dEffDist;                    // Effective wellbore penetration
-        public double dTransEffect;                // Transition zone effects. Fraction of producing interval
-        public double dTopPerfDist;                // distance from top of zone to top of perforations
-        public double dPerfHeight;                 // perforation height
-        public double dFracHeight;                 // fracture height
-        public double dFracOffset;                 // Fracture offset from centre of height
-        public double dHorWellOffset;              // hor well centre Zw offset
-        public double dHorWellHalfLen;             // hor well half length
-        public double dVertDepth;                  // vert dpeth
-        public double dDrawDown;                   // Last P - P1hr for mp plotter
-        public double dRadPseudo;                  // radial pseudocritical Reynolds number
-        public double dRadTurbulence;              // radial parameter of non-Dar. coeff's dependence on non-Dar. skin
-        public double dKx_Ky;                      // KX/KY
-        public double dKx_Kz;                      // KX/KZ
-        public double dPsi;                        // Psi value for fractured vertical
-        public double dKx;                         // Dep only x direction
-        public double dKy;                         // Dep only, y dir
-        public double dKz;                         // Dep only, z dir
-        public double dDzPrime;                    // Non dimensional vertical thickness
-        public double dYBar;
-        public double dZBar;
-        public double dAlpha;                      // Alpha for double perm/porosity
-        public double dPresInit;                   // Psi1hr or Init P for P in P/Q plots only, used to adjust trend
-        public double dPSISlope;                   // Estimated mpp slope
-        public double dUInit;                      // U1hr for Chengs and mpp models
-        public double dUSlope;                     // Estimated u slpoe
-        public double dUCoeffCT;                   // Chengs U coefficient
-        public double dHeight;                     // Total res thickness, total fracture height
-        public double dPres1Hr;                    // Pres1Hr
-        public double dPermThick;
-        public double dPermThick1;
-        public double dPressure;
-        public double dPressure1;
-        public double dPressure2;
-        public double dSimTime;
-        public double dSimTime1;
-        public double dYHeight;                    // YHeight for vertical anisotropy HF model
-        public double dZHeight;                    // ZHeight for vertical anisotropy HF model
-        public double dWellXCoord;
-        public double dWellYCoord;
-        public double dImageXCoord;
-        public double dImageYCoord;
-        public bool bRealWell;                     // Is the well a virtual well for fracture
-        public bool bCheckSSI;
-        public bool bQuarterSymmetry;
-        public bool bXFracFace;                    // fracture orientation for LF among other things
-        public double dCA;                         // Drainage area shape modifier
-        public double dEllipsoidConstant;
-        public double dAquiferConstant;            // Uem
-        public double dAquiferTimeConst;           // Team
-        public double dAquiferSkin;
-        public double dForeCondRate;               // Cond flow rate in STB/D or MMSCF/D
-        public double dForeFlowRate;               // Flow rate in RB/D, M3/D, MMSCM/D
-        public double dForeWellHeadP;              // Well head pressure
-        public double dForeBoundP;                 // pressure on the boundary
-        public int iForeAnalysisType;              // oil or gas
-        public double dTC1;                        // Typecurve parameters
-        public double dTC2;                        // Typecurve parameters
-        public double dTC3;                        // Typecurve parameters
-        public double dTC4;                        // Typecurve parameters
-        public double dRDistFromLeft;
-        public double dRDistFromTop;
-        public double dRDistFromBottom;
-        public double dRDistFromRight;
-        public double dSumKh;
-        public double dKxKy;
-        public double dKxKz;
-        public double dSumPhiCtH;
-        public double dKyKx;
-        public double dKyKz;
-        public double dQmodel;
-        public double dInitialGasInPlace;          // gas volume esitmate for barree
-        public double dCanCoef;                    // not used
-        public double dNanCoef;                    // not used
-        public double dDrainageArea;               // generic need to rework
-        public double dLITExp1;                    // not used
-        public double dLITExp2;                    // not used
-        public double dGenericStartAngle;          // not used
-        public double dGenericEndAngle;            // not used
-        public double dSecondaryBoundary;          // not used
-        public double dSecondaryPermeability;      // not used
-        public double dSecondarySkin;              // not used
-        public double dSecondaryAquiferPresure;    // not used
-        public double dSecondaryStartAngle;        // not used
-        public double dSecondaryEndAngle;          // not used
-
-        public double[] dFieldTrend; // MAXGAUGE-1
-        public double dInitialOil;                 // Oil volume esitmate for barree
-        public double d_D;                         // Non-Darcy "D" Coefficient (Bs/m^3)
-        public double d_WellboreHoleVolume;        // Wellbore Volume
-        public double d_TubingLength;              // Tubing Length
-        public double d_TubingDiameter;            // Tubing Diameter
-        public double d_TubingHoleDepth;           // Tubing Hole Depth
-        public double d_BubblePointPressure;       // Reservoir Bubble-Point Pressure
-        public double d_ReservoirDepth;            // Reservoir Depth
-        public double d_MixtureViscosity;          // Mixture Viscosity parameter
-        public double d_Omega; // omega 
-
-        /// <summary>
-        /// This mirrors GEN_DATA.Setup. dFieldTrend becomes a fresh array of 199 zeros, and the
-        /// argument passed in is ignored.
-        /// </summary>
-        public void Setup(double[] dFieldTrend)
-        {
-            // With 200 here, the array has 199 entries, valid at indices 0 through 198.
-            int MAXGAUGE = 200;
-            dFieldTrend = new double[MAXGAUGE - 1];
-            this.dFieldTrend = dFieldTrend;
-            for (int Index = 0; Index < MAXGAUGE - 1; Index++)
-            {
-                this.dFieldTrend[Index] = 0;
-            }
-        }
-    }
     #region FRACTURING
 
     public struct FRAC_CHART_AREA_DATA

@@ -2,10 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using PanSystem.Conversions;
-using Microsoft.ApplicationBlocks.Data;
-using PanSystem.Minifrac;
-using PanSystem.Resources;
 
 namespace PanSysData
 {

@@ -1,8 +1,4 @@
 using System.Windows.Forms;
-using ePLibrary;
-using Infosys.QReuse.Reuse.GenericTextboxWindows;
-using iPlotLibrary;
-using WFTPlotComp;
 namespace PanSysData
 {
     public struct ANNOTATION

@@ -2,9 +2,6 @@ using System;
 using System.Windows.Forms;   //  Paint Event
 using System.Runtime.InteropServices;
 
-using PanSystemData;
-using WFTNodeData;
-using DataValue;
 
 namespace PanSysData
 {

@@ -22,7 +22,7 @@ namespace PanSysData
         private System.Windows.Forms.Button btn_Medium;
         private System.Windows.Forms.Button btn_High;
         private System.Windows.Forms.GroupBox gpb_MaximumPoints;
-        private Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_MaximumPoints;
+        private Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_MaximumPoints;
         private System.Windows.Forms.Label lbl_MaximumPoints;
         private System.Windows.Forms.Button btn_OK;
         private System.Windows.Forms.Button btn_Cancel;
@@ -65,8 +65,8 @@ namespace PanSysData
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmBoxWindow));
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount amount1 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount();
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet1 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
+            Infosys.QReuse.Reuse.GenericTextboxWindows.Amount amount1 = new Infosys.QReuse.Reuse.GenericTextboxWindows.Amount();
+            Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet1 = new Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
             this.gpb_WindowedPoint_Selection = new System.Windows.Forms.GroupBox();
             this.gpb_Weighting = new System.Windows.Forms.GroupBox();
             this.btn_Low = new System.Windows.Forms.Button();
@@ -76,7 +76,7 @@ namespace PanSysData
             this.rdb_SelectAndWeight = new System.Windows.Forms.RadioButton();
             this.rdb_Deselect = new System.Windows.Forms.RadioButton();
             this.gpb_MaximumPoints = new System.Windows.Forms.GroupBox();
-            this.txt_MaximumPoints = new Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
+            this.txt_MaximumPoints = new Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
             this.lbl_MaximumPoints = new System.Windows.Forms.Label();
             this.btn_OK = new System.Windows.Forms.Button();
             this.btn_Cancel = new System.Windows.Forms.Button();
@@ -180,7 +180,7 @@ namespace PanSysData
             // 
             // txt_MaximumPoints
             // 
-            this.txt_MaximumPoints.AllowedType = default(Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText);
+            this.txt_MaximumPoints.AllowedType = default(Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText);
             amount1.DigitsAfterDecimal = 0;
             amount1.DigitsBeforeDecimal = 0;
             amount1.IsDollarSignAllowed = false;

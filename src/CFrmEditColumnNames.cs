@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using TorraRo;
 using System.Reflection;
-using Quabetec.QReuse.Reuse.GenericTextboxWindows;
+using Infosys.QReuse.Reuse.GenericTextboxWindows;
 
 
 namespace PanSysData

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using WFTUtilities40;
-using Infosys.QReuse.Reuse;
+using Infosys.QReuse.Reuse.GenericTextboxWindows;
 using System.Reflection;
 
 namespace PanSysData

@@ -88,7 +88,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
-using Quabetec.QReuse.Reuse.GenericTextboxWindows;
+using Infosys.QReuse.Reuse.GenericTextboxWindows;
 using TorraRo;
 using PanSysData.BELRENOProtect;
 using BELRENOResponseFactorPanSys;
@@ -177,9 +177,9 @@ namespace PanSysData
 		private System.Windows.Forms.Label lbl_NoOfSteps;
 		private System.Windows.Forms.Label lbl_End;
 		private System.Windows.Forms.Label lbl_Start;
-		private Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_NoOfSteps;
-		private Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_End;
-		private Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_Start;
+		private Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_NoOfSteps;
+		private Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_End;
+		private Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_Start;
 		private System.Windows.Forms.RadioButton rdb_LogarithmicStepping;
 		private System.Windows.Forms.RadioButton rdb_LinearStepping;
 		private System.Windows.Forms.ComboBox cmb_TimeUnits;
@@ -187,12 +187,12 @@ namespace PanSysData
 		private System.Windows.Forms.Label lbl_ContractRate;
 		private System.Windows.Forms.Label lbl_MinimumProductionRate;
 		private System.Windows.Forms.Label lbl_MinimumProductionRateUnit;
-		private Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_MinimumProductionRate;
+		private Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_MinimumProductionRate;
 		private System.Windows.Forms.Label lbl_ContractRateUnit;
-		private Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_ContractRate;
+		private Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_ContractRate;
 		private System.Windows.Forms.RadioButton rdb_ConstantTHP;
 		private System.Windows.Forms.Label lbl_ConstantBHP;
-		private Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_ConstantBHP;
+		private Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_ConstantBHP;
 		private System.Windows.Forms.RadioButton rdb_ConstantBHP;
 		private System.Windows.Forms.Label lbl_CurrentFileLabel;
 		private System.Windows.Forms.Label lbl_VFPFile;
@@ -215,9 +215,9 @@ namespace PanSysData
 			this.rdb_LogarithmicStepping = new System.Windows.Forms.RadioButton();
 			this.rdb_LinearStepping = new System.Windows.Forms.RadioButton();
 			this.cmb_TimeUnits = new System.Windows.Forms.ComboBox();
-			this.txt_NoOfSteps = new Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
-			this.txt_End = new Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
-			this.txt_Start = new Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
+			this.txt_NoOfSteps = new Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
+			this.txt_End = new Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
+			this.txt_Start = new Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
 			this.lbl_TimeUnits = new System.Windows.Forms.Label();
 			this.lbl_EndUnits = new System.Windows.Forms.Label();
 			this.lbl_StartUnit = new System.Windows.Forms.Label();
@@ -233,12 +233,12 @@ namespace PanSysData
 			this.lbl_CurrentFileLabel = new System.Windows.Forms.Label();
 			this.rdb_ConstantTHP = new System.Windows.Forms.RadioButton();
 			this.lbl_ConstantBHP = new System.Windows.Forms.Label();
-			this.txt_ConstantBHP = new Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
+			this.txt_ConstantBHP = new Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
 			this.rdb_ConstantBHP = new System.Windows.Forms.RadioButton();
 			this.lbl_MinimumProductionRateUnit = new System.Windows.Forms.Label();
-			this.txt_MinimumProductionRate = new Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
+			this.txt_MinimumProductionRate = new Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
 			this.lbl_ContractRateUnit = new System.Windows.Forms.Label();
-			this.txt_ContractRate = new Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
+			this.txt_ContractRate = new Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
 			this.lbl_ContractRate = new System.Windows.Forms.Label();
 			this.lbl_MinimumProductionRate = new System.Windows.Forms.Label();
 			this.gpb_3 = new System.Windows.Forms.GroupBox();
@@ -305,7 +305,7 @@ namespace PanSysData
 			// 
 			// txt_NoOfSteps
 			// 
-			this.txt_NoOfSteps.AllowedType = Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Integer;
+			this.txt_NoOfSteps.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Integer;
 			Amount amount3 = new Amount();
 			amount3.DigitsAfterDecimal = 0;
 			amount3.DigitsBeforeDecimal = 0;
@@ -336,7 +336,7 @@ namespace PanSysData
 			// 
 			// txt_End
 			// 
-			this.txt_End.AllowedType = Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Integer;
+			this.txt_End.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Integer;
 			Amount amount4 = new Amount();
 			amount4.DigitsAfterDecimal = 0;
 			amount4.DigitsBeforeDecimal = 0;
@@ -367,7 +367,7 @@ namespace PanSysData
 			// 
 			// txt_Start
 			// 
-			this.txt_Start.AllowedType = Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Integer;
+			this.txt_Start.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Integer;
 			Amount amount5 = new Amount();
 			amount5.DigitsAfterDecimal = 0;
 			amount5.DigitsBeforeDecimal = 0;
@@ -526,7 +526,7 @@ namespace PanSysData
 			// 
 			// txt_ConstantBHP
 			// 
-			this.txt_ConstantBHP.AllowedType = Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Integer;
+			this.txt_ConstantBHP.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Integer;
 			Amount amount6 = new Amount();
 			amount6.DigitsAfterDecimal = 0;
 			amount6.DigitsBeforeDecimal = 0;
@@ -574,7 +574,7 @@ namespace PanSysData
 			// 
 			// txt_MinimumProductionRate
 			// 
-			this.txt_MinimumProductionRate.AllowedType = Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Integer;
+			this.txt_MinimumProductionRate.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Integer;
 			Amount amount7 = new Amount();
 			amount7.DigitsAfterDecimal = 0;
 			amount7.DigitsBeforeDecimal = 0;
@@ -612,7 +612,7 @@ namespace PanSysData
 			// 
 			// txt_ContractRate
 			// 
-			this.txt_ContractRate.AllowedType = Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Integer;
+			this.txt_ContractRate.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Integer;
 			Amount amount8 = new Amount();
 			amount8.DigitsAfterDecimal = 0;
 			amount8.DigitsBeforeDecimal = 0;

@@ -28,32 +28,32 @@ namespace PanSysData
         /// </summary>
         private void InitializeComponent()
         {
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount amount1 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount();
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet1 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
+            Infosys.QReuse.Reuse.GenericTextboxWindows.Amount amount1 = new Infosys.QReuse.Reuse.GenericTextboxWindows.Amount();
+            Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet1 = new Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmSimChannels));
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount amount2 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount();
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet2 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount amount3 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount();
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet3 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount amount4 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount();
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet4 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount amount5 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount();
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet5 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount amount6 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount();
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet6 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount amount7 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount();
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet7 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
+            Infosys.QReuse.Reuse.GenericTextboxWindows.Amount amount2 = new Infosys.QReuse.Reuse.GenericTextboxWindows.Amount();
+            Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet2 = new Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
+            Infosys.QReuse.Reuse.GenericTextboxWindows.Amount amount3 = new Infosys.QReuse.Reuse.GenericTextboxWindows.Amount();
+            Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet3 = new Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
+            Infosys.QReuse.Reuse.GenericTextboxWindows.Amount amount4 = new Infosys.QReuse.Reuse.GenericTextboxWindows.Amount();
+            Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet4 = new Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
+            Infosys.QReuse.Reuse.GenericTextboxWindows.Amount amount5 = new Infosys.QReuse.Reuse.GenericTextboxWindows.Amount();
+            Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet5 = new Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
+            Infosys.QReuse.Reuse.GenericTextboxWindows.Amount amount6 = new Infosys.QReuse.Reuse.GenericTextboxWindows.Amount();
+            Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet6 = new Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
+            Infosys.QReuse.Reuse.GenericTextboxWindows.Amount amount7 = new Infosys.QReuse.Reuse.GenericTextboxWindows.Amount();
+            Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet7 = new Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
             this.gpb_Column = new System.Windows.Forms.GroupBox();
-            this.txt_Pressure = new Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
-            this.txt_TotalRate = new Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
+            this.txt_Pressure = new Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
+            this.txt_TotalRate = new Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
             this.lbl_TotalRate = new System.Windows.Forms.Label();
             this.lbl_Pressure = new System.Windows.Forms.Label();
             this.gpb_LayerRateColumns = new System.Windows.Forms.GroupBox();
-            this.txt_Layer5_Name = new Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
-            this.txt_Layer4_Name = new Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
-            this.txt_Layer3_Name = new Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
-            this.txt_Layer2_Name = new Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
-            this.txt_Layer1_Name = new Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
+            this.txt_Layer5_Name = new Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
+            this.txt_Layer4_Name = new Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
+            this.txt_Layer3_Name = new Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
+            this.txt_Layer2_Name = new Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
+            this.txt_Layer1_Name = new Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
             this.lbl_Layer1_Name = new System.Windows.Forms.Label();
             this.lbl_Layer2_Name = new System.Windows.Forms.Label();
             this.lbl_Layer3_Name = new System.Windows.Forms.Label();
@@ -79,7 +79,7 @@ namespace PanSysData
             // 
             // txt_Pressure
             // 
-            this.txt_Pressure.AllowedType = default(Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText);
+            this.txt_Pressure.AllowedType = default(Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText);
             amount1.DigitsAfterDecimal = 0;
             amount1.DigitsBeforeDecimal = 0;
             amount1.IsDollarSignAllowed = false;
@@ -108,7 +108,7 @@ namespace PanSysData
             // 
             // txt_TotalRate
             // 
-            this.txt_TotalRate.AllowedType = default(Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText);
+            this.txt_TotalRate.AllowedType = default(Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText);
             amount2.DigitsAfterDecimal = 0;
             amount2.DigitsBeforeDecimal = 0;
             amount2.IsDollarSignAllowed = false;
@@ -168,7 +168,7 @@ namespace PanSysData
             // 
             // txt_Layer5_Name
             // 
-            this.txt_Layer5_Name.AllowedType = default(Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText);
+            this.txt_Layer5_Name.AllowedType = default(Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText);
             amount3.DigitsAfterDecimal = 0;
             amount3.DigitsBeforeDecimal = 0;
             amount3.IsDollarSignAllowed = false;
@@ -197,7 +197,7 @@ namespace PanSysData
             // 
             // txt_Layer4_Name
             // 
-            this.txt_Layer4_Name.AllowedType = default(Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText);
+            this.txt_Layer4_Name.AllowedType = default(Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText);
             amount4.DigitsAfterDecimal = 0;
             amount4.DigitsBeforeDecimal = 0;
             amount4.IsDollarSignAllowed = false;
@@ -226,7 +226,7 @@ namespace PanSysData
             // 
             // txt_Layer3_Name
             // 
-            this.txt_Layer3_Name.AllowedType = default(Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText);
+            this.txt_Layer3_Name.AllowedType = default(Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText);
             amount5.DigitsAfterDecimal = 0;
             amount5.DigitsBeforeDecimal = 0;
             amount5.IsDollarSignAllowed = false;
@@ -255,7 +255,7 @@ namespace PanSysData
             // 
             // txt_Layer2_Name
             // 
-            this.txt_Layer2_Name.AllowedType = default(Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText);
+            this.txt_Layer2_Name.AllowedType = default(Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText);
             amount6.DigitsAfterDecimal = 0;
             amount6.DigitsBeforeDecimal = 0;
             amount6.IsDollarSignAllowed = false;
@@ -284,7 +284,7 @@ namespace PanSysData
             // 
             // txt_Layer1_Name
             // 
-            this.txt_Layer1_Name.AllowedType = default(Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText);
+            this.txt_Layer1_Name.AllowedType = default(Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText);
             amount7.DigitsAfterDecimal = 0;
             amount7.DigitsBeforeDecimal = 0;
             amount7.IsDollarSignAllowed = false;
@@ -392,16 +392,16 @@ namespace PanSysData
         #endregion
 
         private System.Windows.Forms.GroupBox gpb_Column;
-        private Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_Pressure;
-        private Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_TotalRate;
+        private Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_Pressure;
+        private Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_TotalRate;
         private System.Windows.Forms.Label lbl_TotalRate;
         private System.Windows.Forms.Label lbl_Pressure;
         private System.Windows.Forms.GroupBox gpb_LayerRateColumns;
-        private Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_Layer5_Name;
-        private Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_Layer4_Name;
-        private Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_Layer3_Name;
-        private Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_Layer2_Name;
-        private Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_Layer1_Name;
+        private Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_Layer5_Name;
+        private Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_Layer4_Name;
+        private Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_Layer3_Name;
+        private Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_Layer2_Name;
+        private Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_Layer1_Name;
         private System.Windows.Forms.Label lbl_Layer1_Name;
         private System.Windows.Forms.Label lbl_Layer2_Name;
         private System.Windows.Forms.Label lbl_Layer3_Name;

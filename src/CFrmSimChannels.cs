@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Quabetec.QReuse.Reuse.GenericTextboxWindows;
+using Infosys.QReuse.Reuse.GenericTextboxWindows;
 using CommonDataControl;
 using System.Reflection;
 using PanSysData;

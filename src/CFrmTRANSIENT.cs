@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Reflection;
 using System.Drawing;
-using Quabetec.QReuse.Reuse.GenericTextboxWindows;
+using Infosys.QReuse.Reuse.GenericTextboxWindows;
 using System.Runtime.InteropServices;
 using UnitSystemEditor;
 
@@ -16,12 +16,12 @@ namespace PanSysData
         private System.Windows.Forms.Label lbl_PageNumber;
         public bool bManuallyChanged;
         private System.Windows.Forms.CheckBox chk_InjectionWell;
-        private Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_Interpretation;
+        private Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_Interpretation;
         private System.Windows.Forms.GroupBox gpb_LayerParameters;
-        private Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_DrinageArea;
-        private Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_DietzShape;
-        private Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_BubblePoint;
-        private Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_LayerPressure;
+        private Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_DrinageArea;
+        private Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_DietzShape;
+        private Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_BubblePoint;
+        private Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_LayerPressure;
         private System.Windows.Forms.Label lbl_DrinageAreaUnit;
         private System.Windows.Forms.Label lbl_DietzShapeUnit;
         private System.Windows.Forms.Label lbl_DrinageArea;
@@ -33,8 +33,8 @@ namespace PanSysData
         private System.Windows.Forms.CheckBox chk_DrinageArea;
         private System.Windows.Forms.CheckBox chk_DietzShape;
         private System.Windows.Forms.GroupBox gpb_TransientTestData;
-        private Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_Permeability;
-        private Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_Skin;
+        private Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_Permeability;
+        private Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_Skin;
         private System.Windows.Forms.CheckBox chk_Permeability;
         private System.Windows.Forms.CheckBox chk_Skin;
         private System.Windows.Forms.Label lbl_SkinUnit;
@@ -48,12 +48,12 @@ namespace PanSysData
         private System.Windows.Forms.Label lbl_ProductiveIndexValue;
         private System.Windows.Forms.Label lbl_ProductiveIndex;
         private System.Windows.Forms.GroupBox gpb_ProductionTestData;
-        private Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_FlowingPressure2;
-        private Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_FlowRate3;
-        private Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_FlowRate1;
-        private Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_FlowingPressure3;
-        private Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_FlowingPressure1;
-        private Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_FlowRate2;
+        private Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_FlowingPressure2;
+        private Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_FlowRate3;
+        private Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_FlowRate1;
+        private Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_FlowingPressure3;
+        private Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_FlowingPressure1;
+        private Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_FlowRate2;
         private System.Windows.Forms.Label lbl_ProductivityIndexValue;
         private System.Windows.Forms.Label lbl_ShutinPressureValue;
         private System.Windows.Forms.Label lbl_ShutinPressure;
@@ -138,14 +138,14 @@ namespace PanSysData
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmTRANSIENT));
             this.chk_InjectionWell = new System.Windows.Forms.CheckBox();
-            this.txt_Interpretation = new Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
+            this.txt_Interpretation = new Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
             this.gpb_LayerParameters = new System.Windows.Forms.GroupBox();
             this.chk_DrinageArea = new System.Windows.Forms.CheckBox();
             this.chk_DietzShape = new System.Windows.Forms.CheckBox();
-            this.txt_DrinageArea = new Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
-            this.txt_DietzShape = new Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
-            this.txt_BubblePoint = new Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
-            this.txt_LayerPressure = new Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
+            this.txt_DrinageArea = new Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
+            this.txt_DietzShape = new Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
+            this.txt_BubblePoint = new Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
+            this.txt_LayerPressure = new Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
             this.lbl_DrinageAreaUnit = new System.Windows.Forms.Label();
             this.lbl_DietzShapeUnit = new System.Windows.Forms.Label();
             this.lbl_DrinageArea = new System.Windows.Forms.Label();
@@ -155,8 +155,8 @@ namespace PanSysData
             this.lbl_BubblePoint = new System.Windows.Forms.Label();
             this.lbl_LayerPressure = new System.Windows.Forms.Label();
             this.gpb_TransientTestData = new System.Windows.Forms.GroupBox();
-            this.txt_Permeability = new Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
-            this.txt_Skin = new Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
+            this.txt_Permeability = new Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
+            this.txt_Skin = new Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
             this.chk_Permeability = new System.Windows.Forms.CheckBox();
             this.chk_Skin = new System.Windows.Forms.CheckBox();
             this.lbl_SkinUnit = new System.Windows.Forms.Label();
@@ -170,12 +170,12 @@ namespace PanSysData
             this.lbl_ProductiveIndexValue = new System.Windows.Forms.Label();
             this.lbl_ProductiveIndex = new System.Windows.Forms.Label();
             this.gpb_ProductionTestData = new System.Windows.Forms.GroupBox();
-            this.txt_FlowingPressure2 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
-            this.txt_FlowRate3 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
-            this.txt_FlowRate1 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
-            this.txt_FlowingPressure3 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
-            this.txt_FlowingPressure1 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
-            this.txt_FlowRate2 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
+            this.txt_FlowingPressure2 = new Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
+            this.txt_FlowRate3 = new Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
+            this.txt_FlowRate1 = new Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
+            this.txt_FlowingPressure3 = new Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
+            this.txt_FlowingPressure1 = new Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
+            this.txt_FlowRate2 = new Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
             this.lbl_ProductivityIndexValue = new System.Windows.Forms.Label();
             this.lbl_ShutinPressureValue = new System.Windows.Forms.Label();
             this.lbl_ShutinPressure = new System.Windows.Forms.Label();
@@ -219,15 +219,15 @@ namespace PanSysData
             // 
             // txt_Interpretation
             // 
-            this.txt_Interpretation.AllowedType = Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Text;
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount amount1 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount();
+            this.txt_Interpretation.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Text;
+            Infosys.QReuse.Reuse.GenericTextboxWindows.Amount amount1 = new Infosys.QReuse.Reuse.GenericTextboxWindows.Amount();
             amount1.DigitsAfterDecimal = 0;
             amount1.DigitsBeforeDecimal = 0;
             amount1.IsDollarSignAllowed = false;
             amount1.IsThousandSeparator = false;
             this.txt_Interpretation.AmountDetails = amount1;
             this.txt_Interpretation.AutoTab = false;
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet1 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
+            Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet1 = new Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
             civilianTimeSet1.CivilianTimeFormat = false;
             this.txt_Interpretation.CivilianTime = civilianTimeSet1;
             this.txt_Interpretation.DisableEnterOnTextArea = false;
@@ -293,15 +293,15 @@ namespace PanSysData
             // 
             // txt_DrinageArea
             // 
-            this.txt_DrinageArea.AllowedType = Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Text;
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount amount2 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount();
+            this.txt_DrinageArea.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Text;
+            Infosys.QReuse.Reuse.GenericTextboxWindows.Amount amount2 = new Infosys.QReuse.Reuse.GenericTextboxWindows.Amount();
             amount2.DigitsAfterDecimal = 0;
             amount2.DigitsBeforeDecimal = 0;
             amount2.IsDollarSignAllowed = false;
             amount2.IsThousandSeparator = false;
             this.txt_DrinageArea.AmountDetails = amount2;
             this.txt_DrinageArea.AutoTab = false;
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet2 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
+            Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet2 = new Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
             civilianTimeSet2.CivilianTimeFormat = false;
             this.txt_DrinageArea.CivilianTime = civilianTimeSet2;
             this.txt_DrinageArea.DisableEnterOnTextArea = false;
@@ -326,15 +326,15 @@ namespace PanSysData
             // 
             // txt_DietzShape
             // 
-            this.txt_DietzShape.AllowedType = Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Text;
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount amount3 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount();
+            this.txt_DietzShape.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Text;
+            Infosys.QReuse.Reuse.GenericTextboxWindows.Amount amount3 = new Infosys.QReuse.Reuse.GenericTextboxWindows.Amount();
             amount3.DigitsAfterDecimal = 0;
             amount3.DigitsBeforeDecimal = 0;
             amount3.IsDollarSignAllowed = false;
             amount3.IsThousandSeparator = false;
             this.txt_DietzShape.AmountDetails = amount3;
             this.txt_DietzShape.AutoTab = false;
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet3 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
+            Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet3 = new Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
             civilianTimeSet3.CivilianTimeFormat = false;
             this.txt_DietzShape.CivilianTime = civilianTimeSet3;
             this.txt_DietzShape.DisableEnterOnTextArea = false;
@@ -358,15 +358,15 @@ namespace PanSysData
             // 
             // txt_BubblePoint
             // 
-            this.txt_BubblePoint.AllowedType = Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Text;
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount amount4 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount();
+            this.txt_BubblePoint.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Text;
+            Infosys.QReuse.Reuse.GenericTextboxWindows.Amount amount4 = new Infosys.QReuse.Reuse.GenericTextboxWindows.Amount();
             amount4.DigitsAfterDecimal = 0;
             amount4.DigitsBeforeDecimal = 0;
             amount4.IsDollarSignAllowed = false;
             amount4.IsThousandSeparator = false;
             this.txt_BubblePoint.AmountDetails = amount4;
             this.txt_BubblePoint.AutoTab = false;
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet4 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
+            Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet4 = new Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
             civilianTimeSet4.CivilianTimeFormat = false;
             this.txt_BubblePoint.CivilianTime = civilianTimeSet4;
             this.txt_BubblePoint.DisableEnterOnTextArea = false;
@@ -390,15 +390,15 @@ namespace PanSysData
             // 
             // txt_LayerPressure
             // 
-            this.txt_LayerPressure.AllowedType = Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Text;
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount amount5 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount();
+            this.txt_LayerPressure.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Text;
+            Infosys.QReuse.Reuse.GenericTextboxWindows.Amount amount5 = new Infosys.QReuse.Reuse.GenericTextboxWindows.Amount();
             amount5.DigitsAfterDecimal = 0;
             amount5.DigitsBeforeDecimal = 0;
             amount5.IsDollarSignAllowed = false;
             amount5.IsThousandSeparator = false;
             this.txt_LayerPressure.AmountDetails = amount5;
             this.txt_LayerPressure.AutoTab = false;
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet5 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
+            Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet5 = new Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
             civilianTimeSet5.CivilianTimeFormat = false;
             this.txt_LayerPressure.CivilianTime = civilianTimeSet5;
             this.txt_LayerPressure.DisableEnterOnTextArea = false;
@@ -509,15 +509,15 @@ namespace PanSysData
             // 
             // txt_Permeability
             // 
-            this.txt_Permeability.AllowedType = Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Text;
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount amount6 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount();
+            this.txt_Permeability.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Text;
+            Infosys.QReuse.Reuse.GenericTextboxWindows.Amount amount6 = new Infosys.QReuse.Reuse.GenericTextboxWindows.Amount();
             amount6.DigitsAfterDecimal = 0;
             amount6.DigitsBeforeDecimal = 0;
             amount6.IsDollarSignAllowed = false;
             amount6.IsThousandSeparator = false;
             this.txt_Permeability.AmountDetails = amount6;
             this.txt_Permeability.AutoTab = false;
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet6 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
+            Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet6 = new Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
             civilianTimeSet6.CivilianTimeFormat = false;
             this.txt_Permeability.CivilianTime = civilianTimeSet6;
             this.txt_Permeability.DisableEnterOnTextArea = false;
@@ -540,15 +540,15 @@ namespace PanSysData
             // 
             // txt_Skin
             // 
-            this.txt_Skin.AllowedType = Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Text;
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount amount7 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount();
+            this.txt_Skin.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Text;
+            Infosys.QReuse.Reuse.GenericTextboxWindows.Amount amount7 = new Infosys.QReuse.Reuse.GenericTextboxWindows.Amount();
             amount7.DigitsAfterDecimal = 0;
             amount7.DigitsBeforeDecimal = 0;
             amount7.IsDollarSignAllowed = false;
             amount7.IsThousandSeparator = false;
             this.txt_Skin.AmountDetails = amount7;
             this.txt_Skin.AutoTab = false;
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet7 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
+            Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet7 = new Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
             civilianTimeSet7.CivilianTimeFormat = false;
             this.txt_Skin.CivilianTime = civilianTimeSet7;
             this.txt_Skin.DisableEnterOnTextArea = false;
@@ -689,15 +689,15 @@ namespace PanSysData
             // 
             // txt_FlowingPressure2
             // 
-            this.txt_FlowingPressure2.AllowedType = Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Text;
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount amount8 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount();
+            this.txt_FlowingPressure2.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Text;
+            Infosys.QReuse.Reuse.GenericTextboxWindows.Amount amount8 = new Infosys.QReuse.Reuse.GenericTextboxWindows.Amount();
             amount8.DigitsAfterDecimal = 0;
             amount8.DigitsBeforeDecimal = 0;
             amount8.IsDollarSignAllowed = false;
             amount8.IsThousandSeparator = false;
             this.txt_FlowingPressure2.AmountDetails = amount8;
             this.txt_FlowingPressure2.AutoTab = false;
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet8 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
+            Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet8 = new Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
             civilianTimeSet8.CivilianTimeFormat = false;
             this.txt_FlowingPressure2.CivilianTime = civilianTimeSet8;
             this.txt_FlowingPressure2.DisableEnterOnTextArea = false;
@@ -720,15 +720,15 @@ namespace PanSysData
             // 
             // txt_FlowRate3
             // 
-            this.txt_FlowRate3.AllowedType = Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Text;
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount amount9 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount();
+            this.txt_FlowRate3.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Text;
+            Infosys.QReuse.Reuse.GenericTextboxWindows.Amount amount9 = new Infosys.QReuse.Reuse.GenericTextboxWindows.Amount();
             amount9.DigitsAfterDecimal = 0;
             amount9.DigitsBeforeDecimal = 0;
             amount9.IsDollarSignAllowed = false;
             amount9.IsThousandSeparator = false;
             this.txt_FlowRate3.AmountDetails = amount9;
             this.txt_FlowRate3.AutoTab = false;
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet9 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
+            Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet9 = new Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
             civilianTimeSet9.CivilianTimeFormat = false;
             this.txt_FlowRate3.CivilianTime = civilianTimeSet9;
             this.txt_FlowRate3.DisableEnterOnTextArea = false;
@@ -751,15 +751,15 @@ namespace PanSysData
             // 
             // txt_FlowRate1
             // 
-            this.txt_FlowRate1.AllowedType = Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Text;
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount amount10 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount();
+            this.txt_FlowRate1.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Text;
+            Infosys.QReuse.Reuse.GenericTextboxWindows.Amount amount10 = new Infosys.QReuse.Reuse.GenericTextboxWindows.Amount();
             amount10.DigitsAfterDecimal = 0;
             amount10.DigitsBeforeDecimal = 0;
             amount10.IsDollarSignAllowed = false;
             amount10.IsThousandSeparator = false;
             this.txt_FlowRate1.AmountDetails = amount10;
             this.txt_FlowRate1.AutoTab = false;
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet10 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
+            Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet10 = new Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
             civilianTimeSet10.CivilianTimeFormat = false;
             this.txt_FlowRate1.CivilianTime = civilianTimeSet10;
             this.txt_FlowRate1.DisableEnterOnTextArea = false;
@@ -782,15 +782,15 @@ namespace PanSysData
             // 
             // txt_FlowingPressure3
             // 
-            this.txt_FlowingPressure3.AllowedType = Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Text;
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount amount11 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount();
+            this.txt_FlowingPressure3.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Text;
+            Infosys.QReuse.Reuse.GenericTextboxWindows.Amount amount11 = new Infosys.QReuse.Reuse.GenericTextboxWindows.Amount();
             amount11.DigitsAfterDecimal = 0;
             amount11.DigitsBeforeDecimal = 0;
             amount11.IsDollarSignAllowed = false;
             amount11.IsThousandSeparator = false;
             this.txt_FlowingPressure3.AmountDetails = amount11;
             this.txt_FlowingPressure3.AutoTab = false;
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet11 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
+            Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet11 = new Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
             civilianTimeSet11.CivilianTimeFormat = false;
             this.txt_FlowingPressure3.CivilianTime = civilianTimeSet11;
             this.txt_FlowingPressure3.DisableEnterOnTextArea = false;
@@ -813,15 +813,15 @@ namespace PanSysData
             // 
             // txt_FlowingPressure1
             // 
-            this.txt_FlowingPressure1.AllowedType = Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Text;
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount amount12 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount();
+            this.txt_FlowingPressure1.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Text;
+            Infosys.QReuse.Reuse.GenericTextboxWindows.Amount amount12 = new Infosys.QReuse.Reuse.GenericTextboxWindows.Amount();
             amount12.DigitsAfterDecimal = 0;
             amount12.DigitsBeforeDecimal = 0;
             amount12.IsDollarSignAllowed = false;
             amount12.IsThousandSeparator = false;
             this.txt_FlowingPressure1.AmountDetails = amount12;
             this.txt_FlowingPressure1.AutoTab = false;
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet12 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
+            Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet12 = new Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
             civilianTimeSet12.CivilianTimeFormat = false;
             this.txt_FlowingPressure1.CivilianTime = civilianTimeSet12;
             this.txt_FlowingPressure1.DisableEnterOnTextArea = false;
@@ -845,15 +845,15 @@ namespace PanSysData
             // 
             // txt_FlowRate2
             // 
-            this.txt_FlowRate2.AllowedType = Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Text;
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount amount13 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount();
+            this.txt_FlowRate2.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Text;
+            Infosys.QReuse.Reuse.GenericTextboxWindows.Amount amount13 = new Infosys.QReuse.Reuse.GenericTextboxWindows.Amount();
             amount13.DigitsAfterDecimal = 0;
             amount13.DigitsBeforeDecimal = 0;
             amount13.IsDollarSignAllowed = false;
             amount13.IsThousandSeparator = false;
             this.txt_FlowRate2.AmountDetails = amount13;
             this.txt_FlowRate2.AutoTab = false;
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet13 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
+            Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet13 = new Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
             civilianTimeSet13.CivilianTimeFormat = false;
             this.txt_FlowRate2.CivilianTime = civilianTimeSet13;
             this.txt_FlowRate2.DisableEnterOnTextArea = false;

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Quabetec.QReuse.Reuse.GenericTextboxWindows;
+using Infosys.QReuse.Reuse.GenericTextboxWindows;
 #pragma warning disable 108,114
 
 namespace PanSysData
@@ -16,7 +16,7 @@ namespace PanSysData
 		private string szText;
 
 		private System.Windows.Forms.GroupBox gpb_Zwd;
-		private Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_ZwdValue;
+		private Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl txt_ZwdValue;
 		private System.Windows.Forms.Label lbl_ZwdValue;
 		private System.Windows.Forms.Button btn_OK;
 		private System.Windows.Forms.Button btn_Cancel;
@@ -60,11 +60,11 @@ namespace PanSysData
 		#region Windows Form Designer generated code
 		private void InitializeComponent()
 		{
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount amount1 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.Amount();
-            Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet1 = new Quabetec.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
+            Infosys.QReuse.Reuse.GenericTextboxWindows.Amount amount1 = new Infosys.QReuse.Reuse.GenericTextboxWindows.Amount();
+            Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet civilianTimeSet1 = new Infosys.QReuse.Reuse.GenericTextboxWindows.CivilianTimeSet();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmTypeCurve7));
             this.gpb_Zwd = new System.Windows.Forms.GroupBox();
-            this.txt_ZwdValue = new Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
+            this.txt_ZwdValue = new Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl();
             this.lbl_ZwdValue = new System.Windows.Forms.Label();
             this.btn_OK = new System.Windows.Forms.Button();
             this.btn_Cancel = new System.Windows.Forms.Button();
@@ -84,7 +84,7 @@ namespace PanSysData
             // 
             // txt_ZwdValue
             // 
-            this.txt_ZwdValue.AllowedType = Quabetec.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.IntegerOnly;
+            this.txt_ZwdValue.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.IntegerOnly;
             amount1.DigitsAfterDecimal = 0;
             amount1.DigitsBeforeDecimal = 0;
             amount1.IsDollarSignAllowed = false;

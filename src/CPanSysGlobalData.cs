@@ -24,6 +24,14 @@ namespace PanSysData
         /// The program's utility services (strings, messages, parameters, registry).
         /// </summary>
         public IPanUtils objPanUtils;
+        /// <summary>
+        /// The help topic of the dialog shown last.
+        /// </summary>
+        public string strHelpID;
+        /// <summary>
+        /// The production forecast's settings and results.
+        /// </summary>
+        public PRODFOREDATA ProdForeData;
         #endregion
 
         #region Construction

@@ -18,6 +18,8 @@ namespace TorraRo
         public MenuStrip mnuMain;
         public ToolStripMenuItem mnuFile;
         public ToolStripMenuItem mnuFileExit;
+        public ToolStripMenuItem mnuForecast;
+        public ToolStripMenuItem mnuForecastFieldWide;
         public StatusStrip stsMain;
         public ToolStripStatusLabel lblStatus;
         #endregion
@@ -34,12 +36,16 @@ namespace TorraRo
             this.mnuMain = new MenuStrip();
             this.mnuFile = new ToolStripMenuItem("&File");
             this.mnuFileExit = new ToolStripMenuItem("E&xit", null, mnuFileExit_Click);
+            this.mnuForecast = new ToolStripMenuItem("F&orecast");
+            this.mnuForecastFieldWide = new ToolStripMenuItem("&Field-wide trend...", null, mnuForecastFieldWide_Click);
             this.stsMain = new StatusStrip();
             this.lblStatus = new ToolStripStatusLabel("Ready");
             this.SuspendLayout();
 
             this.mnuFile.DropDownItems.Add(this.mnuFileExit);
+            this.mnuForecast.DropDownItems.Add(this.mnuForecastFieldWide);
             this.mnuMain.Items.Add(this.mnuFile);
+            this.mnuMain.Items.Add(this.mnuForecast);
             this.stsMain.Items.Add(this.lblStatus);
 
             this.IsMdiContainer = true;
@@ -59,6 +65,17 @@ namespace TorraRo
         {
             this.Close();
         }   //  mnuFileExit_Click()
+
+        /// <summary>
+        /// Forecast > Field-wide trend: edits the forecast's field-wide trend correction.
+        /// </summary>
+        private void mnuForecastFieldWide_Click(object sender, EventArgs e)
+        {
+            using (CFrmFieldWide frmFieldWide = new CFrmFieldWide(CobjPS))
+            {
+                frmFieldWide.ShowDialog(this);
+            }
+        }   //  mnuForecastFieldWide_Click()
         #endregion
     }   //  CFrmMain
 }   //  namespace TorraRo

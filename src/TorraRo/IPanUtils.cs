@@ -78,16 +78,14 @@ namespace TorraRo
         }   //  szLoadString()
 
         /// <summary>
-        /// Sets the text of objControl, and of every control inside it, from "&lt;name&gt;.Text" of the
-        /// form's resources, where such a text exists.
+        /// Sets the text of objControl from "&lt;name&gt;.Text" of the form's resources, where such a
+        /// text exists. The controls inside it are left to the caller.
         /// </summary>
         public void LoadResourceString(Control objControl, string szFormName, Assembly objAssembly)
         {
             string szText = szLoadString(objControl.Name + ".Text", szFormName, objAssembly);
             if (!String.IsNullOrEmpty(szText))
                 objControl.Text = szText;
-            foreach (Control objChild in objControl.Controls)
-                LoadResourceString(objChild, szFormName, objAssembly);
         }   //  LoadResourceString()
 
         /// <summary>

@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using TorraRo;
+using Xunit;
+
+namespace PanSystem.Tests
+{
+    /// <summary>
+    /// IPanUtils whose message boxes are only recorded; questions get bAnswer.
+    /// </summary>
+    internal class CQuietPanUtils : IPanUtils
+    {
+        public readonly List<string> lpMessages = new List<string>();
+        public bool bAnswer = true;
+
+        protected override DialogResult ShowMessage(string szText, MessageBoxButtons eButtons, MessageBoxIcon eIcon)
+        {
+            lpMessages.Add(szText);
+            if (eButtons == MessageBoxButtons.YesNo)
+                return bAnswer ? DialogResult.Yes : DialogResult.No;
+            return DialogResult.OK;
+        }
+    }   //  CQuietPanUtils
+
+    /// <summary>
+    /// Drives a modal dialog that the program opens: once the dialog of type T is shown, lpAct runs
+    /// on it (and is expected to close it).
+    /// </summary>
+    internal static class CDialogDriver
+    {
+        public static void Run<T>(Action lpOpen, Action<T> lpAct) where T : Form
+        {
+            bool bDone = false;
+            EventHandler lpIdle = null;
+            lpIdle = (sender, e) =>
+            {
+                foreach (Form frm in Application.OpenForms)
+                {
+                    if (!bDone && frm is T && frm.Visible)
+                    {
+                        bDone = true;
+                        Application.Idle -= lpIdle;
+                        lpAct((T)frm);
+                        return;
+                    }
+                }
+            };
+            Application.Idle += lpIdle;
+            try
+            {
+                lpOpen();
+            }
+            finally
+            {
+                Application.Idle -= lpIdle;
+            }
+            Assert.True(bDone, typeof(T).Name + " was not shown");
+        }
+
+        /// <summary>
+        /// The control named szName anywhere on frm.
+        /// </summary>
+        public static T Find<T>(Form frm, string szName) where T : Control
+        {
+            return (T)frm.Controls.Find(szName, true)[0];
+        }
+    }   //  CDialogDriver
+}

@@ -59,6 +59,17 @@ namespace PanSystem.Tests
         }
 
         /// <summary>
+        /// The path of a sample file of data/.
+        /// </summary>
+        public static string szDataFile(string szName)
+        {
+            string szFolder = System.IO.Path.GetDirectoryName(typeof(CDialogDriver).Assembly.Location);
+            while (!System.IO.File.Exists(System.IO.Path.Combine(szFolder, "data", szName)))
+                szFolder = System.IO.Path.GetDirectoryName(szFolder.TrimEnd(System.IO.Path.DirectorySeparatorChar));
+            return System.IO.Path.Combine(szFolder, "data", szName);
+        }
+
+        /// <summary>
         /// The control named szName anywhere on frm.
         /// </summary>
         public static T Find<T>(Form frm, string szName) where T : Control

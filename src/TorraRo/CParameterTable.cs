@@ -27,6 +27,7 @@ namespace TorraRo
     public static class CParameterTable
     {
         #region Parameter codes
+        public const int iELAPSED_TIME = 1;
         public const int iWELLBORE_STORAGE = 10;
         public const int iPERMEABILITY = 11;
         public const int iSKIN = 13;
@@ -81,6 +82,7 @@ namespace TorraRo
         static CParameterTable()
         {
             //  code                        name                                unit                    minimum     maximum
+            Add(iELAPSED_TIME,              "Elapsed time",                     "hr",                   0.0,        1.0e7);
             Add(iWELLBORE_STORAGE,          "Wellbore storage",                 "bbl/psi",              0.0,        1.0e5);
             Add(iPERMEABILITY,              "Permeability",                     "md",                   1.0e-6,     1.0e6);
             Add(iSKIN,                      "Skin",                             "",                     -10.0,      1.0e4);

@@ -132,6 +132,14 @@ namespace TorraRo
         }   //  bHandleError()
 
         /// <summary>
+        /// Shows szText, a message composed by the caller, as an error.
+        /// </summary>
+        public void ShowError(string szText)
+        {
+            ShowMessage(szText, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }   //  ShowError()
+
+        /// <summary>
         /// Shows a message box over the program's window and returns the user's answer.
         /// </summary>
         protected virtual DialogResult ShowMessage(string szText, MessageBoxButtons eButtons, MessageBoxIcon eIcon)

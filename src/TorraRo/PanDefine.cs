@@ -92,6 +92,12 @@ namespace PanSysData
         /// </summary>
         public const int iUNDEFINED = -1;
         /// <summary>
+        /// The analysis plots of a test period: Cartesian, semilog and log-log.
+        /// </summary>
+        public const int CARTESIAN = 2;
+        public const int SEMILOG = 3;
+        public const int LOGLOG = 7;
+        /// <summary>
         /// The production forecast plot.
         /// </summary>
         public const int PERMX_FORECAST = 13;

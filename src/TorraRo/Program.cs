@@ -10,14 +10,18 @@ namespace TorraRo
     public static class Program
     {
         /// <summary>
-        /// Creates the utility services, a new document and the main window, and runs it.
+        /// Creates the utility services, a new document and the main window, and runs it; a file
+        /// named on the command line is opened as test data.
         /// </summary>
         [STAThread]
         public static void Main(string[] args)
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(CreateMainWindow());
+            CFrmMain frmMain = CreateMainWindow();
+            if (args.Length > 0)
+                frmMain.Shown += (sender, e) => frmMain.bOpenTestData(args[0]);
+            Application.Run(frmMain);
         }   //  Main()
 
         /// <summary>

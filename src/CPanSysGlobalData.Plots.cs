@@ -1,0 +1,347 @@
+using System;
+using System.Collections.Generic;
+using TorraRo;
+
+namespace PanSysData
+{
+    /// <summary>
+    /// The analysis plots of the analysed test period: Cartesian, semilog and log-log graphs whose
+    /// datasets are computed here from the test data, the time function of each graph's
+    /// iTimeAxis, the pressure transform and the derivative settings.
+    /// </summary>
+    public partial class CPanSysGlobalData : PanSystemEvent
+    {
+        #region Fields
+        /// <summary>
+        /// The plots; each graph is shown in its own window (GRAPH.CobjFrmChildTemplate).
+        /// </summary>
+        public GRSTRUCT lpAnalysisPlots = new GRSTRUCT();
+        /// <summary>
+        /// Index in lpAnalysisPlots.Graphs of the plot the dialogs work on; -1 for none.
+        /// </summary>
+        public int iCurrentPlot = -1;
+        /// <summary>
+        /// The derivative curves of the log-log plot (bits: 1 pseudo-steady state, 2 radial,
+        /// 4 linear, 8 bilinear, 16 spherical flow) and each one's smoothing constant (the
+        /// Bourdet window, in natural-log units of time), in that order.
+        /// </summary>
+        public ushort wDerivativeMask = 2;
+        public double[] fSmoothingConsts = { 0.1, 0.1, 0.1, 0.1, 0.1 };
+        /// <summary>
+        /// The pressure transform of the plots: 0 pressure, 1 pressure squared, 2 pseudo-pressure.
+        /// </summary>
+        public int iPseudoPressureType;
+        #endregion
+
+        #region Dataset kinds
+        /// <summary>
+        /// GRAPH.lpDataSets[i].iFlags: what the dataset shows. lpPlotData[0] holds x, lpPlotData[1]
+        /// y, each value array in lpDataBuffer[0].
+        /// </summary>
+        public const int iDATASET_DATA = 1;
+        public const int iDATASET_DERIVATIVE = 2;
+        public const int iDATASET_GENERATED = 4;
+        public const int iDATASET_OVERLAY = 8;
+        #endregion
+
+        #region Graphs
+        /// <summary>
+        /// Adds a graph of iPlotType for well iWell over the analysed test periods, announces it
+        /// (the main window opens its plot window) and returns its index.
+        /// </summary>
+        public int AddNewGraph(int iPlotType, int iWell)
+        {
+            GRAPH lpGraph = new GRAPH();
+            lpGraph.iPlotType = iPlotType;
+            lpGraph.iWellNo = iWell;
+            lpGraph.iTPRNo = Reservoir.lpWells[iWell].iAnalysisTPR;
+            lpGraph.lpDataSets = new DATASET[0];
+            lpGraph.iNoOfDataSets = 0;
+            lpGraph.Annotation = new List<AnnotationInfo>();
+            lpGraph.igLoglogDataset = lpGraph.igSemilogDataset = lpGraph.igCartesianDataset = PLOTTYPE.iUNDEFINED;
+            lpGraph.igTypeCurveDataset = lpGraph.igSquareDataset = lpGraph.igQuarterDataset = PLOTTYPE.iUNDEFINED;
+            lpGraph.igSphereDataset = lpGraph.igDSTDataset = PLOTTYPE.iUNDEFINED;
+            lpGraph.iTimeAxis = iDefaultTimeAxis();
+            lpAnalysisPlots.Graphs.Add(lpGraph);
+            int iGraph = lpAnalysisPlots.Graphs.Count - 1;
+            iCurrentPlot = iGraph;
+            RaiseAddGraphNodeInTreeViewEvent(this, new NewGraphInfoEventArgs(iGraph));
+            return iGraph;
+        }   //  AddNewGraph()
+
+        /// <summary>
+        /// The time function a new graph starts with: superposition for a buildup or multirate
+        /// test, elapsed time otherwise.
+        /// </summary>
+        private int iDefaultTimeAxis()
+        {
+            return igTestType == iTEST_BUILDUP || igTestType == iTEST_MULTIRATE ? 1 : 0;
+        }   //  iDefaultTimeAxis()
+
+        /// <summary>
+        /// Makes (or reuses) the Cartesian, semilog and log-log graphs of the current well and
+        /// computes them over the analysed test period.
+        /// </summary>
+        public void bBuildAnalysisPlots()
+        {
+            foreach (int iPlotType in new int[] { PLOTTYPE.CARTESIAN, PLOTTYPE.SEMILOG, PLOTTYPE.LOGLOG })
+            {
+                if (iFindGraph(iPlotType, iCurrentWell) < 0)
+                    AddNewGraph(iPlotType, iCurrentWell);
+                InitialiseAnalysisPlot(iPlotType);
+            }
+        }   //  bBuildAnalysisPlots()
+
+        /// <summary>
+        /// Index of the graph of iPlotType for well iWell; -1 where there is none.
+        /// </summary>
+        public int iFindGraph(int iPlotType, int iWell)
+        {
+            for (int iGraph = 0; iGraph < lpAnalysisPlots.Graphs.Count; iGraph++)
+                if (lpAnalysisPlots.Graphs[iGraph].iPlotType == iPlotType && lpAnalysisPlots.Graphs[iGraph].iWellNo == iWell)
+                    return iGraph;
+            return -1;
+        }   //  iFindGraph()
+
+        /// <summary>
+        /// Removes the computed datasets of every graph of iPlotType; InitialiseAnalysisPlot
+        /// computes them anew.
+        /// </summary>
+        public void EPS_PurgeDataSets(int iPlotType)
+        {
+            foreach (GRAPH lpGraph in lpAnalysisPlots.Graphs)
+            {
+                if (lpGraph.iPlotType != iPlotType)
+                    continue;
+                lpGraph.lpDataSets = new DATASET[0];
+                lpGraph.iNoOfDataSets = 0;
+            }
+        }   //  EPS_PurgeDataSets()
+
+        /// <summary>
+        /// Computes the data and derivative datasets of every graph of iPlotType over the analysed
+        /// test period, with the graph's time function, and keeps the other datasets (generated,
+        /// overlays).
+        /// </summary>
+        public void InitialiseAnalysisPlot(int iPlotType)
+        {
+            TPR_DATA lpTPR = lpGetAnalysisTPR();
+            if (lpTPR == null || iNoAnalysisTP == 0)
+                return;
+            foreach (GRAPH lpGraph in lpAnalysisPlots.Graphs)
+            {
+                if (lpGraph.iPlotType != iPlotType || lpGraph.iWellNo != iCurrentWell)
+                    continue;
+                lpGraph.iTPRNo = Reservoir.lpWells[iCurrentWell].iAnalysisTPR;
+                lpGraph.iPressureCol = lpTPR.iPressureColumn;
+                lpGraph.iNoofTestPeriod = iNoAnalysisTP;
+                Array.Copy(iAnalysisTP, lpGraph.arriTestPeriod, iNoAnalysisTP);
+                lpGraph.iSelectedTP = iAnalysisTP[0];
+
+                List<DATASET> lpDataSets = new List<DATASET>();
+                for (int i = 0; i < lpGraph.iNoOfDataSets; i++)
+                    if ((lpGraph.lpDataSets[i].iFlags & (iDATASET_DATA | iDATASET_DERIVATIVE)) == 0)
+                        lpDataSets.Add(lpGraph.lpDataSets[i]);
+
+                double[] dDeltaT, dPressure, dDeltaP, dTimeFunction;
+                GetPeriodData(lpGraph, lpTPR, out dDeltaT, out dPressure, out dDeltaP, out dTimeFunction);
+                if (iPlotType == PLOTTYPE.CARTESIAN)
+                    lpDataSets.Add(lpCreateDataSet(iDATASET_DATA, "Time", dDeltaT, "Pressure", dPressure));
+                else if (iPlotType == PLOTTYPE.SEMILOG)
+                    lpDataSets.Add(lpCreateDataSet(iDATASET_DATA, "Time function", dTimeFunction, "Delta p", dDeltaP));
+                else if (iPlotType == PLOTTYPE.LOGLOG)
+                {
+                    lpDataSets.Add(lpCreateDataSet(iDATASET_DATA, "Delta t", dDeltaT, "Delta p", dDeltaP));
+                    AddDerivativeDataSets(lpDataSets, lpGraph, dDeltaT, dDeltaP, dTimeFunction);
+                }
+                lpGraph.lpDataSets = lpDataSets.ToArray();
+                lpGraph.iNoOfDataSets = lpDataSets.Count;
+            }
+        }   //  InitialiseAnalysisPlot()
+
+        /// <summary>
+        /// Recomputes every analysis plot of the current well.
+        /// </summary>
+        public void ReplotAllAnalysisPlots()
+        {
+            foreach (int iPlotType in new int[] { PLOTTYPE.CARTESIAN, PLOTTYPE.SEMILOG, PLOTTYPE.LOGLOG })
+                InitialiseAnalysisPlot(iPlotType);
+        }   //  ReplotAllAnalysisPlots()
+
+        /// <summary>
+        /// A dataset of x and y values named szX and szY.
+        /// </summary>
+        private static DATASET lpCreateDataSet(int iFlags, string szX, double[] dX, string szY, double[] dY)
+        {
+            DATASET lpDataSet = new DATASET();
+            lpDataSet.iFlags = iFlags;
+            lpDataSet.lpPlotData = new COL_DATA[2];
+            lpDataSet.lpPlotData[0] = new COL_DATA { szDataName = szX, lpDataBuffer = new double[][] { dX } };
+            lpDataSet.lpPlotData[1] = new COL_DATA { szDataName = szY, lpDataBuffer = new double[][] { dY } };
+            return lpDataSet;
+        }   //  lpCreateDataSet()
+        #endregion
+
+        #region Period data and time functions
+        /// <summary>
+        /// The rows of the analysed test period (after its start): elapsed time dDeltaT, the
+        /// transformed pressure, delta-p from the period's start (positive for a drawdown and a
+        /// buildup alike) and the graph's time function (log10 units; see dTimeFunction).
+        /// </summary>
+        public void GetPeriodData(GRAPH lpGraph, TPR_DATA lpTPR, out double[] dDeltaT, out double[] dPressure, out double[] dDeltaP, out double[] dTimeFunction)
+        {
+            TEST_PERIOD lpTestPeriod = lpTPR.tpTestPeriod[iAnalysisTP[0]];
+            int iFP = lpTestPeriod.iStartFlowPeriod;
+            double dStart = lpTPR.lpFlowPeriods[iFP].fTime;
+            double dEnd = lpTestPeriod.iEndFlowPeriod + 1 < lpTPR.iNoOfFlowPeriods ? lpTPR.lpFlowPeriods[lpTestPeriod.iEndFlowPeriod + 1].fTime : Double.MaxValue;
+            double dRate = lpTPR.lpFlowPeriods[iFP].fRate;
+            double dPrevRate = iFP == 0 ? 0.0 : lpTPR.lpFlowPeriods[iFP - 1].fRate;
+            double dSign = dPrevRate > dRate ? 1.0 : -1.0;
+            double dP0 = fTransformPressure(lpTPR.lpFlowPeriods[iFP].fPressure);
+            lpGraph.fT0 = dStart;
+            lpGraph.fP0 = lpTPR.lpFlowPeriods[iFP].fPressure;
+            lpGraph.fQ0 = dRate;
+            lpGraph.fTp = dProducingTime(lpTPR, iFP);
+
+            double[] dTime = lpTPR.lpColData[0].lpDataBuffer[0];
+            double[] dPress = lpTPR.lpColData[lpTPR.iPressureColumn].lpDataBuffer[0];
+            List<int> lpRows = new List<int>();
+            for (int iRow = 0; iRow < lpTPR.lNoOfDataRows; iRow++)
+                if (dTime[iRow] > dStart && dTime[iRow] < dEnd)
+                    lpRows.Add(iRow);
+
+            dDeltaT = new double[lpRows.Count];
+            dPressure = new double[lpRows.Count];
+            dDeltaP = new double[lpRows.Count];
+            dTimeFunction = new double[lpRows.Count];
+            for (int i = 0; i < lpRows.Count; i++)
+            {
+                dDeltaT[i] = dTime[lpRows[i]] - dStart;
+                dPressure[i] = fTransformPressure(dPress[lpRows[i]]);
+                dDeltaP[i] = dSign * (dPressure[i] - dP0);
+                dTimeFunction[i] = dTimeFunctionValue(lpGraph.iTimeAxis, lpTPR, iFP, dDeltaT[i]);
+            }
+        }   //  GetPeriodData()
+
+        /// <summary>
+        /// The time function of iTimeAxis at dDeltaT after the start of flow period iFP, in log10
+        /// units: 0 (and 4, 8) log10 of elapsed time; 2 Horner, log10((tp + dt) / dt), with the
+        /// equivalent producing time tp; 1, 3, 10 superposition, the sum over the rate changes
+        /// (q_j - q_j-1) / (q_n - q_n-1) log10(t - t_j).
+        /// </summary>
+        public double dTimeFunctionValue(int iTimeAxis, TPR_DATA lpTPR, int iFP, double dDeltaT)
+        {
+            switch (iTimeAxis)
+            {
+                case 2:
+                    double dTp = dProducingTime(lpTPR, iFP);
+                    return dTp > 0.0 ? Math.Log10((dTp + dDeltaT) / dDeltaT) : Math.Log10(dDeltaT);
+                case 1:
+                case 3:
+                case 10:
+                    double dTime = lpTPR.lpFlowPeriods[iFP].fTime + dDeltaT;
+                    double dLastChange = lpTPR.lpFlowPeriods[iFP].fRate - (iFP == 0 ? 0.0 : lpTPR.lpFlowPeriods[iFP - 1].fRate);
+                    if (dLastChange == 0.0)
+                        return Math.Log10(dDeltaT);
+                    double dSum = 0.0;
+                    for (int j = 0; j <= iFP; j++)
+                    {
+                        double dChange = lpTPR.lpFlowPeriods[j].fRate - (j == 0 ? 0.0 : lpTPR.lpFlowPeriods[j - 1].fRate);
+                        dSum += dChange / dLastChange * Math.Log10(dTime - lpTPR.lpFlowPeriods[j].fTime);
+                    }
+                    return dSum;
+                default:
+                    return Math.Log10(dDeltaT);
+            }
+        }   //  dTimeFunctionValue()
+
+        /// <summary>
+        /// Horner's equivalent producing time before flow period iFP: the cumulative production
+        /// divided by the last rate before it; 0 where nothing flowed.
+        /// </summary>
+        private static double dProducingTime(TPR_DATA lpTPR, int iFP)
+        {
+            double dCumulative = 0.0;
+            double dLastRate = 0.0;
+            for (int j = 0; j < iFP; j++)
+            {
+                dCumulative += lpTPR.lpFlowPeriods[j].fRate * (lpTPR.lpFlowPeriods[j + 1].fTime - lpTPR.lpFlowPeriods[j].fTime);
+                if (lpTPR.lpFlowPeriods[j].fRate != 0.0)
+                    dLastRate = lpTPR.lpFlowPeriods[j].fRate;
+            }
+            return dLastRate == 0.0 ? 0.0 : dCumulative / dLastRate;
+        }   //  dProducingTime()
+
+        /// <summary>
+        /// The pressure as the plots show it, after iPseudoPressureType: the pressure itself, or
+        /// its square (1).
+        /// </summary>
+        public double fTransformPressure(double dPressure)
+        {
+            return iPseudoPressureType == 1 ? dPressure * dPressure : dPressure;
+        }   //  fTransformPressure()
+        #endregion
+
+        #region Derivative
+        /// <summary>
+        /// The derivative datasets of the log-log plot, one per bit of wDerivativeMask: the radial
+        /// derivative against the graph's time function, the others against the power of elapsed
+        /// time that is a straight line in their flow regime (pseudo-steady state t, linear t^1/2,
+        /// bilinear t^1/4, spherical t^-1/2), each with its smoothing constant.
+        /// </summary>
+        private void AddDerivativeDataSets(List<DATASET> lpDataSets, GRAPH lpGraph, double[] dDeltaT, double[] dDeltaP, double[] dTimeFunction)
+        {
+            double[] dExponents = { 1.0, 0.0, 0.5, 0.25, -0.5 };
+            string[] szNames = { "PSS derivative", "Derivative", "Linear derivative", "Bilinear derivative", "Spherical derivative" };
+            double[] dLnT = new double[dDeltaT.Length];
+            for (int i = 0; i < dDeltaT.Length; i++)
+                dLnT[i] = Math.Log(dDeltaT[i]);
+            // Horner's time function falls as time goes on: the radial derivative takes it negated.
+            double dHornerSign = lpGraph.iTimeAxis == 2 ? -1.0 : 1.0;
+            for (int iCurve = 0; iCurve < 5; iCurve++)
+            {
+                if ((wDerivativeMask & (1 << iCurve)) == 0)
+                    continue;
+                double[] dX = new double[dDeltaT.Length];
+                for (int i = 0; i < dDeltaT.Length; i++)
+                    dX[i] = iCurve == 1 ? dTimeFunction[i] * Math.Log(10.0) * dHornerSign : Math.Pow(dDeltaT[i], dExponents[iCurve]);
+                double[] dDerivative = dBourdetDerivative(iCurve == 1 ? dX : dLnT, dX, dDeltaP, fSmoothingConsts[iCurve]);
+                lpDataSets.Add(lpCreateDataSet(iDATASET_DERIVATIVE, "Delta t", dDeltaT, szNames[iCurve], dDerivative));
+            }
+        }   //  AddDerivativeDataSets()
+
+        /// <summary>
+        /// Bourdet's derivative of dY against dX: at each point the weighted mean of the slopes to
+        /// the nearest points on either side at least dSmoothing apart in dSpacing (natural-log
+        /// time); one-sided at the ends.
+        /// </summary>
+        public static double[] dBourdetDerivative(double[] dSpacing, double[] dX, double[] dY, double dSmoothing)
+        {
+            int iCount = dX.Length;
+            double[] dDerivative = new double[iCount];
+            for (int i = 0; i < iCount; i++)
+            {
+                int iLeft = i - 1;
+                while (iLeft > 0 && dSpacing[i] - dSpacing[iLeft] < dSmoothing)
+                    iLeft--;
+                int iRight = i + 1;
+                while (iRight < iCount - 1 && dSpacing[iRight] - dSpacing[i] < dSmoothing)
+                    iRight++;
+                if (iLeft < 0 && iRight >= iCount)
+                    continue;
+                if (iLeft < 0)
+                    dDerivative[i] = (dY[iRight] - dY[i]) / (dX[iRight] - dX[i]);
+                else if (iRight >= iCount)
+                    dDerivative[i] = (dY[i] - dY[iLeft]) / (dX[i] - dX[iLeft]);
+                else
+                {
+                    double dLeft = dX[i] - dX[iLeft];
+                    double dRight = dX[iRight] - dX[i];
+                    dDerivative[i] = ((dY[i] - dY[iLeft]) / dLeft * dRight + (dY[iRight] - dY[i]) / dRight * dLeft) / (dLeft + dRight);
+                }
+            }
+            return dDerivative;
+        }   //  dBourdetDerivative()
+        #endregion
+    }   //  CPanSysGlobalData
+}   //  namespace PanSysData

@@ -60,6 +60,7 @@ namespace PanSysData
             Reservoir.lpLayers[0].bLayerActive = true;
             iCurrentWell = 0;
             iCurrentLayer = 0;
+            InitialiseInterpretations();
             return true;
         }   //  bNewDocument()
         #endregion

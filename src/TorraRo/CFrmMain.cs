@@ -9,7 +9,7 @@ namespace TorraRo
     /// The main window: an MDI container for the plot windows, with the menu of the program's jobs
     /// and a status bar.
     /// </summary>
-    public class CFrmMain : Form
+    public partial class CFrmMain : Form
     {
         #region Fields
         /// <summary>
@@ -22,6 +22,10 @@ namespace TorraRo
         public ToolStripMenuItem mnuFileExit;
         public ToolStripMenuItem mnuAnalysis;
         public ToolStripMenuItem mnuAnalysisTestPeriod;
+        public ToolStripMenuItem mnuModel;
+        public ToolStripMenuItem mnuTypeCurves;
+        public ToolStripMenuItem mnuSimulation;
+        public ToolStripMenuItem mnuDeliverability;
         public ToolStripMenuItem mnuForecast;
         public ToolStripMenuItem mnuForecastFieldWide;
         public StatusStrip stsMain;
@@ -48,6 +52,10 @@ namespace TorraRo
             this.mnuFileExit = new ToolStripMenuItem("E&xit", null, mnuFileExit_Click);
             this.mnuAnalysis = new ToolStripMenuItem("&Analysis");
             this.mnuAnalysisTestPeriod = new ToolStripMenuItem("Select &test period...", null, mnuAnalysisTestPeriod_Click);
+            this.mnuModel = new ToolStripMenuItem("&Model");
+            this.mnuTypeCurves = new ToolStripMenuItem("&Type curves");
+            this.mnuSimulation = new ToolStripMenuItem("&Simulation");
+            this.mnuDeliverability = new ToolStripMenuItem("&Deliverability");
             this.mnuForecast = new ToolStripMenuItem("F&orecast");
             this.mnuForecastFieldWide = new ToolStripMenuItem("&Field-wide trend...", null, mnuForecastFieldWide_Click);
             this.stsMain = new StatusStrip();
@@ -57,10 +65,21 @@ namespace TorraRo
             this.mnuFile.DropDownItems.Add(this.mnuFileOpen);
             this.mnuFile.DropDownItems.Add(this.mnuFileExit);
             this.mnuAnalysis.DropDownItems.Add(this.mnuAnalysisTestPeriod);
+            AddAnalysisItems();
+            AddLineItems();
+            AddModelItems();
+            AddAutoMatchItems();
+            AddTypeCurveItems();
+            AddSimulationItems();
+            AddDeliverabilityItems();
             this.mnuForecast.DropDownItems.Add(this.mnuForecastFieldWide);
+            AddForecastItems();
             this.mnuMain.Items.Add(this.mnuFile);
-            this.mnuMain.Items.Add(this.mnuAnalysis);
-            this.mnuMain.Items.Add(this.mnuForecast);
+            foreach (ToolStripMenuItem mnuJobs in new ToolStripMenuItem[] { mnuAnalysis, mnuModel, mnuTypeCurves, mnuSimulation, mnuDeliverability, mnuForecast })
+            {
+                if (mnuJobs.DropDownItems.Count > 0)
+                    this.mnuMain.Items.Add(mnuJobs);
+            }
             this.stsMain.Items.Add(this.lblStatus);
 
             this.IsMdiContainer = true;
@@ -73,6 +92,18 @@ namespace TorraRo
             this.ResumeLayout(false);
             this.PerformLayout();
         }   //  InitializeComponent()
+
+        /// <summary>
+        /// The menu items of each part of the program, added by the part's own file.
+        /// </summary>
+        partial void AddAnalysisItems();
+        partial void AddLineItems();
+        partial void AddModelItems();
+        partial void AddAutoMatchItems();
+        partial void AddTypeCurveItems();
+        partial void AddSimulationItems();
+        partial void AddDeliverabilityItems();
+        partial void AddForecastItems();
 
         protected override void Dispose(bool bDisposing)
         {

@@ -43,8 +43,10 @@ namespace PanSysData
         /// time (hours) first, the pressures (psia) and one rate column, whose unit (STB/d or
         /// Mscf/d) sets the reservoir's fluid (oil or gas). Columns are separated by tabs, commas
         /// or spaces. A flow period starts at each row whose rate differs from the row before;
-        /// each flow period is a test period, and the last one is analysed. A malformed line
-        /// leaves the document unchanged and is reported in szError.
+        /// each flow period is a test period, and the last one is analysed. Lines before the header
+        /// of the form "name = value" give the well's and the current layer's description (see
+        /// SetDescription). A malformed line leaves the document unchanged and is reported in
+        /// szError.
         /// </summary>
         public bool bLoadTestData(string szFileName, out string szError)
         {
@@ -52,8 +54,21 @@ namespace PanSysData
             szError = String.Empty;
 
             int iLine = 0;
-            while (iLine < lpLines.Length && lpLines[iLine].Trim().Length == 0)
-                iLine++;
+            List<KeyValuePair<string, double>> lpDescription = new List<KeyValuePair<string, double>>();
+            for (; iLine < lpLines.Length && (lpLines[iLine].Trim().Length == 0 || lpLines[iLine].Contains("=")); iLine++)
+            {
+                if (lpLines[iLine].Trim().Length == 0)
+                    continue;
+                string[] lpPair = lpLines[iLine].Split('=');
+                string[] lpValue = lpPair[1].Trim().Split(' ');
+                double dValue;
+                if (lpPair.Length != 2 || !Double.TryParse(lpValue[0], NumberStyles.Float, CultureInfo.InvariantCulture, out dValue))
+                {
+                    szError = String.Format(objPanUtils.szLoadString("ST_TESTDATA_ERROR3", "TorraRo.PanSystem40"), iLine + 1, lpLines[iLine].Trim());
+                    return false;
+                }
+                lpDescription.Add(new KeyValuePair<string, double>(lpPair[0].Trim().ToLowerInvariant(), dValue));
+            }
             if (iLine == lpLines.Length)
             {
                 szError = objPanUtils.szLoadString("ST_TESTDATA_ERROR1", "TorraRo.PanSystem40");
@@ -117,10 +132,43 @@ namespace PanSysData
             lpWell.iAnalysisTPR = lpWell.iNoOfTPR;
             lpWell.iNoOfTPR++;
             Reservoir.iFluidType = iFluidType;
+            foreach (KeyValuePair<string, double> lpItem in lpDescription)
+                SetDescription(lpItem.Key, lpItem.Value);
 
             SetAnalysisTestPeriod(lpTPR.iNoOfTestPeriods - 1);
             return true;
         }   //  bLoadTestData()
+
+        /// <summary>
+        /// Sets one item of the description of the current well and layer, in internal units:
+        /// thickness (ft), porosity (fraction), viscosity (cp), total compressibility (1/psi),
+        /// formation volume factor (RB/STB, or RB/Mscf for gas), wellbore radius (ft), initial
+        /// pressure (psia), temperature (degF), gas gravity; other names are passed over.
+        /// Viscosity, compressibility and volume factor go to the PVT of the reservoir's fluid.
+        /// </summary>
+        private void SetDescription(string szName, double dValue)
+        {
+            ref LAYER lpLayer = ref Reservoir.lpLayers[iCurrentLayer];
+            bool bGas = Reservoir.iFluidType != (int)Enums.FluidInPlaceType.iFLUIDTYPE_BLACKOIL;
+            switch (szName)
+            {
+                case "thickness": lpLayer.RockProp.fLayerThickness = dValue; break;
+                case "porosity": lpLayer.RockProp.fAvPorosity = dValue; break;
+                case "initial pressure": lpLayer.RockProp.fLayerPressure = dValue; break;
+                case "temperature": lpLayer.RockProp.fLayerTemperature = dValue; break;
+                case "gas gravity": lpLayer.GasPVT.fGasGravity = dValue; break;
+                case "wellbore radius": Reservoir.lpWells[iCurrentWell].fWellboreRadius = dValue; break;
+                case "viscosity":
+                    if (bGas) lpLayer.GasPVT.fGasViscosity = dValue; else lpLayer.OilPVT.fOilViscosity = dValue;
+                    break;
+                case "total compressibility":
+                    if (bGas) lpLayer.GasPVT.fSystemCompress = dValue; else lpLayer.OilPVT.fSystemCompress = dValue;
+                    break;
+                case "formation volume factor":
+                    if (bGas) lpLayer.GasPVT.fGasFVF = dValue; else lpLayer.OilPVT.fOilFVF = dValue;
+                    break;
+            }
+        }   //  SetDescription()
 
         /// <summary>
         /// The fields of one line of the file.

@@ -48,6 +48,9 @@ namespace PanSystem.Tests
             Assert.Equal(1, CobjPS.iAnalysisTP[0]);
             Assert.Equal(1, CobjPS.igTestType);
             Assert.Equal((int)Enums.FluidInPlaceType.iFLUIDTYPE_BLACKOIL, CobjPS.Reservoir.iFluidType);
+            Assert.Equal(50.0, CobjPS.Reservoir.lpLayers[0].RockProp.fLayerThickness);
+            Assert.Equal(1.25, CobjPS.Reservoir.lpLayers[0].OilPVT.fOilFVF);
+            Assert.Equal(0.35, CobjPS.Reservoir.lpWells[0].fWellboreRadius);
 
             CobjPS = CobjLoad("gas-flow-after-flow.txt");
             lpTPR = CobjPS.lpGetAnalysisTPR();

@@ -1,14 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Microsoft.ApplicationBlocks.Data;
-using Microsoft.ApplicationBlocks.UIProcess;
 using TorraRo;
-using ePMathLib;
-using BELRENODataPreview;
-using DLMCallDLL;
-using AxiPlotLibrary;
-using Qrpt = TorraRo.clsPanUQRPT_Interface;
 using BELRENOPlotComp;
 
 namespace PanSysData
@@ -507,7 +500,7 @@ namespace PanSysData
             {
                 rb9 = GetRadioButton(CobjPS.iCurrentWell, 0);
                 rb9.Checked = true;
-                iLayer = CobjPS.iCurrentLayer;
+                iWell = CobjPS.iCurrentWell;
             }
 
             iWell = CobjPS.iCurrentWell;
@@ -578,6 +571,15 @@ namespace PanSysData
             #endregion
 
             #region Layer
+            // The checked layer button gives the packed index; none checked keeps the one of Load.
+            for (iLoop = 0; gpb_Layer_Analysis.Visible && iLoop <= 6; iLoop++)
+            {
+                if (GetRadioButton(iLoop, 1).Checked)
+                {
+                    iLayer = iLoop;
+                    break;
+                }
+            }
             // Turns the packed button index back into the layer slot. Complex and commingled are
             // stored as 5 and 6; any other index is taken as a regular layer index.
             if(iLayer == iCompLayer)

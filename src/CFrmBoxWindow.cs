@@ -280,10 +280,11 @@ namespace PanSysData
         private void CFrmBoxWindow_Shown(object sender, EventArgs e)
         {
             // With the flag cleared, setting Deselect here does not run the CheckedChanged
-            // handlers, so iBoxSelectType is not written. The controls are set directly instead,
-            // and the flag is raised afterwards so later clicks by the user take effect.
+            // handlers, so the controls and iBoxSelectType are set directly instead, and the flag
+            // is raised afterwards so later clicks by the user take effect.
             this.bIsManuallyChanged = false;
             rdb_Deselect.Checked = true;
+            CobjPS.iBoxSelectType = 0;
             this.btn_High.Enabled = false;
             this.btn_Medium.Enabled = false;
             this.btn_Low.Enabled = false;

@@ -233,9 +233,9 @@ namespace PanSysData
             this.CobjPS.fgT0 = Convert.ToDouble(this.txt_T0.Text);
             this.CobjPS.fgP0 = Convert.ToDouble(this.txt_P0.Text);
             this.objPanUtils.bGetTitleData(25, this.UnitTitle);
-            // P0 is entered in user units, but the unit title requested with code 25 is used to
-            // convert it before it is written to the flow period.
-            this.CobjPS.fgP0 = objPanUtils.fConvertInternalToUserUnit(this.UnitTitle, this.CobjPS.fgP0);
+            // P0 is entered in user units and converted to the internal unit with the unit title
+            // of code 25 before it is written to the flow period.
+            this.CobjPS.fgP0 = objPanUtils.fConvertUserToInternalUnit(this.UnitTitle, this.CobjPS.fgP0);
             this.iAnalysisTPR = this.CobjPS.Reservoir.lpWells[this.CobjPS.iCurrentWell].iAnalysisTPR;
             this.lpAnalysisTPR = this.CobjPS.Reservoir.lpWells[this.CobjPS.iCurrentWell].lpTPR[this.iAnalysisTPR];
 

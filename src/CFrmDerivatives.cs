@@ -353,7 +353,6 @@ namespace PanSysData
             // 
             // btn_OK
             // 
-            this.btn_OK.DialogResult = System.Windows.Forms.DialogResult.OK;
             resources.ApplyResources(this.btn_OK, "btn_OK");
             this.btn_OK.MaximumSize = new System.Drawing.Size(87, 27);
             this.btn_OK.MinimumSize = new System.Drawing.Size(87, 27);

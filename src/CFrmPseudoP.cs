@@ -34,7 +34,7 @@ namespace PanSysData
         public bool byCode;
         public bool iOnce = true;
         public bool chkState;
-        public TorraRo.IPanUtils objPanUtils = new TorraRo.PanUtils();
+        public TorraRo.IPanUtils objPanUtils = new TorraRo.IPanUtils();
 
         /// <summary>
         /// If InitializeComponent throws, the partly built form is disposed before the exception

@@ -13,7 +13,7 @@ namespace PanSysData
     /// </summary>
     public class CFrmPseudoTime : System.Windows.Forms.Form
     {
-        public TorraRo.IPanUtils objPanUtils = new TorraRo.PanUtils();
+        public TorraRo.IPanUtils objPanUtils = new TorraRo.IPanUtils();
         public System.Windows.Forms.RadioButton radioButton2;
         public System.Windows.Forms.RadioButton radioButton0;
         private System.Windows.Forms.Button btn_Cancel;

@@ -274,10 +274,12 @@ namespace PanSysData
 
         /// <summary>
         /// The pressure as the plots show it, after iPseudoPressureType: the pressure itself, or
-        /// its square (1).
+        /// its square (1) or its pseudo-pressure (2, see dPseudoPressure).
         /// </summary>
         public double fTransformPressure(double dPressure)
         {
+            if (iPseudoPressureType == 2)
+                return dPseudoPressure(dPressure);
             return iPseudoPressureType == 1 ? dPressure * dPressure : dPressure;
         }   //  fTransformPressure()
         #endregion
@@ -285,7 +287,8 @@ namespace PanSysData
         #region Derivative
         /// <summary>
         /// The derivative datasets of the log-log plot, one per bit of wDerivativeMask: the radial
-        /// derivative against the graph's time function, the others against the power of elapsed
+        /// derivative against the graph's time function (against elapsed time where
+        /// bgDeltaTimeDerivative is set), the others against the power of elapsed
         /// time that is a straight line in their flow regime (pseudo-steady state t, linear t^1/2,
         /// bilinear t^1/4, spherical t^-1/2), each with its smoothing constant.
         /// </summary>
@@ -298,13 +301,15 @@ namespace PanSysData
                 dLnT[i] = Math.Log(dDeltaT[i]);
             // Horner's time function falls as time goes on: the radial derivative takes it negated.
             double dHornerSign = lpGraph.iTimeAxis == 2 ? -1.0 : 1.0;
+            double[] dRadialX = bgDeltaTimeDerivative ? dLnT : dTimeFunction;
+            double dRadialScale = bgDeltaTimeDerivative ? 1.0 : Math.Log(10.0) * dHornerSign;
             for (int iCurve = 0; iCurve < 5; iCurve++)
             {
                 if ((wDerivativeMask & (1 << iCurve)) == 0)
                     continue;
                 double[] dX = new double[dDeltaT.Length];
                 for (int i = 0; i < dDeltaT.Length; i++)
-                    dX[i] = iCurve == 1 ? dTimeFunction[i] * Math.Log(10.0) * dHornerSign : Math.Pow(dDeltaT[i], dExponents[iCurve]);
+                    dX[i] = iCurve == 1 ? dRadialX[i] * dRadialScale : Math.Pow(dDeltaT[i], dExponents[iCurve]);
                 double[] dDerivative = dBourdetDerivative(iCurve == 1 ? dX : dLnT, dX, dDeltaP, fSmoothingConsts[iCurve]);
                 lpDataSets.Add(lpCreateDataSet(iDATASET_DERIVATIVE, "Delta t", dDeltaT, szNames[iCurve], dDerivative));
             }

@@ -54,11 +54,12 @@ namespace TorraRo
         /// <summary>
         /// Returns the text of szKey from the resources named szBaseName in objAssembly: either a
         /// full base name ("TorraRo.PanSystem40") or a form's own name ("CFrmFieldWide"), whose
-        /// resources are found whatever namespace the form has. A missing table or key gives an
-        /// empty string.
+        /// resources are found whatever namespace the form has; a null objAssembly is this
+        /// program's. A missing table or key gives an empty string.
         /// </summary>
         public string szLoadString(string szKey, string szBaseName, Assembly objAssembly)
         {
+            objAssembly = objAssembly ?? typeof(IPanUtils).Assembly;
             ResourceManager objManager = GetResourceManager(szBaseName, objAssembly);
             if (objManager == null)
                 return String.Empty;

@@ -1,0 +1,297 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using PanSysData;
+using TorraRo;
+using Xunit;
+
+namespace PanSystem.Tests
+{
+    public class AnalysisTests
+    {
+        /// <summary>
+        /// Opens the main window on a sample with quiet messages and runs lpTest on it.
+        /// </summary>
+        private static void WithSample(string szFile, Action<CFrmMain, CQuietPanUtils> lpTest)
+        {
+            using (CFrmMain frmMain = Program.CreateMainWindow())
+            {
+                CQuietPanUtils objQuiet = new CQuietPanUtils();
+                frmMain.CobjPS.objPanUtils = objQuiet;
+                frmMain.Show();
+                Assert.True(frmMain.bOpenTestData(CDialogDriver.szDataFile(szFile)));
+                lpTest(frmMain, objQuiet);
+                frmMain.Close();
+            }
+        }
+
+        private static T Get<T>(Form frm, string szName) where T : Control { return CDialogDriver.Find<T>(frm, szName); }
+        private static void Click(Form frm, string szName) { Get<Button>(frm, szName).PerformClick(); }
+        private static void Check(Form frm, string szName)
+        {
+            Control objControl = Get<Control>(frm, szName);
+            if (objControl is RadioButton)
+                ((RadioButton)objControl).Checked = true;
+            else
+                ((CheckBox)objControl).Checked = true;
+        }
+        private static double[] dColumn(GRAPH lpGraph, int iColumn) { return lpGraph.lpDataSets[0].lpPlotData[iColumn].lpDataBuffer[0]; }
+
+        [Fact]
+        public void WellAndLayerMakesTheChosenLayerCurrentWithItsMethodTable()
+        {
+            WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                CobjPS.Reservoir.iNoOfLayers = 2;
+                CobjPS.Reservoir.lpLayers[1].bLayerActive = true;
+                CobjPS.Reservoir.lpLayers[1].szLayerName = "Lower";
+                CDialogDriver.Run<CFrmAnalysis1>(frmMain.mnuAnalysisWellLayer.PerformClick, frm => { Check(frm, "rdb_Analysis_Layer2"); Click(frm, "btn_Ok"); });
+                Assert.Equal(1, CobjPS.iCurrentLayer);
+                RULES_TABLE2 Table = CobjPS.AnalysisMethodsList;
+                Assert.Equal(new short[] { 1025, 1026 }, Table.lpRegimeEntries.Select(r => r.iStringIndex));
+                Assert.Equal(0, Table.LineTable[CPanSysGlobalData.iROW_LOGLOG].lpLineEntry[0].iRegimeID);
+                Assert.Equal(1, Table.LineTable[CPanSysGlobalData.iROW_SEMILOG].lpLineEntry.Single().iRegimeID);
+            });
+        }
+
+        [Fact]
+        public void HornerTimeFunctionGoesOnEveryGraphAndTheSemilogX()
+        {
+            WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                CobjPS.iCurrentPlot = CobjPS.iFindGraph(PLOTTYPE.SEMILOG, 0);
+                CDialogDriver.Run<CFrmTimeFunc>(frmMain.mnuAnalysisTimeFunction.PerformClick, frm =>
+                {
+                    Check(frm, "rdb_UseHistory");
+                    Check(frm, "chk_Horner");
+                    Click(frm, "btn_Ok");
+                });
+                Assert.All(CobjPS.lpAnalysisPlots.Graphs, g => Assert.Equal(2, g.iTimeAxis));
+                GRAPH lpSemilog = CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot];
+                double dDeltaT = CobjPS.lpGetAnalysisTPR().lpColData[0].lpDataBuffer[0].Last() - 72.0;
+                Assert.Equal(Math.Log10((72.0 + dDeltaT) / dDeltaT), dColumn(lpSemilog, 0).Last(), 9);
+            });
+        }
+
+        [Fact]
+        public void DerivativesStoreCurvesAndSmoothingAndRejectANegativeConstant()
+        {
+            WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                CDialogDriver.Run<CFrmDerivatives>(frmMain.mnuAnalysisDerivatives.PerformClick, frm =>
+                {
+                    Get<TextBox>(frm, "txt_Radial").Text = "-1";
+                    Click(frm, "btn_OK");
+                    Assert.True(frm.Visible);
+                    Get<TextBox>(frm, "txt_Radial").Text = "0.3";
+                    Check(frm, "chk_Linear");
+                    Click(frm, "btn_OK");
+                });
+                Assert.Equal(objQuiet.szLoadString("ST_TC_ERROR17", "TorraRo.PanSystem40"), objQuiet.lpMessages.Single());
+                Assert.Equal(2 | 4, CobjPS.wDerivativeMask);
+                Assert.Equal(0.3, CobjPS.fSmoothingConsts[1]);
+                GRAPH lpLogLog = CobjPS.lpAnalysisPlots.Graphs[CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0)];
+                Assert.Equal(2, lpLogLog.lpDataSets.Count(d => d.iFlags == CPanSysGlobalData.iDATASET_DERIVATIVE));
+            });
+        }
+
+        [Fact]
+        public void PressureSquaredIsStoredAndPlotted()
+        {
+            WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                CDialogDriver.Run<CFrmPseudoP>(frmMain.mnuAnalysisPressureTransform.PerformClick, frm => { Check(frm, "rdb_Pressure_Squared"); Click(frm, "btn_OK"); });
+                Assert.Equal(1, CobjPS.iPseudoPressureType);
+                Assert.False(CobjPS.bgUsePBar);
+                double dLast = CobjPS.lpGetAnalysisTPR().lpColData[1].lpDataBuffer[0].Last();
+                Assert.Equal(dLast * dLast, dColumn(CobjPS.lpAnalysisPlots.Graphs[CobjPS.iFindGraph(PLOTTYPE.CARTESIAN, 0)], 1).Last(), 6);
+            });
+        }
+
+        [Fact]
+        public void PseudoTimeWithoutATableIsRefusedRealTimeKept()
+        {
+            WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            {
+                CDialogDriver.Run<CFrmPseudoTime>(frmMain.mnuAnalysisPseudoTime.PerformClick, frm =>
+                {
+                    Check(frm, "radioButton2");
+                    Click(frm, "btn_Ok");
+                    Assert.True(frm.Visible);
+                    Check(frm, "radioButton0");
+                    Click(frm, "btn_Ok");
+                });
+                Assert.Equal(objQuiet.szLoadString("ST_PSEUDOT_ERROR1", "TorraRo.PanSystem40"), objQuiet.lpMessages.Single());
+                Assert.Equal(0, frmMain.CobjPS.iPseudoTime);
+            });
+        }
+
+        [Fact]
+        public void PressureExtrapolationIsStoredOnOkAndKeptOnCancel()
+        {
+            WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            {
+                CDialogDriver.Run<CFrmPressExtrap>(frmMain.mnuAnalysisPressureExtrapolation.PerformClick, frm =>
+                {
+                    Check(frm, "rdb_Radial_Flow");
+                    Check(frm, "rdb_Interference_trend");
+                    Click(frm, "btn_OK");
+                });
+                CDialogDriver.Run<CFrmPressExtrap>(frmMain.mnuAnalysisPressureExtrapolation.PerformClick, frm => { Check(frm, "rdb_None"); Click(frm, "btn_Cancel"); });
+                Assert.Equal(2, frmMain.CobjPS.iPressureExtrap);
+                Assert.Equal(1, frmMain.CobjPS.iPressureExtrapUsage);
+            });
+        }
+
+        [Fact]
+        public void ChangeT0MovesTheFlowPeriodOnlyWithinItsNeighbours()
+        {
+            WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            {
+                CDialogDriver.Run<CFrmChangeT0>(frmMain.mnuAnalysisChangeT0.PerformClick, frm =>
+                {
+                    Assert.Equal("72", Get<TextBox>(frm, "txt_T0").Text);
+                    Get<TextBox>(frm, "txt_T0").Text = "0";
+                    Click(frm, "btn_OK");
+                    Assert.Equal(72.0, frmMain.CobjPS.lpGetAnalysisTPR().lpFlowPeriods[1].fTime);
+                    Get<TextBox>(frm, "txt_T0").Text = "72.5";
+                    Get<TextBox>(frm, "txt_P0").Text = "4800";
+                    Click(frm, "btn_OK");
+                });
+                Assert.Equal(objQuiet.szLoadString("ST_MISC_ANALYSIS_ERROR2", "TorraRo.PanSystem40"), objQuiet.lpMessages.Single());
+                FLOW_PERIOD lpFP = frmMain.CobjPS.lpGetAnalysisTPR().lpFlowPeriods[1];
+                Assert.Equal(72.5, lpFP.fTime);
+                Assert.Equal(4800.0, lpFP.fPressure);
+                Assert.Equal(72.5, frmMain.CobjPS.lpAnalysisPlots.Graphs[0].fT0);
+            });
+        }
+
+        [Fact]
+        public void ExtrapolatedPressureIsStoredAndShownAgain()
+        {
+            WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            {
+                CDialogDriver.Run<CFrmTypeCurve9>(frmMain.mnuAnalysisExtrapolatedPressure.PerformClick, frm => { Get<TextBox>(frm, "txt_ExtrapolateddPressure").Text = "5010"; Click(frm, "btn_OK"); });
+                Assert.Equal(5010.0, frmMain.CobjPS.lpGetAnalysisTPR().tpTestPeriod[1].fExtrapolatedPressure);
+                CDialogDriver.Run<CFrmTypeCurve9>(frmMain.mnuAnalysisExtrapolatedPressure.PerformClick, frm =>
+                {
+                    Assert.Equal("5010", Get<TextBox>(frm, "txt_ExtrapolateddPressure").Text);
+                    Click(frm, "btn_Cancel");
+                });
+            });
+        }
+
+        [Fact]
+        public void WellboreVolumeConvertsStorageByTheGasCompressibility()
+        {
+            WithSample("gas-flow-after-flow.txt", (frmMain, objQuiet) =>
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                CDialogDriver.Run<WellboreVolumeDialog>(frmMain.mnuAnalysisWellboreVolume.PerformClick, frm =>
+                {
+                    Get<TextBox>(frm, "txtWellboreStorage").Text = "0.02";
+                    Assert.InRange(frm.fWellboreVolume * CobjPS.Reservoir.lpLayers[0].GasPVT.fGasCompress / 0.02, 0.99999, 1.00001);
+                    Get<TextBox>(frm, "txtWellboreVolume").Text = "100";
+                    Assert.InRange(frm.WellboreStorage / CobjPS.Reservoir.lpLayers[0].GasPVT.fGasCompress / 100.0, 0.99999, 1.00001);
+                    Check(frm, "chkBUUsePseudoT");
+                    Click(frm, "btnOK");
+                });
+                double dCg = CobjPS.Reservoir.lpLayers[0].GasPVT.fGasCompress;
+                Assert.InRange(dCg, 2.5e-4, 3.5e-4);
+                Assert.InRange(CobjPS.Reservoir.lpWells[0].fWellboreStorage / dCg / 100.0, 0.99999, 1.00001);
+                Assert.True(CobjPS.bgBUUsePseudoT);
+                Assert.False(CobjPS.bgDDUsePseudoT);
+            });
+        }
+
+        [Fact]
+        public void RateDependentSkinFromDIsStoredInTheLayer()
+        {
+            WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            {
+                ref LAYER lpLayer = ref frmMain.CobjPS.Reservoir.lpLayers[0];
+                lpLayer.RockProp.fRadialPerm = 50.0;
+                lpLayer.RockProp.fLayerTemperature = 200.0;
+                lpLayer.LayerIPR.fD = 0.001;
+                CDialogDriver.Run<CFrmChangeF>(frmMain.mnuAnalysisRateDependentSkin.PerformClick, frm => { Check(frm, "chk_RateDependencyCorrection"); Click(frm, "btn_OK"); });
+                Assert.Equal(1422.0 * 659.67 * 0.001 / (50.0 * 50.0), frmMain.CobjPS.Reservoir.lpLayers[0].LayerIPR.fF, 9);
+            });
+        }
+
+        [Fact]
+        public void BoxSelectionStartsAtDeselectAndStoresSelectAndWeight()
+        {
+            WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                CobjPS.iBoxSelectType = 2;
+                CDialogDriver.Run<CFrmBoxWindow>(frmMain.mnuAnalysisBoxSelection.PerformClick, frm => Click(frm, "btn_OK"));
+                Assert.Equal(0, CobjPS.iBoxSelectType);
+                CDialogDriver.Run<CFrmBoxWindow>(frmMain.mnuAnalysisBoxSelection.PerformClick, frm =>
+                {
+                    Check(frm, "rdb_SelectAndWeight");
+                    Click(frm, "btn_High");
+                    Get<TextBox>(frm, "txt_MaximumPoints").Text = "200";
+                    Click(frm, "btn_OK");
+                });
+                Assert.Equal(new[] { 1, 0, 200 }, new[] { CobjPS.iBoxSelectType, CobjPS.iBoxWeightType, CobjPS.iRequiredNumberOfBoxPts });
+            });
+        }
+
+        [Fact]
+        public void MethodTableFollowsModelAndBoundary()
+        {
+            CPanSysGlobalData CobjPS = new CPanSysGlobalData(new CQuietPanUtils());
+            Assert.True(CobjPS.bCreateAnalysisMethodList(0, CPanSysGlobalData.iBOUNDARY_SINGLE_FAULT));
+            LINE_TABLE lpSemilog = CobjPS.AnalysisMethodsList.LineTable[CPanSysGlobalData.iROW_SEMILOG];
+            Assert.Equal(new short[] { 1, 2 }, lpSemilog.lpLineEntry.Select(l => l.iRegimeID));
+            Assert.Equal(1024 + 9, CobjPS.AnalysisMethodsList.lpRegimeEntries[2].iStringIndex);
+            INTERSECT_ENTRY lpCross = CobjPS.AnalysisMethodsList.IntersectTable[CPanSysGlobalData.iROW_SEMILOG].lpIntersects.Single();
+            Assert.Equal(CPanSysGlobalData.iCALC_FAULT_DISTANCE, lpCross.iCalcID);
+            Assert.Equal(1024 + 9, CobjPS.AnalysisMethodsList.TimeMarkTable[CPanSysGlobalData.iROW_SEMILOG].lpTMarks[lpCross.iTimeMarkID].iStringIndex);
+            Assert.False(CobjPS.bCreateAnalysisMethodList(999, 0));
+            Assert.Equal(3, CobjPS.AnalysisMethodsList.iNoOfFlowRegimes);
+        }
+
+        [Fact]
+        public void HornerAndSuperpositionTimeFunctions()
+        {
+            CPanSysGlobalData CobjPS = new CPanSysGlobalData(new CQuietPanUtils());
+            TPR_DATA lpTPR = new TPR_DATA();
+            lpTPR.lpFlowPeriods = new[] { new FLOW_PERIOD { fTime = 0, fRate = 100 }, new FLOW_PERIOD { fTime = 10, fRate = 300 }, new FLOW_PERIOD { fTime = 20, fRate = 0 } };
+            // Buildup after 100 for 10 h and 300 for 10 h: tp = 4000 / 300 h.
+            Assert.Equal(Math.Log10((4000.0 / 300.0 + 5.0) / 5.0), CobjPS.dTimeFunctionValue(2, lpTPR, 2, 5.0), 12);
+            double dExpected = (100.0 * Math.Log10(25.0) + 200.0 * Math.Log10(15.0) - 300.0 * Math.Log10(5.0)) / -300.0;
+            Assert.Equal(dExpected, CobjPS.dTimeFunctionValue(1, lpTPR, 2, 5.0), 12);
+            Assert.Equal(Math.Log10(5.0), CobjPS.dTimeFunctionValue(0, lpTPR, 2, 5.0), 12);
+        }
+
+        [Fact]
+        public void SmoothingWindowSkipsNearPoints()
+        {
+            double[] dX = Enumerable.Range(0, 20).Select(i => 0.1 * i).ToArray();
+            double[] dY = dX.Select(x => 2.0 * x).ToArray();
+            dY[8] += 0.05;
+            Assert.NotEqual(2.0, CPanSysGlobalData.dBourdetDerivative(dX, dX, dY, 0.0)[9], 6);
+            Assert.Equal(2.0, CPanSysGlobalData.dBourdetDerivative(dX, dX, dY, 0.5)[9], 9);
+        }
+
+        [Fact]
+        public void GasZFactorPseudoPressureAndFFromD()
+        {
+            // Gravity 0.7: Tpc 377.59 degR, Ppc 663.29 psia; at Tpr 1.5, Ppr 2 the chart gives z = 0.825.
+            Assert.InRange(CPanSysGlobalData.dZFactor(2.0 * 663.29, 1.5 * 377.59 - 459.67, 0.7), 0.815, 0.835);
+            CPanSysGlobalData CobjPS = new CPanSysGlobalData(new CQuietPanUtils());
+            CobjPS.Reservoir.iFluidType = (int)Enums.FluidInPlaceType.iFLUIDTYPE_GAS;
+            CobjPS.Reservoir.lpLayers[0].GasPVT.fGasGravity = 0.7;
+            CobjPS.Reservoir.lpLayers[0].RockProp.fLayerTemperature = 200.0;
+            double dMuZ = CPanSysGlobalData.dGasViscosity(50.0, 200.0, 0.7) * CPanSysGlobalData.dZFactor(50.0, 200.0, 0.7);
+            Assert.InRange(CobjPS.dPseudoPressure(100.0) / (100.0 * 100.0 / dMuZ), 0.99, 1.01);
+            Assert.Equal(2.0, CFrmChangeF.dFFromD(0.002, 1.0, 1000.0 / 1422.0 - 459.67, 1.0), 9);
+        }
+    }
+}

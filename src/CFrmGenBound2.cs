@@ -108,6 +108,7 @@ namespace PanSysData
             this.rdb_0.MaximumSize = new System.Drawing.Size(311, 21);
             this.rdb_0.MinimumSize = new System.Drawing.Size(311, 21);
             this.rdb_0.Name = "rdb_0";
+            this.rdb_0.CheckedChanged += new System.EventHandler(this.rdb_CheckedChanged);
             this.rdb_0.TabStop = true;
             this.rdb_0.UseVisualStyleBackColor = true;
 
@@ -118,6 +119,7 @@ namespace PanSysData
             this.rdb_10.MaximumSize = new System.Drawing.Size(311, 21);
             this.rdb_10.MinimumSize = new System.Drawing.Size(311, 21);
             this.rdb_10.Name = "rdb_10";
+            this.rdb_10.CheckedChanged += new System.EventHandler(this.rdb_CheckedChanged);
             this.rdb_10.TabStop = true;
             this.rdb_10.UseVisualStyleBackColor = true;
 
@@ -128,6 +130,7 @@ namespace PanSysData
             this.rdb_9.MaximumSize = new System.Drawing.Size(311, 21);
             this.rdb_9.MinimumSize = new System.Drawing.Size(311, 21);
             this.rdb_9.Name = "rdb_9";
+            this.rdb_9.CheckedChanged += new System.EventHandler(this.rdb_CheckedChanged);
             this.rdb_9.TabStop = true;
             this.rdb_9.UseVisualStyleBackColor = true;
 
@@ -140,6 +143,7 @@ namespace PanSysData
             this.rdb_3.MaximumSize = new System.Drawing.Size(311, 21);
             this.rdb_3.MinimumSize = new System.Drawing.Size(311, 21);
             this.rdb_3.Name = "rdb_3";
+            this.rdb_3.CheckedChanged += new System.EventHandler(this.rdb_CheckedChanged);
             this.rdb_3.TabStop = true;
             this.rdb_3.UseVisualStyleBackColor = true;
 
@@ -152,6 +156,7 @@ namespace PanSysData
             this.rdb_30.MaximumSize = new System.Drawing.Size(311, 21);
             this.rdb_30.MinimumSize = new System.Drawing.Size(311, 21);
             this.rdb_30.Name = "rdb_30";
+            this.rdb_30.CheckedChanged += new System.EventHandler(this.rdb_CheckedChanged);
             this.rdb_30.TabStop = true;
             this.rdb_30.UseVisualStyleBackColor = true;
 

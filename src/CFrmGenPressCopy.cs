@@ -1,4 +1,3 @@
-using ePSandDModels;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -105,8 +105,9 @@ namespace PanSysData
                     this.iPlot++;
                     continue;
                 }
-                // lpGraph is set only as a field here; DoGenerateShow gets just the show flag.
+                // DoGenerateShow acts on the current plot, so each plot is made current in turn.
                 this.lpGraph = this.CobjPS.lpAnalysisPlots.Graphs[this.iPlot];
+                this.CobjPS.iCurrentPlot = this.iPlot;
                 this.CobjPS.DoGenerateShow(bShowMatch[this.iPlot]);
                 this.CobjPS.iCurrentPlot = this.iLastPlot;
                 this.iPlot++;
@@ -145,66 +146,64 @@ namespace PanSysData
                 {
                     case 1:
                         bShowMatch[this.iPlot] = this.CobjPS.bgShowDST;
-                        // Validity and most show flags are read from the current plot, not from
-                        // the plot at iPlot, so every plot of one type takes the current plot's
-                        // values.
-                        if (this.CobjPS.lpAnalysisPlots.Graphs[this.CobjPS.iCurrentPlot].igDSTDataset != -1)
+                        // Validity and show flags are read from the plot at iPlot.
+                        if (this.lpGraph.igDSTDataset != -1)
                         {
                             bMatchValid[this.iPlot] = true;
                         }
                         break;
 
                     case 2:
-                        bShowMatch[this.iPlot] = this.CobjPS.lpAnalysisPlots.Graphs[this.CobjPS.iCurrentPlot].bgShowCartesian;
-                        if (this.CobjPS.lpAnalysisPlots.Graphs[this.CobjPS.iCurrentPlot].igCartesianDataset != -1)
+                        bShowMatch[this.iPlot] = this.lpGraph.bgShowCartesian;
+                        if (this.lpGraph.igCartesianDataset != -1)
                         {
                             bMatchValid[this.iPlot] = true;
                         }
                         break;
 
                     case 3:
-                        bShowMatch[this.iPlot] = this.CobjPS.lpAnalysisPlots.Graphs[this.CobjPS.iCurrentPlot].bgShowSemilog;
-                        if (this.CobjPS.lpAnalysisPlots.Graphs[this.CobjPS.iCurrentPlot].igSemilogDataset != -1)
+                        bShowMatch[this.iPlot] = this.lpGraph.bgShowSemilog;
+                        if (this.lpGraph.igSemilogDataset != -1)
                         {
                             bMatchValid[this.iPlot] = true;
                         }
                         break;
 
                     case 4:
-                        bShowMatch[this.iPlot] = this.CobjPS.lpAnalysisPlots.Graphs[this.CobjPS.iCurrentPlot].bgShowSquare;
-                        if (this.CobjPS.lpAnalysisPlots.Graphs[this.CobjPS.iCurrentPlot].igSquareDataset != -1)
+                        bShowMatch[this.iPlot] = this.lpGraph.bgShowSquare;
+                        if (this.lpGraph.igSquareDataset != -1)
                         {
                             bMatchValid[this.iPlot] = true;
                         }
                         break;
 
                     case 5:
-                        bShowMatch[this.iPlot] = this.CobjPS.lpAnalysisPlots.Graphs[this.CobjPS.iCurrentPlot].bgShowQuarter;
-                        if (this.CobjPS.lpAnalysisPlots.Graphs[this.CobjPS.iCurrentPlot].igQuarterDataset != -1)
+                        bShowMatch[this.iPlot] = this.lpGraph.bgShowQuarter;
+                        if (this.lpGraph.igQuarterDataset != -1)
                         {
                             bMatchValid[this.iPlot] = true;
                         }
                         break;
 
                     case 6:
-                        bShowMatch[this.iPlot] = this.CobjPS.lpAnalysisPlots.Graphs[this.CobjPS.iCurrentPlot].bgShowSphere;
-                        if (this.CobjPS.lpAnalysisPlots.Graphs[this.CobjPS.iCurrentPlot].igSphereDataset != -1)
+                        bShowMatch[this.iPlot] = this.lpGraph.bgShowSphere;
+                        if (this.lpGraph.igSphereDataset != -1)
                         {
                             bMatchValid[this.iPlot] = true;
                         }
                         break;
 
                     case 7:
-                        bShowMatch[this.iPlot] = this.CobjPS.lpAnalysisPlots.Graphs[this.CobjPS.iCurrentPlot].bgShowLoglog;
-                        if (this.CobjPS.lpAnalysisPlots.Graphs[this.CobjPS.iCurrentPlot].igLoglogDataset != -1)
+                        bShowMatch[this.iPlot] = this.lpGraph.bgShowLoglog;
+                        if (this.lpGraph.igLoglogDataset != -1)
                         {
                             bMatchValid[this.iPlot] = true;
                         }
                         break;
 
                     case 8:
-                        bShowMatch[this.iPlot] = this.CobjPS.lpAnalysisPlots.Graphs[this.CobjPS.iCurrentPlot].bgShowTypeCurve;
-                        if (this.CobjPS.lpAnalysisPlots.Graphs[this.CobjPS.iCurrentPlot].igTypeCurveDataset != -1)
+                        bShowMatch[this.iPlot] = this.lpGraph.bgShowTypeCurve;
+                        if (this.lpGraph.igTypeCurveDataset != -1)
                         {
                             bMatchValid[this.iPlot] = true;
                         }
@@ -266,7 +265,7 @@ namespace PanSysData
             {
                 // Ticking "all plots" clears "this plot", and that second change fires the other
                 // handler again; CB decides which branch each nested call takes.
-                if ((CB[0] == '\0') && this.chk_HideMatch_AllPlots.Checked)
+                if ((CB[1] == '\0') && this.chk_HideMatch_AllPlots.Checked)
                 {
                     this.chk_HideMatch_ThisPlot.Checked = false;
                     // Set again because the nested handler for "this plot" can clear it while

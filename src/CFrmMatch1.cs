@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using WFTUtilities40;
 using Infosys.QReuse.Reuse.GenericTextboxWindows;
 using System.Reflection;
 

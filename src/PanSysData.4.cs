@@ -202,10 +202,9 @@ namespace PanSysData
         public int iAutoFitLines;
         public int iLineFitType; // gLineFitType
         /// <summary>
-        /// A ValueType field boxes the struct stored in it. Reading it back needs a cast to the
-        /// exact struct type, and changing the unboxed copy does not update the stored box.
+        /// The graph's quick-match traces; lpTPR is null until InitializeQMData is called.
         /// </summary>
-        public ValueType QMControl;
+        public QM_CONTROL QMControl;
         public bool bIsPrevStageChecked;
         public bool bIsNextStageChecked;
         public TPR_DATA lpGenLoglogTPR;

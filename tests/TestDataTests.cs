@@ -89,22 +89,22 @@ namespace PanSystem.Tests
             // Buildup, superposition time.
             double[] dDeltaT = dColumn(lpLoglog, 0, 0);
             Assert.Equal(1, lpSemilog.iTimeAxis);
-            Assert.Equal(50.0, dKFactor / dSlope(dDeltaT, dColumn(lpSemilog, 0, 0), dColumn(lpSemilog, 0, 1), 1.0, 72.0), 1.0);
+            Assert.Equal(50.0, dKFactor / dSlope(dDeltaT, dColumn(lpSemilog, 0, 0), dColumn(lpSemilog, 0, 1), 10.0, 72.0), 1.0);
             // Radial derivative: m / ln 10.
-            double dDerivative = dColumn(lpLoglog, 1, 1).Where((d, i) => dDeltaT[i] > 5.0).Average();
+            double dDerivative = dColumn(lpLoglog, 1, 1).Where((d, i) => dDeltaT[i] > 10.0).Average();
             Assert.Equal(50.0, dKFactor / (dDerivative * Math.Log(10.0)), 1.5);
 
             // Horner on the buildup has the same slope, falling.
             lpSemilog.iTimeAxis = 2;
             CobjPS.InitialiseAnalysisPlot(PLOTTYPE.SEMILOG);
-            Assert.Equal(-50.0, dKFactor / dSlope(dDeltaT, dColumn(lpSemilog, 0, 0), dColumn(lpSemilog, 0, 1), 1.0, 72.0), 1.0);
+            Assert.Equal(-50.0, dKFactor / dSlope(dDeltaT, dColumn(lpSemilog, 0, 0), dColumn(lpSemilog, 0, 1), 10.0, 72.0), 1.0);
 
             // The drawdown on elapsed time, after choosing it.
             CobjPS.SetAnalysisTestPeriod(0);
             lpSemilog.iTimeAxis = 0;
             CobjPS.ReplotAllAnalysisPlots();
             dDeltaT = dColumn(lpLoglog, 0, 0);
-            Assert.Equal(50.0, dKFactor / dSlope(dDeltaT, dColumn(lpSemilog, 0, 0), dColumn(lpSemilog, 0, 1), 1.0, 72.0), 1.0);
+            Assert.Equal(50.0, dKFactor / dSlope(dDeltaT, dColumn(lpSemilog, 0, 0), dColumn(lpSemilog, 0, 1), 10.0, 72.0), 1.0);
         }
 
         [Fact]

@@ -186,6 +186,7 @@ namespace PanSysData
                 return;
             bgAbortQuickMatch = false;
             iBELRENORunQMModelNumber = -1;
+            GEN_DATA lpPrevious = (GEN_DATA)lpOtherGenerateSet;
             using (CFrmGenProg frmProg = new CFrmGenProg(this, frm))
                 frmProg.ShowDialog(frm);
             if (bgAbortQuickMatch || ((GEN_DATA)lpOtherGenerateSet).iNoOfPoints == 0)
@@ -198,7 +199,7 @@ namespace PanSysData
                 if (lpGraph.iWellNo != iCurrentWell || !bIsAnalysisPlot(lpGraph.iPlotType))
                     continue;
                 if (!bgReplaceQMData)
-                    KeepMatchAsTrace(lpGraph);
+                    KeepMatchAsTrace(lpGraph, lpPrevious);
                 iCurrentPlot = iPlot;
                 DoGenerateShow(true);
             }
@@ -552,14 +553,13 @@ namespace PanSysData
         }   //  lpCreateGeneratedDataSets()
 
         /// <summary>
-        /// The match shown on the graph becomes a quick-match trace: its datasets keep showing,
-        /// marked with the first free trace number 1-4 (none left: trace 4 is overwritten), and
-        /// QMControl.lpTPR of that number holds its time and pressure.
+        /// The match shown on the graph (lpGen) becomes a quick-match trace: its datasets keep
+        /// showing, marked with the first free trace number 1-4 (none left: trace 4 is
+        /// overwritten), and QMControl.lpTPR of that number holds its time and pressure.
         /// </summary>
-        private void KeepMatchAsTrace(GRAPH lpGraph)
+        private void KeepMatchAsTrace(GRAPH lpGraph, GEN_DATA lpGen)
         {
-            GEN_DATA lpGen = (GEN_DATA)lpOtherGenerateSet;
-            if (lpGen.iNoOfPoints == 0)
+            if (lpGenerated(lpGraph).Count == 0)
                 return;
             if (lpGraph.QMControl.lpTPR == null)
                 lpGraph.QMControl.InitializeQMData();
@@ -567,9 +567,8 @@ namespace PanSysData
             while (iTrace < 4 && lpGraph.QMControl.lpTPR[iTrace] != null)
                 iTrace++;
             RemoveTrace(lpGraph, iTrace);
-            for (int i = 0; i < lpGraph.iNoOfDataSets; i++)
-                if ((lpGraph.lpDataSets[i].iFlags & iDATASET_GENERATED) != 0 && lpGraph.lpDataSets[i].iReserved == 0)
-                    lpGraph.lpDataSets[i].iReserved = iTrace;
+            foreach (int i in lpGenerated(lpGraph))
+                lpGraph.lpDataSets[i].iReserved = iTrace;
             TPR_DATA lpTrace = new TPR_DATA();
             lpTrace.lNoOfDataRows = lpGen.iNoOfPoints;
             lpTrace.iNoOfDataColumns = 2;
@@ -578,6 +577,18 @@ namespace PanSysData
                 new COL_DATA { szDataName = "Pressure", iDataType = CParameterTable.iPRESSURE, lpDataBuffer = new double[][] { lpGen.dPressure } } };
             lpGraph.QMControl.lpTPR[iTrace] = lpTrace;
         }   //  KeepMatchAsTrace()
+
+        /// <summary>
+        /// The indexes of the graph's datasets of the current match.
+        /// </summary>
+        private static List<int> lpGenerated(GRAPH lpGraph)
+        {
+            List<int> lpIndexes = new List<int>();
+            for (int i = 0; i < lpGraph.iNoOfDataSets; i++)
+                if ((lpGraph.lpDataSets[i].iFlags & iDATASET_GENERATED) != 0 && lpGraph.lpDataSets[i].iReserved == 0)
+                    lpIndexes.Add(i);
+            return lpIndexes;
+        }   //  lpGenerated()
 
         /// <summary>
         /// Removes quick-match trace iTrace (its datasets and TPR) from the graph.

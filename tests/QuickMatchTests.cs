@@ -1,0 +1,246 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using PanSysData;
+using TorraRo;
+using Xunit;
+
+namespace PanSystem.Tests
+{
+    public class QuickMatchTests
+    {
+        private static CFrmMain frmOpenSample()
+        {
+            CFrmMain frmMain = Program.CreateMainWindow();
+            frmMain.Show();
+            Assert.True(frmMain.bOpenTestData(CDialogDriver.szDataFile("oil-drawdown-buildup.txt")));
+            return frmMain;
+        }
+
+        /// <summary>
+        /// Runs the message loop until bDone holds (at most about 20 s).
+        /// </summary>
+        private static void WaitFor(Func<bool> bDone)
+        {
+            for (int i = 0; i < 2000 && !bDone(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            Assert.True(bDone());
+        }
+
+        /// <summary>
+        /// Opens the modeless quick match and waits until it is filled.
+        /// </summary>
+        private static CFrmMatch1 frmOpenQuickMatch(CFrmMain frmMain)
+        {
+            frmMain.mnuModelQuickMatch.PerformClick();
+            CFrmMatch1 frm = null;
+            WaitFor(() => (frm = Application.OpenForms.OfType<CFrmMatch1>().FirstOrDefault(f => f.CobjPS == frmMain.CobjPS)) != null && frm.txt_End.Text.Length > 0);
+            return frm;
+        }
+
+        /// <summary>
+        /// Sets k, S, C and clicks Calculate; waits for the progress window's worker to finish.
+        /// </summary>
+        private static void Calculate(CFrmMain frmMain, CFrmMatch1 frm, string szK)
+        {
+            frm.txt_1.Text = szK;
+            frm.txt_2.Text = "3";
+            frm.txt_3.Text = "0.01";
+            frmMain.CobjPS.bgGenerateCalculateDone = false;
+            CDialogDriver.Find<Button>(frm, "btn_Calculate").PerformClick();
+            WaitFor(() => frmMain.CobjPS.bgGenerateCalculateDone && !Application.OpenForms.OfType<CFrmGenProg>().Any());
+        }
+
+        private static DATASET[] lpGenerated(GRAPH lpGraph, int iTrace = 0)
+        {
+            return lpGraph.lpDataSets.Where(d => (d.iFlags & CPanSysGlobalData.iDATASET_GENERATED) != 0 && d.iReserved == iTrace).ToArray();
+        }
+
+        private static double[] dY(DATASET lpSet)
+        {
+            return lpSet.lpPlotData[1].lpDataBuffer[0];
+        }
+
+        [Fact]
+        public void QuickMatchWithTheStatedParametersOverlaysTheDataAndOkCommitsThem()
+        {
+            using (CFrmMain frmMain = frmOpenSample())
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                CFrmMatch1 frm = frmOpenQuickMatch(frmMain);
+                Assert.Equal("5000", frm.txt_4.Text);
+                Calculate(frmMain, frm, "50");
+
+                // On every analysis plot; on the Cartesian one the pressures, a few psi at most
+                // from the data after early time.
+                GRAPH lpCartesian = CobjPS.lpAnalysisPlots.Graphs[CobjPS.iFindGraph(PLOTTYPE.CARTESIAN, 0)];
+                GRAPH lpLoglog = CobjPS.lpAnalysisPlots.Graphs[CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0)];
+                Assert.Single(lpGenerated(lpCartesian));
+                Assert.Equal(2, lpGenerated(lpLoglog).Length);
+                Assert.NotEqual(-1, lpLoglog.igLoglogDataset);
+                DATASET lpData = lpCartesian.lpDataSets.First(d => d.iFlags == CPanSysGlobalData.iDATASET_DATA);
+                double[] dT = lpData.lpPlotData[0].lpDataBuffer[0];
+                double[] dGen = dY(lpGenerated(lpCartesian)[0]);
+                Assert.Equal(dT.Length, dGen.Length);
+                double dWorst = Enumerable.Range(0, dT.Length).Where(i => dT[i] > 0.01).Max(i => Math.Abs(dGen[i] - dY(lpData)[i]));
+                Assert.True(dWorst < 0.5, "difference " + dWorst);
+                // The generated log-log derivative levels at m / ln 10 = 21.18 psi late on.
+                Assert.Equal(21.2, dY(lpGenerated(lpLoglog)[1]).Last(), 0);
+
+                // k halved: visibly off; the previous match stays as quick-match trace 1.
+                Calculate(frmMain, frm, "25");
+                dGen = dY(lpGenerated(lpCartesian)[0]);
+                Assert.True(Enumerable.Range(0, dT.Length).Max(i => Math.Abs(dGen[i] - dY(lpData)[i])) > 20.0);
+                Assert.Single(lpGenerated(lpCartesian, 1));
+                Assert.NotNull(lpCartesian.QMControl.lpTPR[1]);
+
+                CDialogDriver.Find<Button>(frm, "btn_Ok").PerformClick();
+                Assert.True(frm.IsDisposed);
+                Assert.Equal(25.0, CobjPS.Reservoir.lpLayers[0].RockProp.fRadialPerm, 6);
+                Assert.Equal(3.0, CobjPS.Reservoir.lpLayers[0].Completion.fDarcySkin[0], 6);
+                Assert.Equal(0.01, CobjPS.Reservoir.lpWells[0].fWellboreStorage, 9);
+                Assert.Equal(0.01, CobjPS.gInterpretation[0][0].fWellboreStorage, 9);
+
+                // Cancel restores the layer and the match shown before.
+                frm = frmOpenQuickMatch(frmMain);
+                Assert.Equal("25", frm.txt_1.Text);
+                Calculate(frmMain, frm, "80");
+                CDialogDriver.Find<Button>(frm, "btn_Cancel").PerformClick();
+                Assert.Equal(25.0, CobjPS.Reservoir.lpLayers[0].RockProp.fRadialPerm, 6);
+                Assert.Equal(dGen, dY(lpGenerated(lpCartesian)[0]));
+            }
+        }
+
+        [Fact]
+        public void EditMatchesHidesOnAllPlotsAndDeletesTraces()
+        {
+            using (CFrmMain frmMain = frmOpenSample())
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                CFrmMatch1 frm = frmOpenQuickMatch(frmMain);
+                Calculate(frmMain, frm, "50");
+                Calculate(frmMain, frm, "40");
+                CDialogDriver.Find<Button>(frm, "btn_Ok").PerformClick();
+
+                // "This plot" then "all plots": the second box takes over (the boxes exclude each
+                // other); trace 1 deleted.
+                CDialogDriver.Run<CFrmGenerate22>(frmMain.mnuModelEditMatches.PerformClick, frmEdit =>
+                {
+                    CDialogDriver.Find<CheckBox>(frmEdit, "chk_HideMatch_ThisPlot").Checked = true;
+                    CDialogDriver.Find<CheckBox>(frmEdit, "chk_HideMatch_AllPlots").Checked = true;
+                    Assert.False(CDialogDriver.Find<CheckBox>(frmEdit, "chk_HideMatch_ThisPlot").Checked);
+                    Assert.True(CDialogDriver.Find<CheckBox>(frmEdit, "chk_HideMatch_AllPlots").Checked);
+                    CDialogDriver.Find<CheckBox>(frmEdit, "chk_QuickMatch1").Checked = true;
+                    CDialogDriver.Find<Button>(frmEdit, "btn_OK").PerformClick();
+                });
+                foreach (GRAPH lpGraph in CobjPS.lpAnalysisPlots.Graphs)
+                {
+                    Assert.Empty(lpGenerated(lpGraph));
+                    Assert.Empty(lpGenerated(lpGraph, 1));
+                    Assert.Null(lpGraph.QMControl.lpTPR[1]);
+                }
+                Assert.Equal(-1, CobjPS.lpAnalysisPlots.Graphs[CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0)].igLoglogDataset);
+
+                // Neither box: every plot shows its match again.
+                CDialogDriver.Run<CFrmGenerate22>(frmMain.mnuModelEditMatches.PerformClick, frmEdit =>
+                    CDialogDriver.Find<Button>(frmEdit, "btn_OK").PerformClick());
+                Assert.All(CobjPS.lpAnalysisPlots.Graphs, g => Assert.NotEmpty(lpGenerated(g)));
+            }
+        }
+
+        [Fact]
+        public void BoundaryModelOfAGeometryIsStoredInTheInterpretation()
+        {
+            using (CFrmMain frmMain = frmOpenSample())
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                // Parallel boundaries (geometry 2): starts at its default, the choice is stored.
+                ToolStripItem mnuParallel = frmMain.mnuModelBoundary.DropDownItems.Cast<ToolStripItem>().First(m => (int)m.Tag == 2);
+                CDialogDriver.Run<CFrmGenBound2>(mnuParallel.PerformClick, frm =>
+                {
+                    Assert.True(CDialogDriver.Find<RadioButton>(frm, "rdb_0").Checked);
+                    CDialogDriver.Find<RadioButton>(frm, "rdb_9").Checked = true;
+                    CDialogDriver.Find<Button>(frm, "btn_Ok").PerformClick();
+                });
+                Assert.Equal(2, CobjPS.Reservoir.lpLayers[0].BoundGeom.iBoundaryType);
+                Assert.Equal(9, CobjPS.gInterpretation[0][0].iGenBoundType);
+
+                // The layer's geometry item reopens it on the stored model; a model the geometry
+                // does not offer falls back to its default.
+                CDialogDriver.Run<CFrmGenBound2>(frmMain.mnuModelBoundary.DropDownItems[0].PerformClick, frm =>
+                {
+                    Assert.True(CDialogDriver.Find<RadioButton>(frm, "rdb_9").Checked);
+                    CDialogDriver.Find<Button>(frm, "btn_Cancel").PerformClick();
+                });
+                CobjPS.iGenBoundType = 9;
+                Assert.Equal(0, CobjPS.SetupDefaultGenModel(11));
+
+                // A geometry without a dialog is reported.
+                CQuietPanUtils objQuiet = new CQuietPanUtils();
+                CobjPS.objPanUtils = objQuiet;
+                CobjPS.Reservoir.lpLayers[0].BoundGeom.iBoundaryType = 0;
+                frmMain.mnuModelBoundary.DropDownItems[0].PerformClick();
+                Assert.Single(objQuiet.lpMessages);
+            }
+        }
+
+        [Fact]
+        public void LayerPressureTakesTheTestPressureOnYes()
+        {
+            using (CFrmMain frmMain = frmOpenSample())
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                CobjPS.Reservoir.lpLayers[0].RockProp.fLayerPressure = 4990.0;
+                CDialogDriver.Run<CFrmGenPressCopy>(frmMain.mnuModelLayerPressure.PerformClick, frm =>
+                {
+                    Assert.Equal("4990", frm.txt_Edit1.Text);
+                    Assert.Equal("5000", frm.txt_Edit2.Text);
+                    CDialogDriver.Find<Button>(frm, "btn_No").PerformClick();
+                });
+                Assert.Equal(4990.0, CobjPS.Reservoir.lpLayers[0].RockProp.fLayerPressure);
+                CDialogDriver.Run<CFrmGenPressCopy>(frmMain.mnuModelLayerPressure.PerformClick, frm =>
+                    CDialogDriver.Find<Button>(frm, "btn_Yes").PerformClick());
+                Assert.Equal(5000.0, CobjPS.Reservoir.lpLayers[0].RockProp.fLayerPressure);
+            }
+        }
+
+        [Fact]
+        public void PressureOverlayAddsTheSecondGaugeToTheCurrentPlot()
+        {
+            using (CFrmMain frmMain = frmOpenSample())
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                CobjPS.iCurrentPlot = CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0);
+                GRAPH lpLoglog = CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot];
+                CDialogDriver.Run<CFrmPressureOvl>(frmMain.mnuModelPressureOverlay.PerformClick, frm =>
+                {
+                    ListBox lst = CDialogDriver.Find<ListBox>(frm, "lst_PressureColumns");
+                    Assert.Equal(new object[] { "Pressure2(psia)" }, lst.Items.Cast<object>());
+                    lst.SetSelected(0, true);
+                    CDialogDriver.Find<Button>(frm, "btn_OK").PerformClick();
+                });
+                // From its own start the 3 psi lower gauge gives the data's delta-p.
+                DATASET lpOverlay = lpLoglog.lpDataSets.Single(d => d.iFlags == CPanSysGlobalData.iDATASET_OVERLAY);
+                double[] dData = dY(lpLoglog.lpDataSets.First(d => d.iFlags == CPanSysGlobalData.iDATASET_DATA));
+                Assert.Equal(dData.Length, dY(lpOverlay).Length);
+                Assert.All(dData.Zip(dY(lpOverlay), (a, b) => a - b), d => Assert.Equal(0.0, d, 6));
+
+                // With the main gauge's start as its reference, delta-p is 3 psi less (buildup).
+                CDialogDriver.Run<CFrmPressureOvl_P0>(frmMain.mnuModelPressureOverlayP0.PerformClick, frm =>
+                {
+                    CDialogDriver.Find<ListBox>(frm, "lst_PressureColumns").SetSelected(0, true);
+                    TextBox txtRef = CDialogDriver.Find<TextBox>(frm, "txt_OverlaidPressure1");
+                    Assert.True(txtRef.Visible);
+                    Assert.False(CDialogDriver.Find<TextBox>(frm, "txt_OverlaidPressure2").Visible);
+                    txtRef.Text = "4540.9434";
+                    CDialogDriver.Find<Button>(frm, "btn_OK").PerformClick();
+                });
+                lpOverlay = lpLoglog.lpDataSets.Single(d => d.iFlags == CPanSysGlobalData.iDATASET_OVERLAY);
+                Assert.Equal(dData[10] - 3.0, dY(lpOverlay)[10], 6);
+            }
+        }
+    }
+}

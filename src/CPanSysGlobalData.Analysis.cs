@@ -173,10 +173,12 @@ namespace PanSysData
             iCALC_SPHERICAL_PERMEABILITY = 11, iCALC_MOBILITY_RATIO = 12;
 
         /// <summary>
-        /// Boundary types (BOUND_GEOM.iBoundaryType) whose regimes the table knows.
+        /// Boundary types (BOUND_GEOM.iBoundaryType) whose regimes the table knows; the geometries
+        /// that have a boundary-model dialog keep the number of their CFrmGenBound&lt;n&gt; (1 single
+        /// boundary, 2 parallel, 8 U-shaped, 10 rectangle, 11 circle).
         /// </summary>
         public const int iBOUNDARY_INFINITE = 0, iBOUNDARY_SINGLE_FAULT = 1, iBOUNDARY_CHANNEL = 2, iBOUNDARY_INTERSECTING = 3,
-            iBOUNDARY_U_SHAPE = 4, iBOUNDARY_CLOSED = 5, iBOUNDARY_CONSTANT_PRESSURE = 6;
+            iBOUNDARY_U_SHAPE = 8, iBOUNDARY_CLOSED = 10, iBOUNDARY_CIRCLE = 11, iBOUNDARY_CONSTANT_PRESSURE = 6;
 
         /// <summary>
         /// One flow regime: its ST_REGIME_STRING number, the rows (bits 1 &lt;&lt; row) on which it
@@ -243,7 +245,8 @@ namespace PanSysData
                 case iBOUNDARY_CHANNEL: return new[] { new REGIME_RULE(10, LL | SQ, iCALC_CHANNEL_WIDTH) };
                 case iBOUNDARY_INTERSECTING: return new[] { new REGIME_RULE(11, LL | SL, iCALC_FAULT_ANGLE) };
                 case iBOUNDARY_U_SHAPE: return new[] { new REGIME_RULE(26, LL | SQ, iCALC_CHANNEL_WIDTH) };
-                case iBOUNDARY_CLOSED: return new[] { new REGIME_RULE(7, LL | CA, iCALC_DRAINAGE_AREA) };
+                case iBOUNDARY_CLOSED:
+                case iBOUNDARY_CIRCLE: return new[] { new REGIME_RULE(7, LL | CA, iCALC_DRAINAGE_AREA) };
                 case iBOUNDARY_CONSTANT_PRESSURE: return new[] { new REGIME_RULE(8, LL | SL, iCALC_BOUNDARY_DISTANCE) };
                 default: return null;
             }

@@ -121,7 +121,7 @@ namespace PanSysData
         /// <summary>
         /// Computes the data and derivative datasets of every graph of iPlotType over the analysed
         /// test period, with the graph's time function, and keeps the other datasets (generated,
-        /// overlays).
+        /// overlays) after them.
         /// </summary>
         public void InitialiseAnalysisPlot(int iPlotType)
         {
@@ -139,10 +139,6 @@ namespace PanSysData
                 lpGraph.iSelectedTP = iAnalysisTP[0];
 
                 List<DATASET> lpDataSets = new List<DATASET>();
-                for (int i = 0; i < lpGraph.iNoOfDataSets; i++)
-                    if ((lpGraph.lpDataSets[i].iFlags & (iDATASET_DATA | iDATASET_DERIVATIVE)) == 0)
-                        lpDataSets.Add(lpGraph.lpDataSets[i]);
-
                 double[] dDeltaT, dPressure, dDeltaP, dTimeFunction;
                 GetPeriodData(lpGraph, lpTPR, out dDeltaT, out dPressure, out dDeltaP, out dTimeFunction);
                 if (iPlotType == PLOTTYPE.CARTESIAN)
@@ -154,6 +150,25 @@ namespace PanSysData
                     lpDataSets.Add(lpCreateDataSet(iDATASET_DATA, "Delta t", dDeltaT, "Delta p", dDeltaP));
                     AddDerivativeDataSets(lpDataSets, lpGraph, dDeltaT, dDeltaP, dTimeFunction);
                 }
+                // The other datasets follow the data, and the graph's indices of them follow too.
+                int[] iNewIndex = new int[lpGraph.iNoOfDataSets];
+                for (int i = 0; i < lpGraph.iNoOfDataSets; i++)
+                {
+                    iNewIndex[i] = PLOTTYPE.iUNDEFINED;
+                    if ((lpGraph.lpDataSets[i].iFlags & (iDATASET_DATA | iDATASET_DERIVATIVE)) != 0)
+                        continue;
+                    iNewIndex[i] = lpDataSets.Count;
+                    lpDataSets.Add(lpGraph.lpDataSets[i]);
+                }
+                Func<int, int> lpMove = iOld => iOld >= 0 && iOld < iNewIndex.Length ? iNewIndex[iOld] : iOld;
+                lpGraph.igLoglogDataset = lpMove(lpGraph.igLoglogDataset);
+                lpGraph.igSemilogDataset = lpMove(lpGraph.igSemilogDataset);
+                lpGraph.igCartesianDataset = lpMove(lpGraph.igCartesianDataset);
+                lpGraph.igTypeCurveDataset = lpMove(lpGraph.igTypeCurveDataset);
+                lpGraph.igSquareDataset = lpMove(lpGraph.igSquareDataset);
+                lpGraph.igQuarterDataset = lpMove(lpGraph.igQuarterDataset);
+                lpGraph.igSphereDataset = lpMove(lpGraph.igSphereDataset);
+                lpGraph.igDSTDataset = lpMove(lpGraph.igDSTDataset);
                 lpGraph.lpDataSets = lpDataSets.ToArray();
                 lpGraph.iNoOfDataSets = lpDataSets.Count;
             }

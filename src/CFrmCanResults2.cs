@@ -642,6 +642,7 @@ namespace PanSysData
             this.btn_PreviousPage.MinimumSize = new System.Drawing.Size(50, 27);
             this.btn_PreviousPage.Name = "btn_PreviousPage";
             this.btn_PreviousPage.UseVisualStyleBackColor = true;
+            this.btn_PreviousPage.Click += new System.EventHandler(this.btn_PreviousPage_Click);
             // 
             // btn_NextPage
             // 
@@ -650,6 +651,7 @@ namespace PanSysData
             this.btn_NextPage.MinimumSize = new System.Drawing.Size(50, 27);
             this.btn_NextPage.Name = "btn_NextPage";
             this.btn_NextPage.UseVisualStyleBackColor = true;
+            this.btn_NextPage.Click += new System.EventHandler(this.btn_NextPage_Click);
             // 
             // btn_Calculate
             // 
@@ -832,7 +834,7 @@ namespace PanSysData
             // entries are used, so one entry is checked here.
             if (CobjPS.objPanUtils.bScreenValidate(dvalue, index, iFields) == 0)
             {
-                CobjPS.IPRExData[CobjPS.iCurrentIPRPage].fPermeability = val;
+                CobjPS.IPRDataByAnalysisType[CobjPS.iCurrentIPRAnalysisType].lpIPRData[CobjPS.iCurrentIPRPage].fPermeabilityPseudoRadial = val;
             }
         }
 
@@ -909,7 +911,42 @@ namespace PanSysData
                     return;
                 }
             }
+            this.DialogResult = DialogResult.OK;
             this.Close();
+        }
+
+        /// <summary>
+        /// Previous page: the page left is read (its values stored even where they fail the
+        /// check), then the page before it is shown, page 0 wrapping to the last.
+        /// </summary>
+        private void btn_PreviousPage_Click(object sender, System.EventArgs e)
+        {
+            ReadMoreCandnData();
+            CobjPS.iCurrentIPRPage = (CobjPS.iCurrentIPRPage + 4) % 5;
+            ShowPage();
+        }
+
+        /// <summary>
+        /// Next page: as Previous page, forwards, the last page wrapping to page 0.
+        /// </summary>
+        private void btn_NextPage_Click(object sender, System.EventArgs e)
+        {
+            ReadMoreCandnData();
+            CobjPS.iCurrentIPRPage = (CobjPS.iCurrentIPRPage + 1) % 5;
+            ShowPage();
+        }
+
+        /// <summary>
+        /// Shows the current page: its skin check box (its handler muted) and values.
+        /// </summary>
+        private void ShowPage()
+        {
+            bManuallyChanged = false;
+            chk_RadialSkin.Checked = CobjPS.IPRCheckBoxFlags[CobjPS.iCurrentIPRPage].bIPRSkinCheck;
+            txt_RadialSkin.Enabled = !chk_RadialSkin.Checked;
+            SetPseudoRadialLabels(CobjPS.iCurrentIPRPage);
+            DisplayMoreCandnData();
+            bManuallyChanged = true;
         }
 
         /// <summary>

@@ -508,6 +508,7 @@ namespace PanSysData
                 return;
             }
 
+            this.DialogResult = DialogResult.OK;
             this.Close();
         }
 

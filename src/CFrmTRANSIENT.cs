@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Drawing;
 using Infosys.QReuse.Reuse.GenericTextboxWindows;
 using System.Runtime.InteropServices;
-using UnitSystemEditor;
 
 
 namespace PanSysData
@@ -1127,16 +1126,16 @@ namespace PanSysData
             CobjPS.CalculateDrainageArea(CobjPS.iCurrentIPRPage);
             CobjPS.CalculateDietz(CobjPS.iCurrentIPRPage);
             // The global injection flag is switched to the checkbox state only for the AOF and IPR
-            // calculation and the display. It is restored afterwards so the checkbox choice is
-            // committed only by OK.
+            // calculation and the display. It is restored afterwards, also when a step fails, so
+            // the checkbox choice is committed only by OK.
             bool bOldInjectionStatus = CobjPS.bgInjectionWell;
             CobjPS.bgInjectionWell = chk_InjectionWell.Checked;
             // Any failing step stops the sequence. The later steps depend on the skin, drainage
             // area and Dietz values computed just before them.
             if (CobjPS.CalculateOilAOF(CobjPS.iCurrentIPRPage) == false)
-                return;
+            { CobjPS.bgInjectionWell = bOldInjectionStatus; return; }
             if (CobjPS.CalculateOilIPR(CobjPS.iCurrentIPRPage) == false)
-                return;
+            { CobjPS.bgInjectionWell = bOldInjectionStatus; return; }
 
             DisplayTransientData();
             CobjPS.bgInjectionWell = bOldInjectionStatus;
@@ -1206,7 +1205,9 @@ namespace PanSysData
             }
             else
             {
-                // This restores the per-page checkbox flags saved for page 0.
+                // This restores the per-page checkbox flags saved for page 0. Page 0 is made
+                // current first, since chk_Page's handler writes the plot flag of the current page.
+                CobjPS.iCurrentIPRPage = 0;
                 SetCheckBoxStates(0);
             }
             szTemp = "Using - ";
@@ -1792,13 +1793,14 @@ namespace PanSysData
             CobjPS.CalculateDrainageArea(CobjPS.iCurrentIPRPage);
             CobjPS.CalculateDietz(CobjPS.iCurrentIPRPage);
             // This uses the same temporary swap of the global injection flag as
-            // btn_Calculate_Click, so the toggle previews the result without committing it.
+            // btn_Calculate_Click, so the toggle previews the result without committing it; it is
+            // restored on every way out.
             bool bOldInjectionStatus = CobjPS.bgInjectionWell;
             CobjPS.bgInjectionWell = chk_InjectionWell.Checked;
             if (CobjPS.CalculateOilAOF(CobjPS.iCurrentIPRPage) == false)
-                return;
+            { CobjPS.bgInjectionWell = bOldInjectionStatus; return; }
             if (CobjPS.CalculateOilIPR(CobjPS.iCurrentIPRPage) == false)
-                return;
+            { CobjPS.bgInjectionWell = bOldInjectionStatus; return; }
 
             DisplayTransientData();
             CobjPS.bgInjectionWell = bOldInjectionStatus;

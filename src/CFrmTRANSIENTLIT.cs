@@ -2,13 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ManagedCodeLayer;
 using WFTPlotComp;
-using WFTDataPreviewComp;
 using TorraRo;
 
-using PVT;
-using Microsoft.ApplicationBlocks.Data;
 using Infosys.QReuse.Reuse.GenericTextboxWindows;
 using System.Reflection;
 
@@ -974,7 +970,9 @@ namespace PanSysData
 			
 			this.Text = CobjPS.objPanUtils.szLoadString("ST_IPR_TITLE2", "TorraRo.PanSystem40", null);
 			
-            //Initialize The CheckBox To True
+            //Initialize The CheckBox To True; page 0 is made current first, since the check box's
+            //handler writes the plot flag of the current page.
+			CobjPS.iCurrentIPRPage = 0;
 			chk_PageNumber.Checked =true;
 			
 			//Initializing the working variables.
@@ -1495,15 +1493,15 @@ namespace PanSysData
         private void btn_Calculate_Click(object sender, System.EventArgs e)
         {
 			// The global injection flag is switched to the checkbox state only for this
-			// calculation and restored at the end. The dialog's choice is committed only by OK. An
-			// early return on error skips the restore.
+			// calculation and restored at the end, also on an early return on error. The dialog's
+			// choice is committed only by OK.
 			bool bInjectionTemp = CobjPS.bgInjectionWell;
             CobjPS.bgInjectionWell = chk_InjectionWell.Checked;
             if (CobjPS.bgIPRShowLIT == true)
             {
                 if (ReadLITData() == false)
                 {
-                    return;
+                    { CobjPS.bgInjectionWell = bInjectionTemp; return; }
                 }
                 CobjPS.CalculateModelSkin(CobjPS.iCurrentIPRPage);
                 SetPseudoRadialLabels(CobjPS.iCurrentIPRPage);
@@ -1513,17 +1511,17 @@ namespace PanSysData
                 if (CobjPS.IPRDataByAnalysisType[CobjPS.iCurrentIPRAnalysisType].lpIPRData[CobjPS.iCurrentIPRPage].fLayerPressure <= 14.7)
                 {
                     CobjPS.objPanUtils.bHandleError(101, "ST_IPR_ERROR14");
-                    return;
+                    { CobjPS.bgInjectionWell = bInjectionTemp; return; }
                 }
                 if (CobjPS.CalculateLITAOF(CobjPS.iCurrentIPRPage) == false)
                 {
                     CobjPS.objPanUtils.bHandleError(101, "ST_IPR_ERROR1");
-                    return;
+                    { CobjPS.bgInjectionWell = bInjectionTemp; return; }
                 }
                 else if (CobjPS.CalculateLITIPR(CobjPS.iCurrentIPRPage) == false)
                 {
                     CobjPS.objPanUtils.bHandleError(101, "ST_IPR_ERROR2");
-                    return;
+                    { CobjPS.bgInjectionWell = bInjectionTemp; return; }
                 }
                 DisplayLITData();
             }
@@ -1531,7 +1529,7 @@ namespace PanSysData
             {
                 if (ReadTransientData(CobjPS.iCurrentIPRPage) == false)
                 {
-                    return;
+                    { CobjPS.bgInjectionWell = bInjectionTemp; return; }
                 }
                 else
                 {
@@ -1542,11 +1540,11 @@ namespace PanSysData
                     CobjPS.CalculateDietz(CobjPS.iCurrentIPRPage);
                     if (CobjPS.CalculateGasAOF(CobjPS.iCurrentIPRPage) == false)
                     {
-                        return;
+                        { CobjPS.bgInjectionWell = bInjectionTemp; return; }
                     }
                     else if (CobjPS.CalculateGasIPR(CobjPS.iCurrentIPRPage) == false)
                     {
-                        return;
+                        { CobjPS.bgInjectionWell = bInjectionTemp; return; }
                     }
                 }
                 DisplayTransientData();
@@ -1729,7 +1727,7 @@ namespace PanSysData
             {
                 if (ReadLITData() == false)
                 {
-                    return;
+                    { CobjPS.bgInjectionWell = bInjectionTemp; return; }
                 }
                 CobjPS.CalculateModelSkin(CobjPS.iCurrentIPRPage);
                 SetPseudoRadialLabels(CobjPS.iCurrentIPRPage);
@@ -1739,17 +1737,17 @@ namespace PanSysData
                 if (CobjPS.IPRDataByAnalysisType[CobjPS.iCurrentIPRAnalysisType].lpIPRData[CobjPS.iCurrentIPRPage].fLayerPressure <= 14.7)
                 {
                     CobjPS.objPanUtils.bHandleError(101, "ST_IPR_ERROR14");
-                    return;
+                    { CobjPS.bgInjectionWell = bInjectionTemp; return; }
                 }
                 if (CobjPS.CalculateLITAOF(CobjPS.iCurrentIPRPage) == false)
                 {
                     CobjPS.objPanUtils.bHandleError(101, "ST_IPR_ERROR1");
-                    return;
+                    { CobjPS.bgInjectionWell = bInjectionTemp; return; }
                 }
                 else if (CobjPS.CalculateLITIPR(CobjPS.iCurrentIPRPage) == false)
                 {
                     CobjPS.objPanUtils.bHandleError(101, "ST_IPR_ERROR2");
-                    return;
+                    { CobjPS.bgInjectionWell = bInjectionTemp; return; }
                 }
                 DisplayLITData();
             }
@@ -1757,7 +1755,7 @@ namespace PanSysData
             {
                 if (ReadTransientData(CobjPS.iCurrentIPRPage) == false)
                 {
-                    return;
+                    { CobjPS.bgInjectionWell = bInjectionTemp; return; }
                 }
                 else
                 {
@@ -1768,11 +1766,11 @@ namespace PanSysData
                     CobjPS.CalculateDietz(CobjPS.iCurrentIPRPage);
                     if (CobjPS.CalculateGasAOF(CobjPS.iCurrentIPRPage) == false)
                     {
-                        return;
+                        { CobjPS.bgInjectionWell = bInjectionTemp; return; }
                     }
                     else if (CobjPS.CalculateGasIPR(CobjPS.iCurrentIPRPage) == false)
                     {
-                        return;
+                        { CobjPS.bgInjectionWell = bInjectionTemp; return; }
                     }
                 }
                 DisplayTransientData();

@@ -101,6 +101,10 @@ namespace PanSysData
         /// The production forecast plot.
         /// </summary>
         public const int PERMX_FORECAST = 13;
+        /// <summary>
+        /// The deliverability (IPR) plot: flowing pressure against rate.
+        /// </summary>
+        public const int IPR = 20;
     }   //  PLOTTYPE
 
     /// <summary>

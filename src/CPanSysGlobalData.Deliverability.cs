@@ -145,7 +145,7 @@ namespace PanSysData
         /// where none) and Dietz shape factor (31.62 where none), permeability and skin. The test
         /// points are the last three flowing periods of the analysed test data: each one's final
         /// pressure and its rate; the test's static pressure is its first pressure, and fTotalTime
-        /// the length of the last of those periods.
+        /// the length of the last of those periods. C and n pages get their results at once.
         /// </summary>
         public void LoadDefaultIPRData()
         {
@@ -216,6 +216,8 @@ namespace PanSysData
                 lpEx.fStorageRatio = lpLayer.RockProp.fRadialStorativityRatio;
                 lpEx.fRadialDiscontinuityDistance = lpLayer.RockProp.fRadialDisconDist;
                 lpIPRCurves[iPage] = null;
+                if (iCurrentIPRAnalysisType == iIPR_CANDN)
+                    CalculateCandnResults(iPage);
             }
         }   //  LoadDefaultIPRData()
         #endregion
@@ -601,12 +603,12 @@ namespace PanSysData
         /// C and n of q = C (pbar^2 - pwf^2)^n by least squares of log q on log(pbar^2 - pwf^2)
         /// over the page's test points (pbar the test's static pressure), the AOF C pbar^2n, and
         /// at the stabilised rate Qstable (the largest test rate where none is set) the
-        /// stabilised flowing pressure Pstable and: kh = 1422 T mu z Q (0.5 ln(4 A / (1.781 C_A
-        /// rw^2)) + S) / (pbar^2 - Pstable^2) (mu, z at the mean pressure), k = kh / h, the skin
-        /// pressure loss, flow efficiency and damage ratio, the radius of investigation
-        /// sqrt(k t / (948 phi mu ct)) of the test time fTotalTime and the stabilisation time
-        /// 948 phi mu ct re^2 / k (ct the layer's, or 1 / p). False with fewer than two usable
-        /// points or no layer data.
+        /// stabilised flowing pressure Pstable and, with the page's pseudo-radial k and skin S:
+        /// kh, the skin pressure loss (from the skin's share of pbar^2 - pwf^2,
+        /// 1422 T mu z Q S / (k h), mu and z at the mean pressure), flow efficiency and damage
+        /// ratio, the radius of investigation sqrt(k t / (948 phi mu ct)) of the test time
+        /// fTotalTime and the stabilisation time 948 phi mu ct re^2 / k (ct the layer's, or 1 / p).
+        /// False with fewer than two usable points or no layer data.
         /// </summary>
         public bool CalculateCandnResults(int iPage)
         {
@@ -641,15 +643,14 @@ namespace PanSysData
             lpPage.Pstable = Math.Sqrt(dPbar * dPbar - dDeltaP2);
 
             LAYER lpLayer = Reservoir.lpLayers[iCurrentLayer];
-            double dT, dGravity, dTerm = dFlowTerm(iPage);
-            if (!bGasConditions(out dT, out dGravity) || Double.IsNaN(dTerm) || lpLayer.RockProp.fLayerThickness <= 0.0)
+            double dT, dGravity, dK = lpPage.fPermeabilityPseudoRadial;
+            if (!bGasConditions(out dT, out dGravity) || dK <= 0.0 || lpLayer.RockProp.fLayerThickness <= 0.0)
                 return false;
             double dPmean = (dPbar + lpPage.Pstable) / 2.0;
             double dZ = dGasZFactor(dPmean, dT, dGravity);
             double dMu = dGasViscosity(dPmean, dT, dGravity, dZ);
             double dPerQ = 1422.0 * dT * dMu * dZ * lpPage.Qstable;
-            lpPage.fFlowCapacity = dPerQ * dTerm / dDeltaP2;
-            lpPage.fPermeabilityPseudoRadial = lpPage.fFlowCapacity / lpLayer.RockProp.fLayerThickness;
+            lpPage.fFlowCapacity = dK * lpLayer.RockProp.fLayerThickness;
             double dSkinP2 = dPerQ * IPRExData[iPage].fPseudoRadialSkin / lpPage.fFlowCapacity;
             lpPage.fSkinPresLoss = Math.Sqrt(Math.Max(0.0, lpPage.Pstable * lpPage.Pstable + dSkinP2)) - lpPage.Pstable;
             lpPage.fFlowEfficiency = (dPbar - lpPage.Pstable - lpPage.fSkinPresLoss) / (dPbar - lpPage.Pstable);
@@ -657,7 +658,6 @@ namespace PanSysData
 
             double dCt = lpLayer.GasPVT.fSystemCompress > 0.0 ? lpLayer.GasPVT.fSystemCompress : 1.0 / dPmean;
             double dDiffusivity = 948.0 * lpLayer.RockProp.fAvPorosity * dMu * dCt;
-            double dK = lpPage.fPermeabilityPseudoRadial;
             lpPage.fInvestigationRadius = dDiffusivity > 0.0 ? Math.Sqrt(dK * Math.Max(0.0, lpPage.fTotalTime) / dDiffusivity) : 0.0;
             lpPage.fStabilisationTime = dDiffusivity * lpPage.fDrainageArea * dACRE_FT2 / Math.PI / dK;
             return true;

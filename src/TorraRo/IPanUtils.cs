@@ -54,12 +54,13 @@ namespace TorraRo
         /// <summary>
         /// Returns the text of szKey from the resources named szBaseName in objAssembly: either a
         /// full base name ("TorraRo.PanSystem40") or a form's own name ("CFrmFieldWide"), whose
-        /// resources are found whatever namespace the form has. A missing table or key gives an
-        /// empty string.
+        /// resources are found whatever namespace the form has; a null objAssembly is this
+        /// program's. A missing table or key gives an empty string.
         /// </summary>
         public string szLoadString(string szKey, string szBaseName, Assembly objAssembly)
         {
-            ResourceManager objManager = GetResourceManager(szBaseName, objAssembly);
+            // Callers pass null for the program's own assembly.
+            ResourceManager objManager = GetResourceManager(szBaseName, objAssembly ?? typeof(IPanUtils).Assembly);
             if (objManager == null)
                 return String.Empty;
             try

@@ -59,8 +59,8 @@ namespace TorraRo
         /// </summary>
         public string szLoadString(string szKey, string szBaseName, Assembly objAssembly)
         {
-            objAssembly = objAssembly ?? typeof(IPanUtils).Assembly;
-            ResourceManager objManager = GetResourceManager(szBaseName, objAssembly);
+            // Callers pass null for the program's own assembly.
+            ResourceManager objManager = GetResourceManager(szBaseName, objAssembly ?? typeof(IPanUtils).Assembly);
             if (objManager == null)
                 return String.Empty;
             try

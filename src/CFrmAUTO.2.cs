@@ -4,15 +4,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Resources;
-using ICSharpCode.SharpZipLib.Zip;
 using WELLPERFORMANCESERVERLib;
 using TorraRo;
 using ePLibrary;
-using ePMathLib;
-using ManagedCodeLayer;
-using WFCompMap;
 using PVTCalClass;
-using Microsoft.ApplicationBlocks.Data;
 using System.Security.Cryptography;
 
 

@@ -59,6 +59,7 @@ namespace TorraRo
         public const int iBOTTOM_HOLE_PRESSURE = 126;
         public const int iCANDN_C = 127;
         public const int iCANDN_N = 128;
+        public const int iGAUGE_ERROR = 159;
         #endregion
 
         #region Fields
@@ -114,6 +115,7 @@ namespace TorraRo
             Add(iBOTTOM_HOLE_PRESSURE,      "Bottom-hole pressure",             "psia",                 0.0,        1.0e5);
             Add(iCANDN_C,                   "C coefficient",                    "Mscf/d/psi2n",         0.0,        1.0e12);
             Add(iCANDN_N,                   "n exponent",                       "",                     0.0,        2.0);
+            Add(iGAUGE_ERROR,               "Gauge error",                      "psi",                  1.0e-6,     1.0e3);
         }   //  CParameterTable()
 
         /// <summary>

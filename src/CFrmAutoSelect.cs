@@ -364,7 +364,7 @@ namespace PanSysData
                         iCountLogPts = iCountLogPts + 1;
                     }
 
-                    if (iCountLogPts == 1)
+                    if (iCountLogPts == 1 && fDataPlot[1] > -3.4028234663852886E+38)
                     {
                         CobjPS.nFirstPointToSelect = lRow;
 
@@ -415,14 +415,13 @@ namespace PanSysData
             this.txt_CurrentPlot_Points.Text = szText;
             this.txt_CurrentPlot_Points.Enabled = false;
 
-            // Plot type 1 always reserves two points. When iCurrentPlot is 1 on any other plot
-            // type, nDisallowedPoints keeps the value left from an earlier showing, or 0 the first
-            // time.
+            // Plot type 1 always reserves two points; the other plot types reserve one per flow
+            // period up to the analysed one.
             if (CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot].iPlotType == 1)
             {
                 nDisallowedPoints = 2;
             }
-            else if (CobjPS.iCurrentPlot != 1)
+            else if (CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot].iPlotType != 1)
             {
                 nDisallowedPoints = iFlowPeriodPoints;
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using TorraRo;
@@ -50,14 +51,6 @@ namespace PanSysData
         public int nAvailablePts;
         public int nPlottedPts;
         public int nFirstPointToSelect;
-        /// <summary>
-        /// A box dragged on a plot (CFrmBoxWindow): 0 deselects the points inside, 1 selects up to
-        /// iRequiredNumberOfBoxPts of them with the weight iBoxWeightType (0 high, 1 medium, 2 low),
-        /// 2 reweights the selected ones inside.
-        /// </summary>
-        public int iBoxSelectType;
-        public int iBoxWeightType;
-        public int iRequiredNumberOfBoxPts = 500;
 
         /// <summary>
         /// The parameters of the model auto match varies, in dialog row order: wellbore storage,
@@ -881,70 +874,54 @@ namespace PanSysData
                 lpLayer.Completion.InitializeCompletion();
             lpLayer.Completion.fDarcySkin[0] = lpAuto.dParameters[2];
             lpLayer.RockProp.fLayerPressure = lpAuto.dParameters[3];
+            int iInterp = igCurrentInterpretation[iCurrentLayer];
+            gInterpretation[iCurrentLayer][iInterp].fWellboreStorage = lpWell.fWellboreStorage;
+            gInterpretation[iCurrentLayer][iInterp].lpLayer = lpLayer;
             bgDataToSave = true;
             ShowAutoMatchGenerated();
         }   //  AcceptAutoMatch()
 
         /// <summary>
-        /// Computes the model of the current well and layer over the analysed period into
-        /// lpOtherGenerateSet and shows it on every analysis plot of the well as its generated
-        /// dataset (replacing the one before): pressure on the Cartesian plot, delta p on the
-        /// semilog and log-log plots, and the radial derivative on the log-log plot.
+        /// Computes the model with the estimates over the analysed period into
+        /// lpOtherGenerateSet (times on the TPR's clock, dT0 and dP0 the period's start and the
+        /// model pressure then) and shows it on every analysis plot of the well (DoGenerateShow).
         /// </summary>
         private void ShowAutoMatchGenerated()
         {
-            double[] dReal = (double[])lpAuto.dParameters.Clone();
-            TPR_DATA lpTPR = lpGetAnalysisTPR();
-            foreach (GRAPH lpGraph in lpAnalysisPlots.Graphs)
+            TPR_DATA lpTPR = null;
+            GetTPRForSelection(ref lpTPR);
+            double[] dTimes = new double[dAutoDeltaT.Length + 1];
+            dTimes[0] = dAutoT0;
+            for (int i = 0; i < dAutoDeltaT.Length; i++)
+                dTimes[i + 1] = dAutoT0 + dAutoDeltaT[i];
+            GEN_MODEL_DATA lpModel = new GEN_MODEL_DATA();
+            lpModel.InitializeModelData();
+            lpModel.dWellboreStorage = lpAuto.dParameters[0];
+            lpModel.dPermeability = lpAuto.dParameters[1];
+            lpModel.dSkin = lpAuto.dParameters[2];
+            lpModel.dPi = lpAuto.dParameters[3];
+            GEN_DATA lpGen = new GEN_DATA();
+            lpGen.InitializeGenerateData();
+            if (!bGenerateModelResponse(ref lpGen, lpModel, lpAutoTPR, dTimes, Reservoir.lpLayers[iCurrentLayer], Reservoir.lpWells[iCurrentWell]))
+                return;
+            lpGen.dT0 = dAutoT0;
+            lpGen.dP0 = lpGen.dPressure[0];
+            lpGen.dTime = new ArraySegment<double>(lpGen.dTime, 1, dAutoDeltaT.Length).ToArray();
+            lpGen.dPressure = new ArraySegment<double>(lpGen.dPressure, 1, dAutoDeltaT.Length).ToArray();
+            lpGen.dRate = new ArraySegment<double>(lpGen.dRate, 1, dAutoDeltaT.Length).ToArray();
+            lpGen.dDownholeRate = new ArraySegment<double>(lpGen.dDownholeRate, 1, dAutoDeltaT.Length).ToArray();
+            lpGen.iNoOfPoints = dAutoDeltaT.Length;
+            lpOtherGenerateSet = lpGen;
+            int iLastPlot = iCurrentPlot;
+            for (int iPlot = 0; iPlot < lpAnalysisPlots.Graphs.Count; iPlot++)
             {
-                if (lpGraph.iWellNo != iCurrentWell || (lpGraph.iPlotType != PLOTTYPE.CARTESIAN && lpGraph.iPlotType != PLOTTYPE.SEMILOG && lpGraph.iPlotType != PLOTTYPE.LOGLOG))
+                int iPlotType = lpAnalysisPlots.Graphs[iPlot].iPlotType;
+                if (lpAnalysisPlots.Graphs[iPlot].iWellNo != iCurrentWell || (iPlotType != PLOTTYPE.CARTESIAN && iPlotType != PLOTTYPE.SEMILOG && iPlotType != PLOTTYPE.LOGLOG))
                     continue;
-                double[] dDeltaT, dPressure, dDeltaP, dTimeFunction;
-                GetPeriodData(lpGraph, lpTPR, out dDeltaT, out dPressure, out dDeltaP, out dTimeFunction);
-                GEN_MODEL_DATA lpModel = new GEN_MODEL_DATA();
-                lpModel.InitializeModelData();
-                lpModel.dWellboreStorage = dReal[0];
-                lpModel.dPermeability = dReal[1];
-                lpModel.dSkin = dReal[2];
-                lpModel.dPi = dReal[3];
-                double[] dTimes = new double[dDeltaT.Length + 1];
-                dTimes[0] = lpGraph.fT0;
-                for (int i = 0; i < dDeltaT.Length; i++)
-                    dTimes[i + 1] = lpGraph.fT0 + dDeltaT[i];
-                GEN_DATA lpGen = new GEN_DATA();
-                lpGen.InitializeGenerateData();
-                if (!bGenerateModelResponse(ref lpGen, lpModel, lpTPR, dTimes, Reservoir.lpLayers[iCurrentLayer], Reservoir.lpWells[iCurrentWell]))
-                    return;
-                lpGen.dT0 = lpGraph.fT0;
-                lpGen.dP0 = lpGen.dPressure[0];
-                lpOtherGenerateSet = lpGen;
-
-                int iFP = lpTPR.tpTestPeriod[iAnalysisTP[0]].iStartFlowPeriod;
-                double dSign = (iFP == 0 ? 0.0 : lpTPR.lpFlowPeriods[iFP - 1].fRate) > lpTPR.lpFlowPeriods[iFP].fRate ? 1.0 : -1.0;
-                double[] dModelP = new double[dDeltaT.Length];
-                double[] dModelDeltaP = new double[dDeltaT.Length];
-                for (int i = 0; i < dDeltaT.Length; i++)
-                {
-                    dModelP[i] = fTransformPressure(lpGen.dPressure[i + 1]);
-                    dModelDeltaP[i] = dSign * (dModelP[i] - fTransformPressure(lpGen.dPressure[0]));
-                }
-                System.Collections.Generic.List<DATASET> lpDataSets = new System.Collections.Generic.List<DATASET>();
-                for (int i = 0; i < lpGraph.iNoOfDataSets; i++)
-                    if ((lpGraph.lpDataSets[i].iFlags & iDATASET_GENERATED) == 0)
-                        lpDataSets.Add(lpGraph.lpDataSets[i]);
-                if (lpGraph.iPlotType == PLOTTYPE.CARTESIAN)
-                    lpDataSets.Add(lpCreateDataSet(iDATASET_GENERATED, "Time", dDeltaT, "Model pressure", dModelP));
-                else if (lpGraph.iPlotType == PLOTTYPE.SEMILOG)
-                    lpDataSets.Add(lpCreateDataSet(iDATASET_GENERATED, "Time function", dTimeFunction, "Model delta p", dModelDeltaP));
-                else
-                {
-                    double[] dX = dRadialAbscissa(lpGraph, dTimeFunction);
-                    lpDataSets.Add(lpCreateDataSet(iDATASET_GENERATED, "Delta t", dDeltaT, "Model delta p", dModelDeltaP));
-                    lpDataSets.Add(lpCreateDataSet(iDATASET_GENERATED, "Delta t", dDeltaT, "Model derivative", dBourdetDerivative(dX, dX, dModelDeltaP, fSmoothingConsts[1])));
-                }
-                lpGraph.lpDataSets = lpDataSets.ToArray();
-                lpGraph.iNoOfDataSets = lpDataSets.Count;
+                iCurrentPlot = iPlot;
+                DoGenerateShow(true);
             }
+            iCurrentPlot = iLastPlot;
         }   //  ShowAutoMatchGenerated()
         #endregion
     }   //  CPanSysGlobalData

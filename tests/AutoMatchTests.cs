@@ -10,7 +10,7 @@ using Xunit;
 namespace PanSystem.Tests
 {
     /// <summary>
-    /// Model > Auto match on the sample (k = 50 md, S = 3), and the rules of the regression: the
+    /// Model > Auto match on the sample (k = 50 md, S = 3, C = 0.01 bbl/psi), and the rules of the regression: the
     /// bounds of the set-up dialog, the normalisation, the point selection, fixed parameters,
     /// Cancel.
     /// </summary>
@@ -48,7 +48,8 @@ namespace PanSystem.Tests
 
         /// <summary>
         /// A document with the sample loaded, its plots built (the log-log plot current), and an
-        /// auto match of k and skin from dK, dSkin set up as the dialog would leave it.
+        /// auto match of k and skin from dK, dSkin (storage and pi fixed at the sample's) set up
+        /// as the dialog would leave it.
         /// </summary>
         private static CPanSysGlobalData CreateSampleMatch(double dK, double dSkin, CQuietPanUtils objUtils = null)
         {
@@ -58,7 +59,7 @@ namespace PanSystem.Tests
             CobjPS.bBuildAnalysisPlots();
             CobjPS.iCurrentPlot = CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0);
             CobjPS.lpAuto.iNoOfParameters = 4;
-            double[] dStart = { 0.0, dK, dSkin, 5000.0 };
+            double[] dStart = { 0.01, dK, dSkin, 5000.0 };
             double[] dLower = { 0.0, 0.01, -7.0, 2500.0 };
             double[] dUpper = { 1.0, 1.0e5, 100.0, 10000.0 };
             for (int i = 0; i < 4; i++)
@@ -90,9 +91,10 @@ namespace PanSystem.Tests
                 {
                     [typeof(CFrmAUTO)] = frm =>
                     {
+                        Find<TextBox>(frm, "txt_Start1").Text = "0.005";
                         Find<TextBox>(frm, "txt_Start2").Text = "25";
                         Find<TextBox>(frm, "txt_Start3").Text = "1.5";
-                        Find<CheckBox>(frm, "chk_Variable1").Checked = false;
+                        Find<CheckBox>(frm, "chk_Variable1").Checked = true;
                         Find<CheckBox>(frm, "chk_Variable2").Checked = true;
                         Find<CheckBox>(frm, "chk_Variable3").Checked = true;
                         Find<CheckBox>(frm, "chk_Variable4").Checked = false;
@@ -131,7 +133,7 @@ namespace PanSystem.Tests
                 Assert.InRange(lpLayer.RockProp.fRadialPerm, 48.5, 51.5);
                 Assert.InRange(lpLayer.Completion.fDarcySkin[0], 2.85, 3.15);
                 Assert.Equal(5000.0, lpLayer.RockProp.fLayerPressure);
-                Assert.Equal(0.0, CobjPS.Reservoir.lpWells[0].fWellboreStorage);
+                Assert.InRange(CobjPS.Reservoir.lpWells[0].fWellboreStorage, 0.0097, 0.0103);
                 Assert.Contains(" to ", szInterval);
                 Assert.Equal("-", szFixed);
                 GRAPH lpLogLog = CobjPS.lpAnalysisPlots.Graphs[CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0)];
@@ -189,7 +191,7 @@ namespace PanSystem.Tests
 
             Assert.InRange(CobjPS.lpAuto.dParameters[1], 48.5, 51.5);
             Assert.InRange(CobjPS.lpAuto.dParameters[2], 2.85, 3.15);
-            Assert.Equal(0.0, CobjPS.lpAuto.dParameters[0]);
+            Assert.Equal(0.01, CobjPS.lpAuto.dParameters[0]);
             Assert.Equal(5000.0, CobjPS.lpAuto.dParameters[3]);
             Assert.True(CobjPS.lpAuto.dCovarience[1, 1] > 0.0 && CobjPS.lpAuto.dCovarience[3, 3] == 0.0);
             Assert.True(CobjPS.dAutoConfidenceInterval(1) > 0.0);

@@ -230,10 +230,10 @@ namespace PanSysData
 			u_layer_ignore = (LAYER)(objPanSys.Reservoir.lpLayers[objPanSys.iCurrentLayer]);
 			dGasFVF = objPanSys.Reservoir.lpLayers[objPanSys.iCurrentLayer].GasPVT.fGasFVF;
 			
-			lpTime				= objPanSys.lpOtherGenerateSet.dTime;
-			lpPressure			= objPanSys.lpOtherGenerateSet.dPressure;
-			lpRate				= objPanSys.lpOtherGenerateSet.dRate;
-			lpDownHoleRate		= objPanSys.lpOtherGenerateSet.dDownholeRate;
+			lpTime				= ((GEN_DATA)objPanSys.lpOtherGenerateSet).dTime;
+			lpPressure			= ((GEN_DATA)objPanSys.lpOtherGenerateSet).dPressure;
+			lpRate				= ((GEN_DATA)objPanSys.lpOtherGenerateSet).dRate;
+			lpDownHoleRate		= ((GEN_DATA)objPanSys.lpOtherGenerateSet).dDownholeRate;
 			lpPressureBar		= objPanSys.ProdForeData.lpPBar;
 			
 
@@ -242,7 +242,7 @@ namespace PanSysData
 			lpDownHoleRate[0]	= 0.0;
 			lpRate[0]			= 0.0;
 
-			for (i=1; i<objPanSys.lpOtherGenerateSet.iNoOfPoints; i++)
+			for (i=1; i<((GEN_DATA)objPanSys.lpOtherGenerateSet).iNoOfPoints; i++)
 			{
 
 				//Calculate Bottom Hole PSuedo Pressure
@@ -387,8 +387,8 @@ namespace PanSysData
 
 			}
 
-			//Now calculate the Cum Vol
-			j				= objPanSys.ProdForeData.siNumPoints - 1;
+			//Now calculate the Cum Vol at every point
+			for (j = 0; j < objPanSys.ProdForeData.siNumPoints; j++)
 			objPanSys.ProdForeData.lpVol[j]				= 
 					objPanSys.dCalculateCumulativeRate(lpTime, lpDownHoleRate,
 									0, j+1, true);
@@ -602,10 +602,10 @@ namespace PanSysData
 					Reservoir.lpLayers[objPanSys.iCurrentLayer]);
 			dGasFVF = objPanSys.Reservoir.lpLayers[objPanSys.iCurrentLayer].GasPVT.fGasFVF;
 			
-			lpTime				= objPanSys.lpOtherGenerateSet.dTime;
-			lpPressure			= objPanSys.lpOtherGenerateSet.dPressure;
-			lpRate				= objPanSys.lpOtherGenerateSet.dRate;
-			lpDownHoleRate		= objPanSys.lpOtherGenerateSet.dDownholeRate;
+			lpTime				= ((GEN_DATA)objPanSys.lpOtherGenerateSet).dTime;
+			lpPressure			= ((GEN_DATA)objPanSys.lpOtherGenerateSet).dPressure;
+			lpRate				= ((GEN_DATA)objPanSys.lpOtherGenerateSet).dRate;
+			lpDownHoleRate		= ((GEN_DATA)objPanSys.lpOtherGenerateSet).dDownholeRate;
 			lpPressureBar		= objPanSys.ProdForeData.lpPBar;
 
 			//Initialise the First Point
@@ -613,7 +613,7 @@ namespace PanSysData
 			lpDownHoleRate[0]	= 0.0;
 			lpRate[0]			= 0.0;
 
-			for (i=1; i<objPanSys.lpOtherGenerateSet.iNoOfPoints; i++)
+			for (i=1; i<((GEN_DATA)objPanSys.lpOtherGenerateSet).iNoOfPoints; i++)
 			{
 
 				//Calculate Bottom Hole PSuedo Pressure
@@ -740,8 +740,8 @@ namespace PanSysData
 
 			}
 
-			//Now calculate the Cum Vol
-			j				= objPanSys.ProdForeData.siNumPoints - 1;
+			//Now calculate the Cum Vol at every point
+			for (j = 0; j < objPanSys.ProdForeData.siNumPoints; j++)
 			objPanSys.ProdForeData.lpVol[j]			= 
 				objPanSys.dCalculateCumulativeRate(lpTime, lpDownHoleRate,
 				0, j+1, true);

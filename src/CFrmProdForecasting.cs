@@ -90,8 +90,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using Infosys.QReuse.Reuse.GenericTextboxWindows;
 using TorraRo;
-using PanSysData.BELRENOProtect;
-using BELRENOResponseFactorPanSys;
 namespace PanSysData
 {
 	public partial class CFrmProdForecasting : System.Windows.Forms.Form
@@ -336,7 +334,7 @@ namespace PanSysData
 			// 
 			// txt_End
 			// 
-			this.txt_End.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Integer;
+			this.txt_End.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.DecimalValue;
 			Amount amount4 = new Amount();
 			amount4.DigitsAfterDecimal = 0;
 			amount4.DigitsBeforeDecimal = 0;
@@ -367,7 +365,7 @@ namespace PanSysData
 			// 
 			// txt_Start
 			// 
-			this.txt_Start.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Integer;
+			this.txt_Start.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.DecimalValue;
 			Amount amount5 = new Amount();
 			amount5.DigitsAfterDecimal = 0;
 			amount5.DigitsBeforeDecimal = 0;
@@ -526,7 +524,7 @@ namespace PanSysData
 			// 
 			// txt_ConstantBHP
 			// 
-			this.txt_ConstantBHP.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Integer;
+			this.txt_ConstantBHP.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.DecimalValue;
 			Amount amount6 = new Amount();
 			amount6.DigitsAfterDecimal = 0;
 			amount6.DigitsBeforeDecimal = 0;
@@ -574,7 +572,7 @@ namespace PanSysData
 			// 
 			// txt_MinimumProductionRate
 			// 
-			this.txt_MinimumProductionRate.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Integer;
+			this.txt_MinimumProductionRate.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.DecimalValue;
 			Amount amount7 = new Amount();
 			amount7.DigitsAfterDecimal = 0;
 			amount7.DigitsBeforeDecimal = 0;
@@ -612,7 +610,7 @@ namespace PanSysData
 			// 
 			// txt_ContractRate
 			// 
-			this.txt_ContractRate.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.Integer;
+			this.txt_ContractRate.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.DecimalValue;
 			Amount amount8 = new Amount();
 			amount8.DigitsAfterDecimal = 0;
 			amount8.DigitsBeforeDecimal = 0;
@@ -877,10 +875,9 @@ namespace PanSysData
 			objPanSys.StripZeros(ref szTemp);
 			this.txt_End.Text = szTemp;
 
-			// Load always shows logarithmic stepping, whatever siTimeStepping holds. This also
-			// enables and fills the start box, because linear stepping forces the start to 0 and
-			// disables it.
-			HandleTimeStepping((short)PFTimeStepping.LOGARITHM);
+			// Load shows the stored stepping. Logarithmic stepping enables and fills the start
+			// box; linear stepping forces the start to 0 and disables it.
+			HandleTimeStepping(objPanSys.ProdForeData.siTimeStepping);
 			UpdateVFPFileDisplay();
 			this.bLoad = false;
             // When the dialog is meant to stay hidden, load runs OK straight away with the stored

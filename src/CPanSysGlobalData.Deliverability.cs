@@ -482,30 +482,6 @@ namespace PanSysData
         }   //  bGasConditions()
 
         /// <summary>
-        /// The gas pseudo-pressure m(p) = 2 * integral from 0 to p of p / (mu z) dp (psi2/cp) of
-        /// the current layer's gas at its temperature (Simpson's rule, 200 intervals); NaN where
-        /// the layer's temperature or gas gravity is missing.
-        /// </summary>
-        public double dPseudoPressure(double dP)
-        {
-            double dT, dGravity;
-            if (!bGasConditions(out dT, out dGravity))
-                return Double.NaN;
-            if (dP <= 0.0)
-                return 0.0;
-            const int iIntervals = 200;
-            double dStep = dP / iIntervals, dSum = 0.0;
-            for (int i = 1; i <= iIntervals; i++)
-            {
-                double dPi = i * dStep;
-                double dZ = dGasZFactor(dPi, dT, dGravity);
-                double dValue = 2.0 * dPi / (dGasViscosity(dPi, dT, dGravity, dZ) * dZ);
-                dSum += (i == iIntervals ? 1.0 : (i % 2 == 1 ? 4.0 : 2.0)) * dValue;
-            }
-            return dSum * dStep / 3.0;
-        }   //  dPseudoPressure()
-
-        /// <summary>
         /// The rate q of B q + F q^2 = dDeltaM (F zero or more, B positive).
         /// </summary>
         public static double dQuadraticRate(double dB, double dF, double dDeltaM)

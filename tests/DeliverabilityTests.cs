@@ -55,7 +55,7 @@ namespace PanSystem.Tests
                 Assert.Equal(1.150509 * 5000.0, lpOil.fAOF, 1);
                 // The test point: the drawdown's last pressure at 500 STB/d against the static 5000 psia.
                 Assert.Equal(5000.0, lpOil.fTestLayerPressure);
-                Assert.Equal(500.0 / (5000.0 - 4540.8383), lpOil.fTestJ, 4);
+                Assert.Equal(500.0 / (5000.0 - frmMain.CobjPS.lpGetAnalysisTPR().lpFlowPeriods[1].fPressure), lpOil.fTestJ, 4);
                 Assert.Equal(lpOil.fJ, frmMain.CobjPS.Reservoir.lpLayers[0].LayerIPR.fJ);
                 Assert.True(frmMain.bProdForecastEnabled);
                 Assert.Empty(objQuiet.lpMessages);

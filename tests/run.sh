@@ -5,10 +5,12 @@ cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build tests/PanSystem.Tests.csproj -c Release -nologo -v q
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
+log=$(mktemp)
+trap 'rm -f "$log"' EXIT
 set +e
-xvfb-run -a mono "$runner" tests/bin/Release/net48/PanSystem.Tests.dll -noappdomain -parallel none | tee /tmp/pansystem-tests.log
+xvfb-run -a mono "$runner" tests/bin/Release/net48/PanSystem.Tests.dll -noappdomain -parallel none | tee "$log"
 rc=${PIPESTATUS[0]}
 set -e
 # The plain closing line: N passed, N failed.
-awk -F'[:,]' '/Total:/ { t=$2; e=$4; f=$6; s=$8 } END { printf "tests: %d passed, %d failed, %d skipped\n", t-e-f-s, f+e, s }' /tmp/pansystem-tests.log
+awk -F'[:,]' '/Total:/ { t=$2; e=$4; f=$6; s=$8 } END { printf "tests: %d passed, %d failed, %d skipped\n", t-e-f-s, f+e, s }' "$log"
 exit $rc

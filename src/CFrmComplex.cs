@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Reflection;
-using PanSysUtils = TorraRo.PanSysUtils;
 using System.Windows.Forms;
 
 

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Infosys.QReuse.Reuse.GenericTextboxWindows;
-using CommonDataControl;
 using System.Reflection;
 using PanSysData;
 

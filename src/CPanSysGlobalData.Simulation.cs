@@ -28,7 +28,7 @@ namespace PanSysData
         /// names (szOutputPressureN, szOutputTotalRateN, szOutput{layer}Rate{N} of row N) and the
         /// TPR each row's results went to (iOutputTPR).
         /// </summary>
-        public COMPLEX_DATA lpComplex = new COMPLEX_DATA();
+        public COMPLEX_DATA lpComplex = lpNewComplexData();
         /// <summary>
         /// The work data of the calculation: per layer its properties and start pressure
         /// (fLayerPressure, set by the start-pressure dialogs), per row the well's radius, storage
@@ -120,8 +120,6 @@ namespace PanSysData
                 string szItem = cmbRate.Items[iSelected].ToString();
                 frm.Controls.Find("txt_WellTestOutputColumnName_" + (j + 1), true)[0].Text =
                     String.IsNullOrEmpty(szComplexOutputTPR[j]) ? szItem.Substring(0, szItem.IndexOf(":")) : szComplexOutputTPR[j];
-                SetComplexChannel("szOutputPressure" + (j + 1), "SIM PRESSURE");
-                SetComplexChannel("szOutputTotalRate" + (j + 1), "SIM RATE");
             }
 
             ComboBox cmbBoundary = (ComboBox)frm.Controls.Find("cmb_BLayer", true)[0];
@@ -139,8 +137,6 @@ namespace PanSysData
                 cmbModel.Items.Clear();
                 cmbModel.Items.Add(objPanUtils.szLoadString("ST_VERTICAL_MODEL0", "TorraRo.PanSystem40"));
                 cmbModel.SelectedIndex = 0;
-                for (int j = 0; j < Reservoir.iNoOfWells && Reservoir.iNoOfLayers > 1; j++)
-                    SetComplexChannel("szOutput" + (l + 1) + "Rate" + (j + 1), "SIM RATE L" + (l + 1));
             }
             cmbBoundary.SelectedIndex = Math.Min(lpComplex.iImageWellLayer, cmbBoundary.Items.Count - 1);
             ((RadioButton)frm.Controls.Find("rdb_Speed" + Math.Max(1, lpComplex.iSpeed), true)[0]).Checked = true;
@@ -213,13 +209,29 @@ namespace PanSysData
         }   //  szGetComplexChannel()
 
         /// <summary>
-        /// Sets a channel name of lpComplex; with bKeep, only where none is set yet.
+        /// Sets a channel name of lpComplex.
         /// </summary>
-        private void SetComplexChannel(string szField, string szName, bool bKeep = true)
+        private void SetComplexChannel(string szField, string szName)
         {
-            if (!bKeep || szGetComplexChannel(szField) == null)
-                typeof(COMPLEX_DATA).GetField(szField).SetValue(lpComplex, szName);
+            typeof(COMPLEX_DATA).GetField(szField).SetValue(lpComplex, szName);
         }   //  SetComplexChannel()
+
+        /// <summary>
+        /// A COMPLEX_DATA with the default channel names of every row: SIM PRESSURE, SIM RATE and
+        /// SIM RATE Ln for layer n.
+        /// </summary>
+        private static COMPLEX_DATA lpNewComplexData()
+        {
+            COMPLEX_DATA lpData = new COMPLEX_DATA();
+            for (int j = 1; j <= 5; j++)
+            {
+                typeof(COMPLEX_DATA).GetField("szOutputPressure" + j).SetValue(lpData, "SIM PRESSURE");
+                typeof(COMPLEX_DATA).GetField("szOutputTotalRate" + j).SetValue(lpData, "SIM RATE");
+                for (int l = 1; l <= 5; l++)
+                    typeof(COMPLEX_DATA).GetField("szOutput" + l + "Rate" + j).SetValue(lpData, "SIM RATE L" + l);
+            }
+            return lpData;
+        }   //  lpNewComplexData()
         #endregion
 
         #region Channel names dialog
@@ -239,10 +251,10 @@ namespace PanSysData
         /// </summary>
         public bool bValidateChannelDlg(Form frm)
         {
-            SetComplexChannel("szOutputPressure" + (iCWell + 1), frm.Controls.Find("txt_Pressure", true)[0].Text.Trim(), false);
-            SetComplexChannel("szOutputTotalRate" + (iCWell + 1), frm.Controls.Find("txt_TotalRate", true)[0].Text.Trim(), false);
+            SetComplexChannel("szOutputPressure" + (iCWell + 1), frm.Controls.Find("txt_Pressure", true)[0].Text.Trim());
+            SetComplexChannel("szOutputTotalRate" + (iCWell + 1), frm.Controls.Find("txt_TotalRate", true)[0].Text.Trim());
             for (int l = 1; l <= Reservoir.iNoOfLayers && l <= 5; l++)
-                SetComplexChannel("szOutput" + l + "Rate" + (iCWell + 1), frm.Controls.Find("txt_Layer" + l + "_Name", true)[0].Text.Trim(), false);
+                SetComplexChannel("szOutput" + l + "Rate" + (iCWell + 1), frm.Controls.Find("txt_Layer" + l + "_Name", true)[0].Text.Trim());
             return true;
         }   //  bValidateChannelDlg()
         #endregion
@@ -362,7 +374,7 @@ namespace PanSysData
         /// rate column (a new rate holds from its row's time), the output TPR and its times, which
         /// of them are computed (every iSpeed-th row, the first and last, and the rows around every
         /// rate change; the others are interpolated linearly in time), and iNoTimes, the count of
-        /// points computed. False, after a message, for a gas reservoir, a parameter that is not
+        /// points computed; start pressures not given are the layers' pressures. False, after a message, for a gas reservoir, a parameter that is not
         /// positive, or a well with no room for a new output TPR.
         /// </summary>
         public bool bSetUpComplexSimulation()
@@ -372,6 +384,7 @@ namespace PanSysData
                 objPanUtils.bHandleError(101, "ST_COMPLEX_ERROR4");
                 return false;
             }
+            bDoStartPressuresDlg(false);
             lpSim.iNoWells = Reservoir.iNoOfWells;
             lpSim.iNoLayers = Reservoir.iNoOfLayers;
             lpSim.iSpeed = Math.Max(1, lpComplex.iSpeed);

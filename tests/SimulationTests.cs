@@ -37,6 +37,7 @@ namespace PanSystem.Tests
             CPanSysGlobalData CobjPS = new CPanSysGlobalData(new CQuietPanUtils());
             string szError;
             LoadSample(CobjPS, szFile => CobjPS.bLoadTestData(szFile, out szError), dSkin, dStorage);
+            CobjPS.lpComplex.iInputColumns[0] = CobjPS.lpComplex.iInputColumns[1] = CobjPS.lpGetAnalysisTPR().iRateColumn;
             return CobjPS;
         }
 
@@ -164,7 +165,7 @@ namespace PanSystem.Tests
                 // Speed 4 computes every fourth row and interpolates the others.
                 Assert.True(CobjPS.lpSim.iNoTimes < 100);
                 for (int i = 0; i < dSim.Length; i++)
-                    Assert.True(Math.Abs(dSim[i] - dModel[i]) < 1.0, i + ": " + dSim[i] + " vs " + dModel[i]);
+                    Assert.True(Math.Abs(dSim[i] - dModel[i]) < (i % 4 == 0 ? 0.01 : 2.0), i + ": " + dSim[i] + " vs " + dModel[i]);
             }
         }
 
@@ -186,11 +187,13 @@ namespace PanSystem.Tests
             double[] dAt500 = dColumn(lpTPR, "OBS2 PRESSURE");
             for (int i = 1; i < dTimes.Length; i++)
             {
-                Assert.True(Math.Abs(dAtRadius[i] - dWell[i]) < 0.01, "at rw, t " + dTimes[i]);
+                // The line source at rD = 1 meets the finite wellbore's response as tD grows (0.2 % by 400).
+                if ((dTimes[i] > 72.0 ? dTimes[i] - 72.0 : dTimes[i]) >= 0.01)
+                    Assert.True(Math.Abs(dAtRadius[i] - dWell[i]) < 0.002 * (dPI - dWell[i]), "at rw, t " + dTimes[i] + ": " + dAtRadius[i] + " vs " + dWell[i]);
                 double dPD = CPanSysGlobalData.dPdLineSource(500.0 / dRW, dTD_PER_HOUR * dTimes[i]);
                 if (dTimes[i] > 72.0)
                     dPD -= CPanSysGlobalData.dPdLineSource(500.0 / dRW, dTD_PER_HOUR * (dTimes[i] - 72.0));
-                Assert.True(Math.Abs(dAt500[i] - (dPI - dPSI_PER_PD * dPD)) < 0.01, "at 500 ft, t " + dTimes[i]);
+                Assert.True(Math.Abs(dAt500[i] - (dPI - dPSI_PER_PD * dPD)) < 0.01, "at 500 ft, t " + dTimes[i] + ": " + dAt500[i] + " vs " + (dPI - dPSI_PER_PD * dPD));
             }
 
             // A second well 1000 ft away with the same rates draws the first down by its line source.

@@ -37,6 +37,7 @@ namespace PanSysData
             try
             {
                 CobjCPanSys = objCPanSys;
+                objPanUtils = objCPanSys.objPanUtils;
                 InitializeComponent();
             }
             catch

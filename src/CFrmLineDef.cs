@@ -197,8 +197,7 @@ namespace PanSysData
         private void btn_OK_Click(System.Object sender, System.EventArgs e)
         {
 	            // Selecting the last item, the undefined entry, reports CANCEL_NEW_REGIME; any
-	            // other item reports NEW_REGIME, and the caller reads SelectedIndex for the chosen
-	            // regime.
+	            // other item reports NEW_REGIME and hands the chosen valid line out in iLType.
 	            if (cmb_LineType.Items.Count == cmb_LineType.SelectedIndex +1)
             {
 		        iResult = (int)CeP.eRecalcAnalyReturn.CANCEL_NEW_REGIME;
@@ -206,6 +205,7 @@ namespace PanSysData
 	        else 
             {
 		        iResult = (int)CeP.eRecalcAnalyReturn.NEW_REGIME;
+		        CobjPS.iLType = cmb_LineType.SelectedIndex;
 	        }
 		    this.DialogResult = System.Windows.Forms.DialogResult.OK;
 	        return;

@@ -24,13 +24,18 @@ namespace PanSysData
 		private GroupBox gpb_EditNewTPR;
 		private Button btn_OK;
 		private Button btn_Cancel;
+		private Button btn_Names;
 		private SKINTABLE lpSkinTable;
 		private System.ComponentModel.Container components = null;
 
 		public CFrmSkinTable (CPanSysGlobalData CobjPan)
 			{
 			objCPanSys = CobjPan;
+			objPanUtils = CobjPan.objPanUtils;
 			InitializeComponent();
+			vgrid1 = new VirtualGrid();
+			vgrid1.Dock = DockStyle.Fill;
+			pnl_SkinTable_Grid.Controls.Add(vgrid1);
 			bSetCellForEdit = false;
 			}
 
@@ -41,6 +46,7 @@ namespace PanSysData
 		this.pnl_SkinTable_Grid = new System.Windows.Forms.Panel();
 		this.btn_OK = new System.Windows.Forms.Button();
 		this.btn_Cancel = new System.Windows.Forms.Button();
+		this.btn_Names = new System.Windows.Forms.Button();
 		this.gpb_EditNewTPR.SuspendLayout();
 		this.SuspendLayout();
 		// 
@@ -75,11 +81,19 @@ namespace PanSysData
 		this.btn_Cancel.UseVisualStyleBackColor = true;
 		this.btn_Cancel.Click += new System.EventHandler(this.btn_Cancel_Click);
 		// 
+		// btn_Names
+		// 
+		resources.ApplyResources(this.btn_Names, "btn_Names");
+		this.btn_Names.Name = "btn_Names";
+		this.btn_Names.UseVisualStyleBackColor = true;
+		this.btn_Names.Click += new System.EventHandler(this.btn_Names_Click);
+		// 
 		// CFrmSkinTable
 		// 
 		resources.ApplyResources(this, "$this");
 		this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
 		this.CancelButton = this.btn_Cancel;
+		this.Controls.Add(this.btn_Names);
 		this.Controls.Add(this.btn_Cancel);
 		this.Controls.Add(this.btn_OK);
 		this.Controls.Add(this.gpb_EditNewTPR);
@@ -105,7 +119,25 @@ namespace PanSysData
 				{
 				lpSkinTable = objCPanSys.Reservoir.lpLayers[objCPanSys.iCurrentLayer].SkinTable[objCPanSys.iCurrentWell];
 				}
-			this.Text = string.Format(objPanUtils.szLoadString("ST_GENERAL_STRING142", "TorraRo.PanSystem40", null), objCPanSys.lpTPR.szTPRDescription);
+			this.Text = string.Format(objPanUtils.szLoadString("ST_GENERAL_STRING142", "TorraRo.PanSystem40"), objCPanSys.lpTPR.szTPRDescription);
+			// The grid shows the block that OK writes back: rows lgRowStart..lgRowEnd of the
+			// columns igColumns[igColumnStart..igColumnEnd]; a NaN value shows as an empty cell.
+			int iNumColumn = objCPanSys.igColumnEnd - objCPanSys.igColumnStart + 1;
+			int iNumRow = objCPanSys.lgRowEnd - objCPanSys.lgRowStart + 1;
+			strTitle = new string[iNumColumn];
+			for (int iCol = 0; iCol < iNumColumn; iCol++)
+				{
+				strTitle[iCol] = objCPanSys.lpTPR.lpColData[objCPanSys.igColumns[objCPanSys.igColumnStart + iCol]].szDataName;
+				vgrid1.Columns.Add("col" + iCol, strTitle[iCol]);
+				}
+			if (iNumRow > 0)
+				vgrid1.Rows.Add(iNumRow);
+			for (int iRow = 0; iRow < iNumRow; iRow++)
+				for (int iCol = 0; iCol < iNumColumn; iCol++)
+					{
+					double dValue = objCPanSys.lpTPR.lpColData[objCPanSys.igColumns[objCPanSys.igColumnStart + iCol]].lpDataBuffer[0][objCPanSys.lgRowStart + iRow];
+					vgrid1[iCol, iRow].Value = double.IsNaN(dValue) ? null : (object)dValue;
+					}
 			}
 
 		private void btn_OK_Click (object sender, EventArgs e)
@@ -168,6 +200,8 @@ namespace PanSysData
 			CFrmEditColumnNames objCFrm = null;
 			objCFrm = new CFrmEditColumnNames(objCPanSys);
 			objCFrm.ShowDialog();
+			for (int iCol = 0; iCol < vgrid1.ColumnCount; iCol++)
+				vgrid1.Columns[iCol].HeaderText = objCPanSys.lpTPR.lpColData[objCPanSys.igColumns[objCPanSys.igColumnStart + iCol]].szDataName;
 			}
 
 		private void usrGridViewCntrl1_PerformFunction (object sender, EventArgs e)

@@ -303,6 +303,7 @@ namespace PanSysData
                 if (szTPRColumns[ioutput2].Length == 0)
                 {
                     objPanUtils.bHandleError(101, "ST_MISC_ERROR13");
+                    this.DialogResult = System.Windows.Forms.DialogResult.None;
                     return;
                 }
             }		

@@ -119,7 +119,7 @@ namespace PanSysData
 				{
 				lpSkinTable = objCPanSys.Reservoir.lpLayers[objCPanSys.iCurrentLayer].SkinTable[objCPanSys.iCurrentWell];
 				}
-			this.Text = string.Format(objPanUtils.szLoadString("ST_GENERAL_STRING142", "TorraRo.PanSystem40"), objCPanSys.lpTPR.szTPRDescription);
+			this.Text = string.Format(objPanUtils.szLoadString("ST_GENERAL_STRING142", "TorraRo.PanSystem40", null), objCPanSys.lpTPR.szTPRDescription);
 			// The grid shows the block that OK writes back: rows lgRowStart..lgRowEnd of the
 			// columns igColumns[igColumnStart..igColumnEnd]; a NaN value shows as an empty cell.
 			int iNumColumn = objCPanSys.igColumnEnd - objCPanSys.igColumnStart + 1;

@@ -1,0 +1,277 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using PanSysData;
+using TorraRo;
+using WFTPlotComp;
+using Xunit;
+
+namespace PanSystem.Tests
+{
+    public class LineTests
+    {
+        /// <summary>
+        /// Opens the main window on the oil sample with quiet messages, makes the plot of
+        /// iPlotType current and runs lpTest.
+        /// </summary>
+        private static void WithSample(int iPlotType, Action<CFrmMain, CQuietPanUtils> lpTest)
+        {
+            using (CFrmMain frmMain = Program.CreateMainWindow())
+            {
+                CQuietPanUtils objQuiet = new CQuietPanUtils();
+                frmMain.CobjPS.objPanUtils = objQuiet;
+                frmMain.Show();
+                Assert.True(frmMain.bOpenTestData(CDialogDriver.szDataFile("oil-drawdown-buildup.txt")));
+                frmMain.CobjPS.iCurrentPlot = frmMain.CobjPS.iFindGraph(iPlotType, 0);
+                lpTest(frmMain, objQuiet);
+                frmMain.Close();
+            }
+        }
+
+        private static T Get<T>(Form frm, string szName) where T : Control { return CDialogDriver.Find<T>(frm, szName); }
+        private static void Click(Form frm, string szName) { Get<Button>(frm, szName).PerformClick(); }
+        private static double dValue(Form frm, string szName) { return Double.Parse(Get<Control>(frm, szName).Text, CultureInfo.CurrentCulture); }
+
+        /// <summary>
+        /// Analysis > New line with valid line iButton - 1 (button 0: Undefined).
+        /// </summary>
+        private static void NewLine(CFrmMain frmMain, int iButton)
+        {
+            CDialogDriver.Run<CFrmLineDefMultiple>(frmMain.mnuAnalysisNewLine.PerformClick, frm =>
+            {
+                Get<RadioButton>(frm, "rdb_LineType" + iButton).Checked = true;
+                Click(frm, "btn_OK");
+            });
+        }
+
+        private static LINE_DATA CurrentLine(CPanSysGlobalData CobjPS)
+        {
+            LINE_DATA lpLine;
+            Assert.True(CobjPS.bGetCurrentLine(out lpLine));
+            return lpLine;
+        }
+
+        private static double dResult(LINE_DATA lpLine, int iCode)
+        {
+            return lpLine.fResult[Array.IndexOf(lpLine.iResultID, iCode)];
+        }
+
+        [Fact]
+        public void RadialFlowLineOfTheBuildupShowsTheSamplesKAndSkinInLineResults()
+        {
+            WithSample(PLOTTYPE.SEMILOG, (frmMain, objQuiet) =>
+            {
+                CDialogDriver.Run<CFrmLineDefMultiple>(frmMain.mnuAnalysisNewLine.PerformClick, frm =>
+                {
+                    Assert.Equal("Radial flow", Get<RadioButton>(frm, "rdb_LineType1").Text);
+                    Assert.False(Get<RadioButton>(frm, "rdb_LineType2").Visible);
+                    Click(frm, "btn_OK");
+                });
+                LINE_DATA lpLine = CurrentLine(frmMain.CobjPS);
+                Assert.Equal(new[] { CParameterTable.iPERMEABILITY, CParameterTable.iSKIN, CParameterTable.iEXTRAPOLATED_PRESSURE }, lpLine.iResultID);
+                Assert.InRange(lpLine.dDetCoeff, 0.999, 1.0);
+                Assert.InRange(dResult(lpLine, CParameterTable.iPERMEABILITY), 48.5, 51.5);
+                Assert.InRange(dResult(lpLine, CParameterTable.iSKIN), 2.8, 3.2);
+                Assert.InRange(dResult(lpLine, CParameterTable.iEXTRAPOLATED_PRESSURE), 4995.0, 5005.0);
+
+                CDialogDriver.Run<CFrmLineResults1>(frmMain.mnuAnalysisLineResults.PerformClick, frm =>
+                {
+                    Assert.Equal("Radial flow", Get<Label>(frm, "lbl_LineTypeRes").Text);
+                    Assert.Equal("Permeability", Get<Label>(frm, "lbl_Results0").Text);
+                    Assert.InRange(dValue(frm, "lbl_Results_Val0"), 48.5, 51.5);
+                    Assert.Equal("md", Get<Label>(frm, "lbl_Units0").Text);
+                    Assert.InRange(dValue(frm, "lbl_Results_Val1"), 2.8, 3.2);
+                    Click(frm, "btn_ok");
+                });
+                Assert.Empty(objQuiet.lpMessages);
+            });
+        }
+
+        [Fact]
+        public void ConfirmResultsStoresOnlyTheTickedOnes()
+        {
+            WithSample(PLOTTYPE.SEMILOG, (frmMain, objQuiet) =>
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                NewLine(frmMain, 1);
+                CobjPS.Reservoir.lpLayers[0].Completion.fDarcySkin[0] = 7.0;
+                CDialogDriver.Run<CFrmConfirmResults>(frmMain.mnuAnalysisConfirmResults.PerformClick, frm =>
+                {
+                    Assert.Equal("Skin", Get<CheckBox>(frm, "chk_Parameter1").Text);
+                    Assert.Equal("7", Get<TextBox>(frm, "txt_Stored1").Text);
+                    Assert.False(Get<CheckBox>(frm, "chk_Parameter3").Visible);
+                    Get<CheckBox>(frm, "chk_Parameter1").Checked = false;
+                    Click(frm, "btn_OK");
+                });
+                LINE_DATA lpLine = CurrentLine(CobjPS);
+                Assert.Equal(dResult(lpLine, CParameterTable.iPERMEABILITY), CobjPS.Reservoir.lpLayers[0].RockProp.fRadialPerm);
+                Assert.Equal(7.0, CobjPS.Reservoir.lpLayers[0].Completion.fDarcySkin[0]);
+                Assert.Equal(dResult(lpLine, CParameterTable.iEXTRAPOLATED_PRESSURE), CobjPS.lpGetAnalysisTPR().tpTestPeriod[1].fExtrapolatedPressure);
+                Assert.True(CobjPS.bgDataToSave);
+            });
+        }
+
+        [Fact]
+        public void UndefinedMakesNoLineAndTheLineJobsThenSaySo()
+        {
+            WithSample(PLOTTYPE.SEMILOG, (frmMain, objQuiet) =>
+            {
+                NewLine(frmMain, 0);
+                LINE_DATA lpLine;
+                Assert.False(frmMain.CobjPS.bGetCurrentLine(out lpLine));
+                frmMain.mnuAnalysisLineResults.PerformClick();
+                frmMain.mnuAnalysisEditRegime.PerformClick();
+                Assert.Equal(2, objQuiet.lpMessages.Count(s => s.Contains("has no line")));
+            });
+        }
+
+        [Fact]
+        public void NewAndEditRegimeSetChangeAndDeleteTheLogLogLine()
+        {
+            WithSample(PLOTTYPE.LOGLOG, (frmMain, objQuiet) =>
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                CDialogDriver.Run<CFrmNewRegime>(frmMain.mnuAnalysisNewRegime.PerformClick, frm =>
+                {
+                    Assert.Equal("Wellbore storage", Get<RadioButton>(frm, "rdb_RegimeType1").Text);
+                    Assert.False(Get<RadioButton>(frm, "rdb_RegimeType3").Visible);
+                    Click(frm, "btn_OK");
+                });
+                LINE_DATA lpLine = CurrentLine(CobjPS);
+                Assert.Equal(1.0, lpLine.dSlope);
+                Assert.Equal(CPanSysGlobalData.dUnitSlopeStorage(500.0, 1.25, 1.0, Math.Pow(10.0, lpLine.dIntercept)), dResult(lpLine, CParameterTable.iWELLBORE_STORAGE));
+
+                CDialogDriver.Run<CFrmEditRegime>(frmMain.mnuAnalysisEditRegime.PerformClick, frm =>
+                {
+                    Get<RadioButton>(frm, "rdb_RegimeType2").Checked = true;
+                    Click(frm, "btn_OK");
+                });
+                lpLine = CurrentLine(CobjPS);
+                Assert.Equal(1, lpLine.iRegimeIndex);
+                Assert.Equal(0, lpLine.iNumberOfResults);
+                Assert.NotEqual(1.0, lpLine.dSlope);
+                frmMain.mnuAnalysisConfirmResults.PerformClick();
+                Assert.Contains(objQuiet.lpMessages, s => s.Contains("no results"));
+
+                CDialogDriver.Run<CFrmEditRegime>(frmMain.mnuAnalysisEditRegime.PerformClick, frm => Click(frm, "btn_Delete"));
+                Assert.False(CobjPS.bGetCurrentLine(out lpLine));
+            });
+        }
+
+        [Fact]
+        public void MoreThanNineRegimesAreOfferedInTheListAndTheChosenOneIsFitted()
+        {
+            WithSample(PLOTTYPE.SEMILOG, (frmMain, objQuiet) =>
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                RULES_TABLE2 Table = new RULES_TABLE2();
+                Table.lpRegimeEntries = Enumerable.Range(0, 10).Select(i => new REGIME_ENTRY { iStringIndex = (short)(1024 + 10 + i), iRegimeID = (short)i }).ToArray();
+                Table.LineTable = new LINE_TABLE[CPanSysGlobalData.iNO_OF_ROWS];
+                Table.LineTable[CPanSysGlobalData.iROW_SEMILOG] = new LINE_TABLE { iNoOfLines = 10,
+                    lpLineEntry = Enumerable.Range(0, 10).Select(i => new LINE_ENTRY { iRegimeID = (short)i, iLineNo = (short)i }).ToArray() };
+                CobjPS.AnalysisMethodsList = Table;
+                CDialogDriver.Run<CFrmLineDef>(frmMain.mnuAnalysisNewLine.PerformClick, frm =>
+                {
+                    ComboBox cmbLineType = Get<ComboBox>(frm, "cmb_LineType");
+                    Assert.Equal(11, cmbLineType.Items.Count);
+                    Assert.Equal("Undefined", cmbLineType.Items[10]);
+                    cmbLineType.SelectedIndex = 3;
+                    Click(frm, "btn_OK");
+                });
+                Assert.Equal(3, CurrentLine(CobjPS).iRegimeIndex);
+            });
+        }
+
+        [Fact]
+        public void SkinTableIsEditedInTheGridWithColumnsRenamedAndNoBlankName()
+        {
+            WithSample(PLOTTYPE.SEMILOG, (frmMain, objQuiet) =>
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                CDialogDriver.Run<CFrmSkinTable>(frmMain.mnuAnalysisSkinTable.PerformClick, frm =>
+                {
+                    Assert.Equal("Variable Skin Table - oil-drawdown-buildup", frm.Text);
+                    VirtualGrid vgrid = frm.Controls.Find("pnl_SkinTable_Grid", true)[0].Controls.OfType<VirtualGrid>().Single();
+                    Assert.Equal(5, vgrid.RowCount);
+                    vgrid[0, 0].Value = 10.0; vgrid[1, 0].Value = 1.5;
+                    vgrid[0, 1].Value = 2.0; vgrid[1, 1].Value = 4.0; vgrid[3, 1].Value = 0.01;
+                    CDialogDriver.Run<CFrmEditColumnNames>(Get<Button>(frm, "btn_Names").PerformClick, frmNames =>
+                    {
+                        Get<TextBox>(frmNames, "txt_Col2").Text = " ";
+                        Click(frmNames, "btn_OK");
+                        Assert.Contains(objQuiet.lpMessages, s => s.Contains("Every column must have a name"));
+                        Assert.Equal("Skin", CobjPS.lpTPR.lpColData[1].szDataName);
+                        Assert.Equal(DialogResult.None, frmNames.DialogResult);
+                        Get<TextBox>(frmNames, "txt_Col2").Text = "Mechanical skin";
+                        Click(frmNames, "btn_OK");
+                    });
+                    Assert.Equal("Mechanical skin", vgrid.Columns[1].HeaderText);
+                    Click(frm, "btn_OK");
+                });
+                SKINTABLE lpSkinTable = CobjPS.Reservoir.lpLayers[0].SkinTable[0];
+                Assert.Equal(2, lpSkinTable.iNoInTable);
+                Assert.Equal(new[] { 2.0, 10.0 }, lpSkinTable.lpTime);
+                Assert.Equal(new[] { 4.0, 1.5 }, lpSkinTable.lpDarcySkin);
+                Assert.Equal(new[] { 0.01, 0.0 }, lpSkinTable.lpWellboreStorage);
+                CobjPS.SetSkinTableTPR();
+                Assert.Equal("Mechanical skin", CobjPS.lpTPR.lpColData[1].szDataName);
+                Assert.Equal(7, CobjPS.lpTPR.lNoOfDataRows);
+            });
+        }
+
+        [Fact]
+        public void DrawdownLineAndSelectedPointsFollowTheRules()
+        {
+            CPanSysGlobalData CobjPS = new CPanSysGlobalData(new CQuietPanUtils());
+            string szError;
+            Assert.True(CobjPS.bLoadTestData(CDialogDriver.szDataFile("oil-drawdown-buildup.txt"), out szError), szError);
+            CobjPS.SetAnalysisTestPeriod(0);
+            CobjPS.bBuildAnalysisPlots();
+            CobjPS.iCurrentPlot = CobjPS.iFindGraph(PLOTTYPE.SEMILOG, 0);
+            Assert.True(CobjPS.bSetValidLines());
+            GRAPH lpGraph = CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot];
+
+            // Drawdown: delta-p grows with log time; k and S as stated, no p*.
+            CobjPS.iAddLine(CobjPS.iCurrentPlot, CobjPS.lpLTable.lpLineEntry[0]);
+            LINE_DATA lpLine = CurrentLine(CobjPS);
+            Assert.Equal(new[] { CParameterTable.iPERMEABILITY, CParameterTable.iSKIN }, lpLine.iResultID);
+            Assert.InRange(lpLine.dSlope, 47.8, 49.8);
+            Assert.InRange(lpLine.fResult[0], 49.0, 51.0);
+            Assert.InRange(lpLine.fResult[1], 2.8, 3.2);
+
+            // Selected points of the data only are fitted.
+            lpGraph.lpSelectedPoints = new[] { new SELPOINT { lPoint = 100 }, new SELPOINT { lPoint = 120 }, new SELPOINT { iDataSet = 1, lPoint = 5 } };
+            lpGraph.iNumSelectedPoints = 3;
+            double[] dX, dY;
+            CobjPS.GetLinePoints(lpGraph, out dX, out dY);
+            Assert.Equal(new[] { lpGraph.lpDataSets[0].lpPlotData[0].lpDataBuffer[0][100], lpGraph.lpDataSets[0].lpPlotData[0].lpDataBuffer[0][120] }, dX);
+            lpGraph.lpSelectedPoints = new[] { new SELPOINT { lPoint = 100 } };
+            lpGraph.iNumSelectedPoints = 1;
+            Assert.Equal(-1, CobjPS.iAddLine(CobjPS.iCurrentPlot, CobjPS.lpLTable.lpLineEntry[0]));
+        }
+
+        [Fact]
+        public void LeastSquaresAndRegimeFormulasGiveKnownAnswers()
+        {
+            double dSlope, dIntercept, dDetCoeff;
+            Assert.True(CPanSysGlobalData.bLeastSquares(new[] { 1.0, 2.0, 3.0, 4.0 }, new[] { 3.0, 5.0, 7.0, 9.0 }, Double.NaN, out dSlope, out dIntercept, out dDetCoeff));
+            Assert.Equal(2.0, dSlope, 12);
+            Assert.Equal(1.0, dIntercept, 12);
+            Assert.Equal(1.0, dDetCoeff, 12);
+            Assert.True(CPanSysGlobalData.bLeastSquares(new[] { 0.0, 1.0, 2.0 }, new[] { 0.0, 2.0, 1.0 }, Double.NaN, out dSlope, out dIntercept, out dDetCoeff));
+            Assert.Equal(0.25, dDetCoeff, 12);
+            Assert.True(CPanSysGlobalData.bLeastSquares(new[] { 0.0, 1.0 }, new[] { 1.0, 3.0 }, 1.0, out dSlope, out dIntercept, out dDetCoeff));
+            Assert.Equal(1.5, dIntercept, 12);
+            Assert.False(CPanSysGlobalData.bLeastSquares(new[] { 2.0, 2.0 }, new[] { 1.0, 3.0 }, Double.NaN, out dSlope, out dIntercept, out dDetCoeff));
+            Assert.False(CPanSysGlobalData.bLeastSquares(new[] { 2.0 }, new[] { 1.0 }, 1.0, out dSlope, out dIntercept, out dDetCoeff));
+
+            // m = 162.6 q B mu / (k h) = 48.78 psi/cycle for the sample; either sign of m.
+            Assert.Equal(50.0, CPanSysGlobalData.dSemilogPermeability(-48.78, 500.0, 1.25, 1.2, 50.0), 2);
+            // dp1hr for S = 3: m [log10(k / (phi mu ct rw^2)) - 3.23 + 0.869 S].
+            double dM = 48.78, dLog = Math.Log10(50.0 / (0.15 * 1.2 * 1.5e-5 * 0.35 * 0.35));
+            Assert.Equal(3.0, CPanSysGlobalData.dSemilogSkin(dM * (dLog - 3.23 + 3.0 / 1.151), dM, 50.0, 0.15, 1.2, 1.5e-5, 0.35), 6);
+            Assert.Equal(1.0, CPanSysGlobalData.dUnitSlopeStorage(480.0, 1.25, 2.0, 50.0), 12);
+        }
+    }
+}

@@ -229,16 +229,23 @@ namespace PanSystem.Tests
             {
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
                 CobjPS.iBoxSelectType = 2;
-                CDialogDriver.Run<CFrmBoxWindow>(frmMain.mnuAnalysisBoxSelection.PerformClick, frm => Click(frm, "btn_OK"));
+                CDialogDriver.RunChain(frmMain.mnuAnalysisBoxSelection.PerformClick, frm => Click(frm, "btn_OK"), frm => Click(frm, "btn_Cancel"));
                 Assert.Equal(0, CobjPS.iBoxSelectType);
-                CDialogDriver.Run<CFrmBoxWindow>(frmMain.mnuAnalysisBoxSelection.PerformClick, frm =>
+                CDialogDriver.RunChain(frmMain.mnuAnalysisBoxSelection.PerformClick, frm =>
                 {
                     Check(frm, "rdb_SelectAndWeight");
                     Click(frm, "btn_High");
                     Get<TextBox>(frm, "txt_MaximumPoints").Text = "200";
                     Click(frm, "btn_OK");
-                });
+                }, frm => Click(frm, "btn_Cancel"));
                 Assert.Equal(new[] { 1, 0, 200 }, new[] { CobjPS.iBoxSelectType, CobjPS.iBoxWeightType, CobjPS.iRequiredNumberOfBoxPts });
+
+                // The box: every row of the analysed period from 10 to 72 hours is selected.
+                CDialogDriver.SelectBox(frmMain, 10.0, 72.0);
+                GRAPH lpGraph = CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot];
+                double[] dDeltaT = CobjPS.lpAnalysisPlots.Graphs[CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0)].lpDataSets[0].lpPlotData[0].lpDataBuffer[0];
+                Assert.Equal(dDeltaT.Count(d => d >= 10.0 && d <= 72.0), lpGraph.iNumSelectedPoints);
+                Assert.All(lpGraph.lpSelectedPoints, p => Assert.InRange(dDeltaT[p.lPoint], 10.0, 72.0));
             });
         }
 

@@ -59,6 +59,53 @@ namespace PanSystem.Tests
         }
 
         /// <summary>
+        /// Drives the modal dialogs that lpOpen opens one after the other: each new one gets the
+        /// next of lpActs.
+        /// </summary>
+        public static void RunChain(Action lpOpen, params Action<Form>[] lpActs)
+        {
+            int iNext = 0;
+            HashSet<Form> lpSeen = new HashSet<Form>();
+            EventHandler lpIdle = (sender, e) =>
+            {
+                foreach (Form frm in Application.OpenForms)
+                {
+                    if (iNext < lpActs.Length && frm.Modal && frm.Visible && lpSeen.Add(frm))
+                    {
+                        lpActs[iNext++](frm);
+                        return;
+                    }
+                }
+            };
+            Application.Idle += lpIdle;
+            try
+            {
+                lpOpen();
+            }
+            finally
+            {
+                Application.Idle -= lpIdle;
+            }
+            Assert.Equal(lpActs.Length, iNext);
+        }
+
+        /// <summary>
+        /// Analysis > Box selection with "select and weight" over dFrom..dTo hours of elapsed time.
+        /// </summary>
+        public static void SelectBox(TorraRo.CFrmMain frmMain, double dFrom, double dTo)
+        {
+            Action<Form, double> lpTime = (frm, dValue) =>
+            {
+                Find<TextBox>(frm, "txt_ModelParamValue").Text = dValue.ToString(System.Globalization.CultureInfo.CurrentCulture);
+                Find<Button>(frm, "btn_OK").PerformClick();
+            };
+            RunChain(frmMain.mnuAnalysisBoxSelection.PerformClick,
+                frm => { Find<RadioButton>(frm, "rdb_SelectAndWeight").Checked = true; Find<Button>(frm, "btn_OK").PerformClick(); },
+                frm => lpTime(frm, dFrom),
+                frm => lpTime(frm, dTo));
+        }
+
+        /// <summary>
         /// The path of a sample file of data/.
         /// </summary>
         public static string szDataFile(string szName)

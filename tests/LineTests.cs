@@ -24,6 +24,9 @@ namespace PanSystem.Tests
                 frmMain.Show();
                 Assert.True(frmMain.bOpenTestData(CDialogDriver.szDataFile("oil-drawdown-buildup.txt")));
                 frmMain.CobjPS.iCurrentPlot = frmMain.CobjPS.iFindGraph(iPlotType, 0);
+                // The radial flow of the buildup, after the wellbore storage.
+                if (iPlotType == PLOTTYPE.SEMILOG)
+                    CDialogDriver.SelectBox(frmMain, 10.0, 72.0);
                 lpTest(frmMain, objQuiet);
                 frmMain.Close();
             }
@@ -231,6 +234,8 @@ namespace PanSystem.Tests
             CobjPS.iCurrentPlot = CobjPS.iFindGraph(PLOTTYPE.SEMILOG, 0);
             Assert.True(CobjPS.bSetValidLines());
             GRAPH lpGraph = CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot];
+            CobjPS.iBoxSelectType = 1;
+            CobjPS.ApplyBoxSelection(10.0, 72.0);
 
             // Drawdown: delta-p grows with log time; k and S as stated, no p*.
             CobjPS.iAddLine(CobjPS.iCurrentPlot, CobjPS.lpLTable.lpLineEntry[0]);

@@ -218,14 +218,23 @@ namespace TorraRo
         }   //  mnuAnalysisRateDependentSkin_Click()
 
         /// <summary>
-        /// Analysis > Box selection: what a box dragged on a plot does to its points.
+        /// Analysis > Box selection: what a box on the current plot does to its points, and the box:
+        /// its range of elapsed time.
         /// </summary>
         private void mnuAnalysisBoxSelection_Click(object sender, EventArgs e)
         {
             using (CFrmBoxWindow frm = new CFrmBoxWindow(CobjPS))
             {
-                frm.ShowDialog(this);
+                if (frm.ShowDialog(this) != DialogResult.OK)
+                    return;
             }
+            // The plot stand-in draws no box: its range of elapsed time is asked instead.
+            double dStart = 0.0, dEnd = 0.0;
+            if (!CobjPS.bPromptforReservoirVariable(CParameterTable.iBOX_START_TIME, ref dStart) ||
+                !CobjPS.bPromptforReservoirVariable(CParameterTable.iBOX_END_TIME, ref dEnd))
+                return;
+            CobjPS.ApplyBoxSelection(Math.Min(dStart, dEnd), Math.Max(dStart, dEnd));
+            RefreshAllPlots();
         }   //  mnuAnalysisBoxSelection_Click()
         #endregion
     }   //  CFrmMain

@@ -60,6 +60,8 @@ namespace TorraRo
         public const int iCANDN_C = 127;
         public const int iCANDN_N = 128;
         public const int iGAUGE_ERROR = 159;
+        public const int iBOX_START_TIME = 160;
+        public const int iBOX_END_TIME = 161;
         #endregion
 
         #region Fields
@@ -116,6 +118,8 @@ namespace TorraRo
             Add(iCANDN_C,                   "C coefficient",                    "Mscf/d/psi2n",         0.0,        1.0e12);
             Add(iCANDN_N,                   "n exponent",                       "",                     0.0,        2.0);
             Add(iGAUGE_ERROR,               "Gauge error",                      "psi",                  1.0e-6,     1.0e3);
+            Add(iBOX_START_TIME,            "Box start time (elapsed)",         "hr",                   0.0,        1.0e7);
+            Add(iBOX_END_TIME,              "Box end time (elapsed)",           "hr",                   0.0,        1.0e7);
         }   //  CParameterTable()
 
         /// <summary>

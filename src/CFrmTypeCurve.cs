@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Reflection;
 using System.IO;
 
-using Microsoft.ApplicationBlocks.UIProcess;
 using TorraRo;
 
 namespace PanSysData
@@ -646,7 +645,7 @@ namespace PanSysData
     			
     			// The trailing separator lets LoadFileName add the curve file name onto the
     			// registry folder.
-    			objPanSys.szFileName	= objPanSys.szFileName + "\\";
+    			objPanSys.szFileName	= objPanSys.szFileName + Path.DirectorySeparatorChar;
     			
                 objPanSys.LoadFileName(
     										 ref objPanSys.szFileName

@@ -2,10 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using BELRENOMath;
-using BELRENOData;
 using TorraRo;
-using GenericTextboxWindows;
 using System.Reflection;
 
 namespace PanSysData

@@ -325,9 +325,8 @@ namespace PanSysData
 			// The old index is kept so RedrawTypeCurves can erase the previous highlight. It is
 			// taken before iClosestCurve is overwritten.
 			iOldClosestCurve = objPanSys.iClosestCurve;  /* save for erasure down below */
-			// This stores the 0-based spinner value without display-to-raw mapping, and it happens
-			// before the range check below.
-			objPanSys.iClosestCurve = iDispCurve - 1;
+			// The spinner's display number is mapped to the raw curve number (-1 out of range).
+			objPanSys.iClosestCurve = objPanSys.TCDisplayNumToRawCurveNum(iDispCurve - 1);
 			objPanSys.RedrawTypeCurves(iDispCurve,0,false,iOldClosestCurve);
 			
 			// Values outside 1..iMaxDispCurve show the out-of-range message instead of a curve

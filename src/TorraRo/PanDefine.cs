@@ -98,6 +98,10 @@ namespace PanSysData
         public const int SEMILOG = 3;
         public const int LOGLOG = 7;
         /// <summary>
+        /// The type-curve plot: the analysed period's log-log data with the type-curve family.
+        /// </summary>
+        public const int TYPECURVE = 8;
+        /// <summary>
         /// The production forecast plot.
         /// </summary>
         public const int PERMX_FORECAST = 13;

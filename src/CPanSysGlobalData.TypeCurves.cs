@@ -266,7 +266,7 @@ namespace PanSysData
             string szFolder = objPanUtils.Registry_GetString(objPanUtils.szLoadString("ST_GENERAL_STRING42", "TorraRo.PanSystemPath", (Assembly)null),
                 objPanUtils.szLoadString("ST_GENERAL_STRING47", "TorraRo.PanSystemPath", (Assembly)null));
             if (String.IsNullOrEmpty(szFolder))
-                szFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, szTC_LIBRARY_FOLDER);
+                szFolder = Path.Combine(Path.GetDirectoryName(typeof(CPanSysGlobalData).Assembly.Location), szTC_LIBRARY_FOLDER);
             return szFolder;
         }   //  szTypeCurveFolder()
 

@@ -89,10 +89,13 @@ namespace TorraRo
         }   //  LoadResourceString()
 
         /// <summary>
-        /// Opens (once) the resources named szBaseName in objAssembly; null where there are none.
+        /// Opens (once) the resources named szBaseName in objAssembly (null: this program); null
+        /// where there are none.
         /// </summary>
         private ResourceManager GetResourceManager(string szBaseName, Assembly objAssembly)
         {
+            // Callers pass a null assembly for the program's own string tables.
+            objAssembly = objAssembly ?? typeof(IPanUtils).Assembly;
             string szCacheKey = objAssembly.FullName + "|" + szBaseName;
             ResourceManager objManager;
             if (lpResourceManagers.TryGetValue(szCacheKey, out objManager))

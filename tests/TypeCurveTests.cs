@@ -1,0 +1,239 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using PanSysData;
+using TorraRo;
+using Xunit;
+
+namespace PanSystem.Tests
+{
+    public class TypeCurveTests
+    {
+        // The sample: k 50 md, S 3, h 50 ft, phi 0.15, mu 1.2 cp, ct 1.5e-5, rw 0.35 ft, B 1.25, q 500 STB/d.
+        private const double dPRESSURE_MATCH = 50.0 * 50.0 / (141.2 * 500.0 * 1.25 * 1.2);
+        private const double dTD_PER_HOUR = 0.0002637 * 50.0 / (0.15 * 1.2 * 1.5e-5 * 0.35 * 0.35);
+
+        /// <summary>
+        /// The main window with the sample loaded and the default family selected.
+        /// </summary>
+        private static CFrmMain frmSelected()
+        {
+            CFrmMain frmMain = Program.CreateMainWindow();
+            frmMain.CobjPS.objPanUtils = new CQuietPanUtils();
+            frmMain.Show();
+            Assert.True(frmMain.bOpenTestData(CDialogDriver.szDataFile("oil-drawdown-buildup.txt")));
+            CDialogDriver.Run<CFrmTypeCurve>(frmMain.mnuTypeCurvesSelect.PerformClick, frm => CDialogDriver.Find<Button>(frm, "btnOK").PerformClick());
+            return frmMain;
+        }
+
+        private static int iCount(GRAPH lpGraph, int iFlag)
+        {
+            return lpGraph.lpDataSets.Count(lpSet => (lpSet.iFlags & iFlag) != 0);
+        }
+
+        private static CPanSysGlobalData CobjWithFamily()
+        {
+            CPanSysGlobalData CobjPS = new CPanSysGlobalData(new CQuietPanUtils());
+            string szError;
+            Assert.True(CobjPS.bLoadTestData(CDialogDriver.szDataFile("oil-drawdown-buildup.txt"), out szError), szError);
+            CobjPS.SetupTCStages();
+            string szFolder = "";
+            CobjPS.LoadFileName(ref szFolder, 0, 0, 0);
+            CobjPS.FileInfo1.szFilename = szFolder + CobjPS.szDefExt;
+            Assert.Equal("", CobjPS.iTCImport(true));
+            return CobjPS;
+        }
+
+        [Fact]
+        public void SelectTypeCurveShowsTheDefaultFamilyWithTheData()
+        {
+            CFrmMain frmMain = frmSelected();
+            GRAPH lpGraph = frmMain.CobjPS.lpTypeCurveGraph();
+            Assert.NotNull(lpGraph.CobjFrmChildTemplate);
+            Assert.Equal(Path.Combine(Path.GetDirectoryName(typeof(CPanSysGlobalData).Assembly.Location), "typecurves", "RADWBS.txt"), frmMain.CobjPS.FileInfo1.szFilename);
+            Assert.Equal(1, iCount(lpGraph, CPanSysGlobalData.iDATASET_DATA));
+            Assert.Equal(1, iCount(lpGraph, CPanSysGlobalData.iDATASET_DERIVATIVE));
+            Assert.Equal(14, iCount(lpGraph, CPanSysGlobalData.iDATASET_TYPECURVE));
+            Assert.Equal(14, iCount(lpGraph, CPanSysGlobalData.iDATASET_TYPECURVE_DERIVATIVE));
+            // Unmatched yet, the free match already finds the sample's k from the derivative's level.
+            Assert.InRange(frmMain.CobjPS.dTCPermeability, 48.0, 52.0);
+            frmMain.Close();
+        }
+
+        [Fact]
+        public void ForcingTheStatedPermeabilityGivesTheStatedSkin()
+        {
+            CFrmMain frmMain = frmSelected();
+            CPanSysGlobalData CobjPS = frmMain.CobjPS;
+            CDialogDriver.Run<CFrmTypeCurve3>(frmMain.mnuTypeCurvesForceK.PerformClick, frm =>
+            {
+                CDialogDriver.Find<NumericUpDown>(frm, "nupd_Permeability").Value = 50m;
+                CDialogDriver.Find<Button>(frm, "btn_OK").PerformClick();
+            });
+            Assert.Equal(-Math.Log10(dPRESSURE_MATCH), CobjPS.fOffsetY, 9);
+            Assert.Equal(CPanSysGlobalData.iSTAGE_Y_FORCED, CobjPS.iStageStatus[0]);
+            Assert.Equal(50.0, CobjPS.dTCPermeability, 6);
+            Assert.InRange(CobjPS.dTCSkin, 2.9, 3.1);
+            // The nearest curve's CD e^2S is the matched CD times e^(2 x 3).
+            Assert.InRange(Math.Log(CobjPS.dTCLabelValue(CobjPS.iClosestCurve, 0) / CobjPS.dTCCD) / 2.0, 2.9, 3.1);
+            Assert.Equal(new[] { CobjPS.dTCPermeability, CobjPS.dTCWellboreStorage, CobjPS.dTCSkin }, CobjPS.lpTypeCurveGraph().Results.fResult);
+            frmMain.Close();
+        }
+
+        [Fact]
+        public void CurvesShownDrawsDerivativesOnly()
+        {
+            CFrmMain frmMain = frmSelected();
+            CDialogDriver.Run<CFrmTypeCurve2>(frmMain.mnuTypeCurvesShown.PerformClick, frm =>
+            {
+                CDialogDriver.Find<CheckBox>(frm, "chk_PdCurve").Checked = false;
+                CDialogDriver.Find<Button>(frm, "btn_OK").PerformClick();
+            });
+            Assert.Equal(2, frmMain.CobjPS.iPdCurves);
+            Assert.Equal(0, iCount(frmMain.CobjPS.lpTypeCurveGraph(), CPanSysGlobalData.iDATASET_TYPECURVE));
+            Assert.Equal(14, iCount(frmMain.CobjPS.lpTypeCurveGraph(), CPanSysGlobalData.iDATASET_TYPECURVE_DERIVATIVE));
+            frmMain.Close();
+        }
+
+        [Fact]
+        public void NearestCurveBecomesTheMatchCurve()
+        {
+            CFrmMain frmMain = frmSelected();
+            CPanSysGlobalData CobjPS = frmMain.CobjPS;
+            CDialogDriver.Run<CFrmTypeCurve4>(frmMain.mnuTypeCurvesNearest.PerformClick, frm =>
+            {
+                CDialogDriver.Find<NumericUpDown>(frm, "nump_NearestCurve").Value = 3m;
+                CDialogDriver.Find<Button>(frm, "btn_OK").PerformClick();
+            });
+            Assert.Equal(2, CobjPS.iClosestCurve);
+            DATASET lpClosest = CobjPS.lpTypeCurveGraph().lpDataSets.First(lpSet => (lpSet.iFlags & CPanSysGlobalData.iDATASET_CLOSEST) != 0);
+            Assert.Equal(2, lpClosest.iReserved);
+            // Matched on curve 3 (CD e^2S = 10), the sample still gives its skin.
+            Assert.InRange(CobjPS.dTCSkin, 2.9, 3.1);
+            Assert.Equal(3.0, 0.5 * Math.Log(10.0 / CobjPS.dTCCD), 1);
+            frmMain.Close();
+        }
+
+        [Fact]
+        public void SmoothingChangesTheTypeCurvePlotsDerivative()
+        {
+            CFrmMain frmMain = frmSelected();
+            Func<double[]> dDerivative = () => frmMain.CobjPS.lpTypeCurveGraph().lpDataSets.First(lpSet => lpSet.iFlags == CPanSysGlobalData.iDATASET_DERIVATIVE).lpPlotData[1].lpDataBuffer[0];
+            double[] dBefore = dDerivative();
+            CDialogDriver.Run<CFrmTypeCurve8>(frmMain.mnuTypeCurvesSmoothing.PerformClick, frm =>
+            {
+                CDialogDriver.Find<TextBox>(frm, "txt_SmoothingConstant_Value").Text = "0.5";
+                CDialogDriver.Find<Button>(frm, "btn_OK").PerformClick();
+            });
+            Assert.Equal(0.5, frmMain.CobjPS.fSmoothingConsts[1]);
+            Assert.NotEqual(dBefore, dDerivative());
+            frmMain.Close();
+        }
+
+        [Fact]
+        public void ForcingPermeabilityAndAreaSetsBothOffsetsAndCancelRestores()
+        {
+            CFrmMain frmMain = frmSelected();
+            CPanSysGlobalData CobjPS = frmMain.CobjPS;
+            CDialogDriver.Run<CFrmTypeCurve10>(frmMain.mnuTypeCurvesForceKArea.PerformClick, frm =>
+            {
+                CDialogDriver.Find<NumericUpDown>(frm, "nupd_Permeability").Value = 50m;
+                CDialogDriver.Find<NumericUpDown>(frm, "nupd_Area").Value = 40m;
+                CDialogDriver.Find<Button>(frm, "btn_OK").PerformClick();
+            });
+            Assert.Equal(-Math.Log10(dPRESSURE_MATCH), CobjPS.fOffsetY, 9);
+            Assert.Equal(Math.Log10(0.15 * 1.2 * 1.5e-5 * 40.0 * 43560.0 / (0.0002637 * 50.0)), CobjPS.fOffsetX, 9);
+            Assert.Equal(CPanSysGlobalData.iSTAGE_XY_FORCED, CobjPS.iStageStatus[0]);
+            Assert.Equal(40.0 * 50.0 * 0.15 * 43560.0, CobjPS.dgPDAPoreVolume, 3);
+
+            CDialogDriver.Run<CFrmTypeCurve10>(frmMain.mnuTypeCurvesForceKArea.PerformClick, frm =>
+            {
+                CDialogDriver.Find<NumericUpDown>(frm, "nupd_Area").Value = 80m;
+                CDialogDriver.Find<Button>(frm, "btn_Apply").PerformClick();
+                CDialogDriver.Find<Button>(frm, "btn_Cancel").PerformClick();
+            });
+            Assert.Equal(40.0 * 50.0 * 0.15 * 43560.0, CobjPS.dgPDAPoreVolume, 3);
+            Assert.Equal(CPanSysGlobalData.iSTAGE_XY_FORCED, CobjPS.iStageStatus[0]);
+            Assert.Equal(0.0, CobjPS.Reservoir.lpLayers[0].RockProp.fRadialPerm);
+            frmMain.Close();
+        }
+
+        [Fact]
+        public void FilterShowsEverySecondCurve()
+        {
+            CFrmMain frmMain = frmSelected();
+            CDialogDriver.Run<CFrmTypeCurve11>(frmMain.mnuTypeCurvesFilter.PerformClick, frm =>
+            {
+                CDialogDriver.Find<ComboBox>(frm, "cmb_Skip1").SelectedIndex = 1;
+                CDialogDriver.Find<Button>(frm, "btn_Ok").PerformClick();
+            });
+            CPanSysGlobalData CobjPS = frmMain.CobjPS;
+            int iShown = 0;
+            Assert.Equal(7, CobjPS.TCEnumDisplayedCurves(ref iShown));
+            Assert.Equal(7, iCount(CobjPS.lpTypeCurveGraph(), CPanSysGlobalData.iDATASET_TYPECURVE));
+            Assert.Equal(0, CobjPS.iClosestCurve % 2);
+            frmMain.Close();
+        }
+
+        [Fact]
+        public void MatchPointArithmeticGivesPermeabilityStorageAndSkin()
+        {
+            CPanSysGlobalData CobjPS = CobjWithFamily();
+            Assert.Equal(Math.Log10(dPRESSURE_MATCH), CobjPS.fCalculateTypeCurveOffset(0, 0, 50.0, CParameterTable.iPERMEABILITY), 12);
+            // Pressure match for k = 50, time match for CD = 1000, curve CD e^2S = 1e8 (the ninth).
+            CobjPS.fOffsetY = -Math.Log10(dPRESSURE_MATCH);
+            CobjPS.fOffsetX = Math.Log10(1000.0 / dTD_PER_HOUR);
+            CobjPS.iClosestCurve = 8;
+            GRAPH lpGraph = new GRAPH();
+            CobjPS.CalculateTypeCurveResults(lpGraph);
+            Assert.Equal(50.0, CobjPS.dTCPermeability, 9);
+            Assert.Equal(1000.0 * 0.15 * 1.5e-5 * 50.0 * 0.35 * 0.35 / 0.8936, CobjPS.dTCWellboreStorage, 9);
+            Assert.Equal(0.5 * Math.Log(1e8 / 1000.0), CobjPS.dTCSkin, 9);
+            Assert.Equal(1.0, CobjPS.fGetSpinControlIncrement(50.0));
+        }
+
+        [Fact]
+        public void ShippedFamilyImportsAsTheForwardModelsCurves()
+        {
+            CPanSysGlobalData CobjPS = CobjWithFamily();
+            TPR_DATA lpFamily = CobjPS.lpTCFamilyTPR;
+            Assert.Equal(29, lpFamily.iNoOfDataColumns);
+            Assert.Equal(2, CobjPS.iDeriv);
+            Assert.Equal("CDe2S", CobjPS.aslabelNames[0]);
+            Assert.Equal(1e-1, CobjPS.dTCLabelValue(0, 0));
+            int iLast = lpFamily.lNoOfDataRows - 1;
+            double dTime = lpFamily.lpColData[0].lpDataBuffer[0][iLast];
+            // Radial flow: pD = (ln(tD/CD CD e^2S) + 0.80907) / 2, derivative 1/2; early: pD = tD/CD.
+            Assert.Equal(0.5 * (Math.Log(dTime * 0.1) + 0.80907), lpFamily.lpColData[1].lpDataBuffer[0][iLast], 3);
+            Assert.Equal(0.5, lpFamily.lpColData[15].lpDataBuffer[0][iLast], 3);
+            Assert.Equal(0.01, lpFamily.lpColData[14].lpDataBuffer[0][0], 4);
+            Assert.Equal(CPanSysGlobalData.dPwdHomogeneous(1e3 * 1e3, 1e3, 0.0), lpFamily.lpColData[5].lpDataBuffer[0][50], 4);
+
+            string szFile = Path.GetTempFileName();
+            CobjPS.FileInfo1.szFilename = szFile + ".missing";
+            Assert.Equal("ST_TC_ERROR1", CobjPS.iTCImport(true));
+            CobjPS.FileInfo1.szFilename = szFile;
+            File.WriteAllText(szFile, "# notes only\n");
+            Assert.Equal("ST_TC_ERROR3", CobjPS.iTCImport(true));
+            File.WriteAllText(szFile, "t\tA=1\n1\t2\n2\tx\n");
+            Assert.Equal("ST_TC_ERROR2", CobjPS.iTCImport(true));
+            File.Delete(szFile);
+        }
+
+        [Fact]
+        public void FilterNumbersTheShownCurves()
+        {
+            CPanSysGlobalData CobjPS = CobjWithFamily();
+            CobjPS.aiFilterSkipIndex[0] = 2;
+            CobjPS.aiFilterFromIndex[0] = 1;
+            CobjPS.aiFilterToIndex[0] = 7;
+            int iShown = 0;
+            Assert.Equal(3, CobjPS.TCEnumDisplayedCurves(ref iShown));
+            Assert.Equal(new[] { 1, 4, 7, -1 }, Enumerable.Range(0, 4).Select(CobjPS.TCDisplayNumToRawCurveNum));
+            Assert.Equal(2, CobjPS.TCRawCurveNumToDisplayNum(7));
+            CobjPS.aiFilterSkipIndex[0] = 3;
+            Assert.Equal(7, CobjPS.TCEnumDisplayedCurves(ref iShown));
+        }
+    }
+}

@@ -54,8 +54,8 @@ namespace PanSystem.Tests
             Assert.Equal(Path.Combine(Path.GetDirectoryName(typeof(CPanSysGlobalData).Assembly.Location), "typecurves", "RADWBS.txt"), frmMain.CobjPS.FileInfo1.szFilename);
             Assert.Equal(1, iCount(lpGraph, CPanSysGlobalData.iDATASET_DATA));
             Assert.Equal(1, iCount(lpGraph, CPanSysGlobalData.iDATASET_DERIVATIVE));
-            Assert.Equal(14, iCount(lpGraph, CPanSysGlobalData.iDATASET_TYPECURVE));
-            Assert.Equal(14, iCount(lpGraph, CPanSysGlobalData.iDATASET_TYPECURVE_DERIVATIVE));
+            Assert.Equal(49, iCount(lpGraph, CPanSysGlobalData.iDATASET_TYPECURVE));
+            Assert.Equal(49, iCount(lpGraph, CPanSysGlobalData.iDATASET_TYPECURVE_DERIVATIVE));
             // Unmatched yet, the free match already finds the sample's k from the derivative's level.
             Assert.InRange(frmMain.CobjPS.dTCPermeability, 48.0, 52.0);
             frmMain.Close();
@@ -92,7 +92,7 @@ namespace PanSystem.Tests
             });
             Assert.Equal(2, frmMain.CobjPS.iPdCurves);
             Assert.Equal(0, iCount(frmMain.CobjPS.lpTypeCurveGraph(), CPanSysGlobalData.iDATASET_TYPECURVE));
-            Assert.Equal(14, iCount(frmMain.CobjPS.lpTypeCurveGraph(), CPanSysGlobalData.iDATASET_TYPECURVE_DERIVATIVE));
+            Assert.Equal(49, iCount(frmMain.CobjPS.lpTypeCurveGraph(), CPanSysGlobalData.iDATASET_TYPECURVE_DERIVATIVE));
             frmMain.Close();
         }
 
@@ -103,15 +103,15 @@ namespace PanSystem.Tests
             CPanSysGlobalData CobjPS = frmMain.CobjPS;
             CDialogDriver.Run<CFrmTypeCurve4>(frmMain.mnuTypeCurvesNearest.PerformClick, frm =>
             {
-                CDialogDriver.Find<NumericUpDown>(frm, "nump_NearestCurve").Value = 3m;
+                CDialogDriver.Find<NumericUpDown>(frm, "nump_NearestCurve").Value = 27m;
                 CDialogDriver.Find<Button>(frm, "btn_OK").PerformClick();
             });
-            Assert.Equal(2, CobjPS.iClosestCurve);
+            Assert.Equal(26, CobjPS.iClosestCurve);
             DATASET lpClosest = CobjPS.lpTypeCurveGraph().lpDataSets.First(lpSet => (lpSet.iFlags & CPanSysGlobalData.iDATASET_CLOSEST) != 0);
-            Assert.Equal(2, lpClosest.iReserved);
-            // Matched on curve 3 (CD e^2S = 10), the sample still gives its skin.
-            Assert.InRange(CobjPS.dTCSkin, 2.9, 3.1);
-            Assert.Equal(3.0, 0.5 * Math.Log(10.0 / CobjPS.dTCCD), 1);
+            Assert.Equal(26, lpClosest.iReserved);
+            // Matched on curve 27 (CD e^2S = 10^5.5, the nearest to the sample's), it gives the sample's skin.
+            Assert.InRange(CobjPS.dTCSkin, 2.8, 3.2);
+            Assert.Equal(0.5 * Math.Log(Math.Pow(10.0, 5.5) / CobjPS.dTCCD), CobjPS.dTCSkin, 3);
             frmMain.Close();
         }
 
@@ -170,8 +170,8 @@ namespace PanSystem.Tests
             });
             CPanSysGlobalData CobjPS = frmMain.CobjPS;
             int iShown = 0;
-            Assert.Equal(7, CobjPS.TCEnumDisplayedCurves(ref iShown));
-            Assert.Equal(7, iCount(CobjPS.lpTypeCurveGraph(), CPanSysGlobalData.iDATASET_TYPECURVE));
+            Assert.Equal(25, CobjPS.TCEnumDisplayedCurves(ref iShown));
+            Assert.Equal(25, iCount(CobjPS.lpTypeCurveGraph(), CPanSysGlobalData.iDATASET_TYPECURVE));
             Assert.Equal(0, CobjPS.iClosestCurve % 2);
             frmMain.Close();
         }
@@ -181,10 +181,10 @@ namespace PanSystem.Tests
         {
             CPanSysGlobalData CobjPS = CobjWithFamily();
             Assert.Equal(Math.Log10(dPRESSURE_MATCH), CobjPS.fCalculateTypeCurveOffset(0, 0, 50.0, CParameterTable.iPERMEABILITY), 12);
-            // Pressure match for k = 50, time match for CD = 1000, curve CD e^2S = 1e8 (the ninth).
+            // Pressure match for k = 50, time match for CD = 1000, curve CD e^2S = 1e8 (index 36).
             CobjPS.fOffsetY = -Math.Log10(dPRESSURE_MATCH);
             CobjPS.fOffsetX = Math.Log10(1000.0 / dTD_PER_HOUR);
-            CobjPS.iClosestCurve = 8;
+            CobjPS.iClosestCurve = 36;
             GRAPH lpGraph = new GRAPH();
             CobjPS.CalculateTypeCurveResults(lpGraph);
             Assert.Equal(50.0, CobjPS.dTCPermeability, 9);
@@ -198,7 +198,7 @@ namespace PanSystem.Tests
         {
             CPanSysGlobalData CobjPS = CobjWithFamily();
             TPR_DATA lpFamily = CobjPS.lpTCFamilyTPR;
-            Assert.Equal(29, lpFamily.iNoOfDataColumns);
+            Assert.Equal(99, lpFamily.iNoOfDataColumns);
             Assert.Equal(2, CobjPS.iDeriv);
             Assert.Equal("CDe2S", CobjPS.aslabelNames[0]);
             Assert.Equal(1e-1, CobjPS.dTCLabelValue(0, 0));
@@ -206,9 +206,9 @@ namespace PanSystem.Tests
             double dTime = lpFamily.lpColData[0].lpDataBuffer[0][iLast];
             // Radial flow: pD = (ln(tD/CD CD e^2S) + 0.80907) / 2, derivative 1/2; early: pD = tD/CD.
             Assert.Equal(0.5 * (Math.Log(dTime * 0.1) + 0.80907), lpFamily.lpColData[1].lpDataBuffer[0][iLast], 3);
-            Assert.Equal(0.5, lpFamily.lpColData[15].lpDataBuffer[0][iLast], 3);
-            Assert.Equal(0.01, lpFamily.lpColData[14].lpDataBuffer[0][0], 4);
-            Assert.Equal(CPanSysGlobalData.dPwdHomogeneous(1e3 * 1e3, 1e3, 0.0), lpFamily.lpColData[5].lpDataBuffer[0][50], 4);
+            Assert.Equal(0.5, lpFamily.lpColData[50].lpDataBuffer[0][iLast], 3);
+            Assert.Equal(0.01, lpFamily.lpColData[49].lpDataBuffer[0][0], 4);
+            Assert.Equal(CPanSysGlobalData.dPwdHomogeneous(1e3 * 1e3, 1e3, 0.0), lpFamily.lpColData[17].lpDataBuffer[0][50], 4);
 
             string szFile = Path.GetTempFileName();
             CobjPS.FileInfo1.szFilename = szFile + ".missing";

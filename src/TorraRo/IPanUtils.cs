@@ -59,8 +59,7 @@ namespace TorraRo
         /// </summary>
         public string szLoadString(string szKey, string szBaseName, Assembly objAssembly)
         {
-            // Callers pass null for the program's own assembly.
-            ResourceManager objManager = GetResourceManager(szBaseName, objAssembly ?? typeof(IPanUtils).Assembly);
+            ResourceManager objManager = GetResourceManager(szBaseName, objAssembly);
             if (objManager == null)
                 return String.Empty;
             try

@@ -425,52 +425,6 @@ namespace PanSysData
 
         #region Gas properties
         /// <summary>
-        /// Gas z factor at dP (psia) and dT (degR) for gas gravity dGravity: Sutton's
-        /// pseudo-critical properties and the Hall-Yarborough equation solved by Newton's method.
-        /// </summary>
-        public static double dGasZFactor(double dP, double dT, double dGravity)
-        {
-            double dTpc = 169.2 + 349.5 * dGravity - 74.0 * dGravity * dGravity;
-            double dPpc = 756.8 - 131.0 * dGravity - 3.6 * dGravity * dGravity;
-            double dPpr = dP / dPpc, dRt = dTpc / dT;
-            if (dPpr <= 0.0)
-                return 1.0;
-            double dA = 0.06125 * dRt * Math.Exp(-1.2 * (1.0 - dRt) * (1.0 - dRt));
-            double dB = dRt * (14.76 - 9.76 * dRt + 4.58 * dRt * dRt);
-            double dC = dRt * (90.7 - 242.2 * dRt + 42.4 * dRt * dRt);
-            double dD = 2.18 + 2.82 * dRt;
-            double dY = 0.001;
-            for (int iIteration = 0; iIteration < 100; iIteration++)
-            {
-                double dY2 = dY * dY, dY3 = dY2 * dY, dY4 = dY3 * dY, dOneMinus = 1.0 - dY;
-                double dF = -dA * dPpr + (dY + dY2 + dY3 - dY4) / Math.Pow(dOneMinus, 3) - dB * dY2 + dC * Math.Pow(dY, dD);
-                double dDF = (1.0 + 4.0 * dY + 4.0 * dY2 - 4.0 * dY3 + dY4) / Math.Pow(dOneMinus, 4) - 2.0 * dB * dY + dC * dD * Math.Pow(dY, dD - 1.0);
-                double dNext = dY - dF / dDF;
-                if (dNext <= 0.0 || dNext >= 1.0)
-                    dNext = dNext <= 0.0 ? dY / 2.0 : (dY + 1.0) / 2.0;
-                bool bDone = Math.Abs(dNext - dY) < 1e-12;
-                dY = dNext;
-                if (bDone)
-                    break;
-            }
-            return dA * dPpr / dY;
-        }   //  dGasZFactor()
-
-        /// <summary>
-        /// Gas viscosity (cp) at dP (psia), dT (degR), gravity dGravity and z factor dZ by the
-        /// Lee-Gonzalez-Eakin correlation.
-        /// </summary>
-        public static double dGasViscosity(double dP, double dT, double dGravity, double dZ)
-        {
-            double dM = 28.967 * dGravity;
-            double dDensity = dP * dM / (dZ * 10.7316 * dT) / 62.428;
-            double dK = (9.379 + 0.01607 * dM) * Math.Pow(dT, 1.5) / (209.2 + 19.26 * dM + dT);
-            double dX = 3.448 + 986.4 / dT + 0.01009 * dM;
-            double dY = 2.447 - 0.2224 * dX;
-            return 1e-4 * dK * Math.Exp(dX * Math.Pow(dDensity, dY));
-        }   //  dGasViscosity()
-
-        /// <summary>
         /// The layer's temperature (degR) and gas gravity; false where either is missing.
         /// </summary>
         private bool bGasConditions(out double dT, out double dGravity)
@@ -623,8 +577,8 @@ namespace PanSysData
             if (!bGasConditions(out dT, out dGravity) || dK <= 0.0 || lpLayer.RockProp.fLayerThickness <= 0.0)
                 return false;
             double dPmean = (dPbar + lpPage.Pstable) / 2.0;
-            double dZ = dGasZFactor(dPmean, dT, dGravity);
-            double dMu = dGasViscosity(dPmean, dT, dGravity, dZ);
+            double dZ = dZFactor(dPmean, dT - 459.67, dGravity);
+            double dMu = dGasViscosity(dPmean, dT - 459.67, dGravity);
             double dPerQ = 1422.0 * dT * dMu * dZ * lpPage.Qstable;
             lpPage.fFlowCapacity = dK * lpLayer.RockProp.fLayerThickness;
             double dSkinP2 = dPerQ * IPRExData[iPage].fPseudoRadialSkin / lpPage.fFlowCapacity;

@@ -190,10 +190,10 @@ namespace PanSystem.Tests
         public void CorrelationsAndSkinsAgainstKnownValues()
         {
             // Standing-Katz: z = 0.82 at Ppr 2, Tpr 1.5 (gravity 0.7: Tpc 377.59 degR, Ppc 663.336 psia).
-            Assert.Equal(0.82, CPanSysGlobalData.dGasZFactor(2.0 * 663.336, 1.5 * 377.59, 0.7), 2);
-            Assert.Equal(1.0, CPanSysGlobalData.dGasZFactor(0.0, 600.0, 0.7));
-            // Lee-Gonzalez-Eakin: the textbook case of gravity 0.72 at 2000 psia, 140 degF, z 0.78 gives 0.0173 cp.
-            Assert.InRange(CPanSysGlobalData.dGasViscosity(2000.0, 599.67, 0.72, 0.78), 0.0168, 0.0183);
+            Assert.Equal(0.82, CPanSysGlobalData.dZFactor(2.0 * 663.336, 1.5 * 377.59 - 459.67, 0.7), 2);
+            Assert.Equal(1.0, CPanSysGlobalData.dZFactor(0.0, 140.0, 0.7));
+            // Lee-Gonzalez-Eakin: the textbook case of gravity 0.72 at 2000 psia, 140 degF (z 0.78) gives 0.0173 cp.
+            Assert.InRange(CPanSysGlobalData.dGasViscosity(2000.0, 140.0, 0.72), 0.0168, 0.0183);
 
             // Vogel below the bubble point, straight line above.
             Assert.Equal(2000.0 / 1.8 * (1.0 - 0.1 - 0.2), CPanSysGlobalData.dOilRateFactor(2000.0, 2000.0, 1000.0), 10);

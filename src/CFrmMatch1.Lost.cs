@@ -31,6 +31,11 @@ namespace PanSysData
             btn_Calculate.Location = new Point(initialCalCulateLoc.X, initialCalCulateLoc.Y - yHasReduced);
             btn_Ok.Location = new Point(initialOKLoc.X, initialOKLoc.Y - yHasReduced);
             btn_Cancel.Location = new Point(initialCancelLoc.X, initialCancelLoc.Y - yHasReduced);
+            // The panel ends below the buttons rather than following the tab page: under Mono the
+            // page is sized without its tab row until the handle exists, so a bottom anchor would
+            // cut the buttons off once it is.
+            pnl_MatchParameters.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+            pnl_MatchParameters.Height = btn_Cancel.Bottom + 4;
             this.Size = new Size(initialFormSize.Width, initialFormSize.Height - yHasReduced);
         }
 

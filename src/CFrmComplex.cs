@@ -209,7 +209,6 @@ namespace PanSysData
             this.gpb_WellTest.Controls.Add(this.lbl_OutputColumnName);
             resources.ApplyResources(this.gpb_WellTest, "gpb_WellTest");
             this.gpb_WellTest.MaximumSize = new System.Drawing.Size(668, 204);
-            this.gpb_WellTest.MinimumSize = new System.Drawing.Size(668, 204);
             this.gpb_WellTest.Name = "gpb_WellTest";
             this.gpb_WellTest.TabStop = false;
             // 

@@ -112,6 +112,9 @@ namespace PanSysData
 		public CFrmDISPAUTO(CPanSysGlobalData objPanSys, int noOfParams)
 		{
 			InitializeComponent();
+			// The name labels' fixed 60 px cut the parameter names ("Permeabi"): 115 px fit them.
+			for (int i = 1; i <= 19; i++)
+				this.Controls.Find("lbl_" + i, true)[0].MinimumSize = this.Controls.Find("lbl_" + i, true)[0].MaximumSize = new Size(115, 17);
 			CobjPS = objPanSys;
 			this.NumberOfParams = noOfParams;
 			TitleData = new TorraRo.sTitleData();

@@ -798,6 +798,11 @@ namespace PanSysData
 			try
 			{
 				InitializeComponent();
+				// The labels' fixed 131 px cut "C coefficient (Mscf/d/psi2n)": 180 px, in wider boxes.
+				foreach (Control ctl in new Control[] { lbl_Pressure, lbl_C, lbl_n, lbl_Area, lbl_Start, lbl_End })
+					ctl.MinimumSize = ctl.MaximumSize = new Size(180, 17);
+				gpb_Parameters.MinimumSize = gpb_Parameters.MaximumSize = new Size(304, 123);
+				gpb_Values.MinimumSize = gpb_Values.MaximumSize = new Size(304, 71);
 				this.objPanSys = objPS;
 
 				bFlag				= true;

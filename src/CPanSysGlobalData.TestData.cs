@@ -143,7 +143,8 @@ namespace PanSysData
         /// Sets one item of the description of the current well and layer, in internal units:
         /// thickness (ft), porosity (fraction), viscosity (cp), total compressibility (1/psi),
         /// formation volume factor (RB/STB, or RB/Mscf for gas), wellbore radius (ft), initial
-        /// pressure (psia), temperature (degF), gas gravity; other names are passed over.
+        /// pressure (psia), temperature (degF), gas gravity, and where an analysis gave them already
+        /// permeability (md) and skin; other names are passed over.
         /// Viscosity, compressibility and volume factor go to the PVT of the reservoir's fluid.
         /// </summary>
         private void SetDescription(string szName, double dValue)
@@ -157,6 +158,8 @@ namespace PanSysData
                 case "initial pressure": lpLayer.RockProp.fLayerPressure = dValue; break;
                 case "temperature": lpLayer.RockProp.fLayerTemperature = dValue; break;
                 case "gas gravity": lpLayer.GasPVT.fGasGravity = dValue; break;
+                case "permeability": lpLayer.RockProp.fRadialPerm = dValue; break;
+                case "skin": lpLayer.Completion.fDarcySkin[0] = dValue; break;
                 case "wellbore radius": Reservoir.lpWells[iCurrentWell].fWellboreRadius = dValue; break;
                 case "viscosity":
                     if (bGas) lpLayer.GasPVT.fGasViscosity = dValue; else lpLayer.OilPVT.fOilViscosity = dValue;

@@ -380,7 +380,8 @@ namespace PanSysData
         /// then the contract rate caps it and a rate below the minimum shuts the well in for the
         /// rest of the forecast. The field-wide trend (psi/hr) moves the initial pressure with
         /// time. The average pressure is dCalculatePBar's material balance over the drainage area
-        /// (the initial pressure where the layer has no area). Liquids only.
+        /// (the initial pressure where the layer has no area). Liquids only. A progress window
+        /// shows how far it is; its Cancel stops the forecast (false).
         /// </summary>
         private bool bCalculateModelForecast()
         {
@@ -406,53 +407,63 @@ namespace PanSysData
             int n = Gen.iNoOfPoints - 1;
             bool bShutIn = false;
             dPwf[0] = dPi;
-            for (int i = 1; i <= n; i++)
+            // The forecast reports its progress; Cancel on the progress window stops it.
+            IPanUtils.bIsProgressbarClosed = false;
+            using (CFrmProgressBarCtrl frmProgress = new CFrmProgressBarCtrl())
             {
-                double dPiNow = dPi + ProdForeData.dFieldWideTrend * t[i];
-                // The pressure drop of the earlier rate changes at t[i], and that of this step's.
-                double dEarlier = 0.0;
-                for (int j = 1; j < i; j++)
-                    if (q[j] != q[j - 1])
-                        dEarlier += (q[j] - q[j - 1]) * dPwdHomogeneous(dTimeFactor * (t[i] - t[j - 1]), dCD, dSkin);
-                double dPwdStep = dPwdHomogeneous(dTimeFactor * (t[i] - t[i - 1]), dCD, dSkin);
-
-                double dRate = 0.0;
-                if (!bShutIn)
+                frmProgress.Show();
+                for (int i = 1; i <= n; i++)
                 {
-                    // The step's rate at a flowing pressure; for constant THP the rate that
-                    // gives the lift curves' own BHP, by bisection (the BHP rises with rate).
-                    Func<double, double> RateAt = p => q[i - 1] + ((dPiNow - p) / dPressureFactor - dEarlier) / dPwdStep;
-                    dRate = RateAt(ProdForeData.dBotHolePressure);
-                    if (bTHP)
+                    double dPiNow = dPi + ProdForeData.dFieldWideTrend * t[i];
+                    // The pressure drop of the earlier rate changes at t[i], and that of this step's.
+                    double dEarlier = 0.0;
+                    for (int j = 1; j < i; j++)
+                        if (q[j] != q[j - 1])
+                            dEarlier += (q[j] - q[j - 1]) * dPwdHomogeneous(dTimeFactor * (t[i] - t[j - 1]), dCD, dSkin);
+                    double dPwdStep = dPwdHomogeneous(dTimeFactor * (t[i] - t[i - 1]), dCD, dSkin);
+
+                    double dRate = 0.0;
+                    if (!bShutIn)
                     {
-                        double dLow = 0.0, dHigh = Math.Max(RateAt(0.0), 0.0);
-                        for (int k = 0; k < 60; k++)
+                        // The step's rate at a flowing pressure; for constant THP the rate that
+                        // gives the lift curves' own BHP, by bisection (the BHP rises with rate).
+                        Func<double, double> RateAt = p => q[i - 1] + ((dPiNow - p) / dPressureFactor - dEarlier) / dPwdStep;
+                        dRate = RateAt(ProdForeData.dBotHolePressure);
+                        if (bTHP)
                         {
-                            dRate = 0.5 * (dLow + dHigh);
-                            if (dRate < RateAt(dVFPBottomHolePressure(dRate)))
-                                dLow = dRate;
-                            else
-                                dHigh = dRate;
+                            double dLow = 0.0, dHigh = Math.Max(RateAt(0.0), 0.0);
+                            for (int k = 0; k < 60; k++)
+                            {
+                                dRate = 0.5 * (dLow + dHigh);
+                                if (dRate < RateAt(dVFPBottomHolePressure(dRate)))
+                                    dLow = dRate;
+                                else
+                                    dHigh = dRate;
+                            }
+                        }
+                        if (ProdForeData.dContractRate > 0.0 && dRate > ProdForeData.dContractRate)
+                            dRate = ProdForeData.dContractRate;
+                        if (dRate <= 0.0 || dRate < ProdForeData.dMinRate)
+                        {
+                            dRate = 0.0;
+                            bShutIn = true;
                         }
                     }
-                    if (ProdForeData.dContractRate > 0.0 && dRate > ProdForeData.dContractRate)
-                        dRate = ProdForeData.dContractRate;
-                    if (dRate <= 0.0 || dRate < ProdForeData.dMinRate)
-                    {
-                        dRate = 0.0;
-                        bShutIn = true;
-                    }
-                }
-                q[i] = dRate;
-                dPwf[i] = dPiNow - dPressureFactor * (dEarlier + (q[i] - q[i - 1]) * dPwdStep);
-                dDownhole[i] = q[i] * dB;
+                    q[i] = dRate;
+                    dPwf[i] = dPiNow - dPressureFactor * (dEarlier + (q[i] - q[i - 1]) * dPwdStep);
+                    dDownhole[i] = q[i] * dB;
 
-                ProdForeData.lpTime[i - 1] = t[i];
-                ProdForeData.lpRate[i - 1] = q[i];
-                ProdForeData.lpPwf[i - 1] = dPwf[i];
-                ProdForeData.lpVol[i - 1] = dCalculateCumulativeRate(t, q, 0, i, false);
-                ProdForeData.lpPBar[i - 1] = dCalculatePBar(dDownhole, t, i, dPi, ref Reservoir.lpLayers[iCurrentLayer], null, null)
-                    + ProdForeData.dFieldWideTrend * t[i];
+                    ProdForeData.lpTime[i - 1] = t[i];
+                    ProdForeData.lpRate[i - 1] = q[i];
+                    ProdForeData.lpPwf[i - 1] = dPwf[i];
+                    ProdForeData.lpVol[i - 1] = dCalculateCumulativeRate(t, q, 0, i, false);
+                    ProdForeData.lpPBar[i - 1] = dCalculatePBar(dDownhole, t, i, dPi, ref Reservoir.lpLayers[iCurrentLayer], null, null)
+                        + ProdForeData.dFieldWideTrend * t[i];
+                    frmProgress.SetProgress(100 * i / n);
+                    Application.DoEvents();
+                    if (IPanUtils.bIsProgressbarClosed)
+                        return false;
+                }
             }
             return true;
         }   //  bCalculateModelForecast()

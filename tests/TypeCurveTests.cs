@@ -97,6 +97,23 @@ namespace PanSystem.Tests
         }
 
         [Fact]
+        public void MatchResultsShowKStorageAndSkinWithUnits()
+        {
+            CFrmMain frmMain = frmSelected();
+            RESULT_DATA Results = frmMain.CobjPS.lpTypeCurveGraph().Results;
+            CDialogDriver.Run<CFrmResultForm>(frmMain.mnuTypeCurvesResults.PerformClick, frm =>
+            {
+                string[] szLines = frm.lbl_Results.Text.Split(new[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries);
+                Assert.Equal("Permeability: " + IPanUtils.szFormatValue(Results.fResult[0]) + " md", szLines[0]);
+                Assert.StartsWith("Wellbore storage: ", szLines[1]);
+                Assert.EndsWith(" bbl/psi", szLines[1]);
+                Assert.Equal("Skin: " + IPanUtils.szFormatValue(Results.fResult[2]) + " ", szLines[2]);
+                frm.Close();
+            });
+            frmMain.Close();
+        }
+
+        [Fact]
         public void NearestCurveBecomesTheMatchCurve()
         {
             CFrmMain frmMain = frmSelected();

@@ -18,6 +18,7 @@ namespace TorraRo
         public ToolStripMenuItem mnuTypeCurvesSmoothing;
         public ToolStripMenuItem mnuTypeCurvesForceKArea;
         public ToolStripMenuItem mnuTypeCurvesFilter;
+        public ToolStripMenuItem mnuTypeCurvesResults;
         #endregion
 
         partial void AddTypeCurveItems()
@@ -29,8 +30,9 @@ namespace TorraRo
             mnuTypeCurvesSmoothing = new ToolStripMenuItem("S&moothing...", null, mnuTypeCurvesSmoothing_Click);
             mnuTypeCurvesForceKArea = new ToolStripMenuItem("Force permeability and &area...", null, mnuTypeCurvesForceKArea_Click);
             mnuTypeCurvesFilter = new ToolStripMenuItem("&Filter...", null, mnuTypeCurvesFilter_Click);
+            mnuTypeCurvesResults = new ToolStripMenuItem("Match &results...", null, mnuTypeCurvesResults_Click);
             mnuTypeCurves.DropDownItems.AddRange(new ToolStripItem[] { mnuTypeCurvesSelect, mnuTypeCurvesShown, mnuTypeCurvesForceK,
-                mnuTypeCurvesNearest, mnuTypeCurvesSmoothing, mnuTypeCurvesForceKArea, mnuTypeCurvesFilter });
+                mnuTypeCurvesNearest, mnuTypeCurvesSmoothing, mnuTypeCurvesForceKArea, mnuTypeCurvesFilter, mnuTypeCurvesResults });
         }   //  AddTypeCurveItems()
 
         /// <summary>
@@ -163,5 +165,28 @@ namespace TorraRo
             }
             RefreshAllPlots();
         }   //  mnuTypeCurvesFilter_Click()
+
+        /// <summary>
+        /// Type curves > Match results: the results of the match (k, C, S) in a results window.
+        /// </summary>
+        private void mnuTypeCurvesResults_Click(object sender, EventArgs e)
+        {
+            if (!bTypeCurvePlotReady())
+                return;
+            RESULT_DATA Results = CobjPS.lpTypeCurveGraph().Results;
+            System.Text.StringBuilder szResults = new System.Text.StringBuilder();
+            for (int i = 0; i < Results.iNoOfResults; i++)
+            {
+                ValueType Title = new sTitleData();
+                CobjPS.objPanUtils.bGetTitleData(Results.iResultID[i], Title);
+                szResults.AppendLine(((sTitleData)Title).szName + ": " +
+                    IPanUtils.szFormatValue(CobjPS.objPanUtils.fConvertInternalToUserUnit(Title, Results.fResult[i])) + " " + ((sTitleData)Title).szUnit);
+            }
+            using (CFrmResultForm frmResults = new CFrmResultForm())
+            {
+                frmResults.lbl_Results.Text = szResults.ToString();
+                frmResults.ShowDialog(this);
+            }
+        }   //  mnuTypeCurvesResults_Click()
     }   //  CFrmMain
 }   //  namespace TorraRo

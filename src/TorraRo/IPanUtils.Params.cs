@@ -74,7 +74,7 @@ namespace TorraRo
         /// Writes dValue with iSIGNIFICANT_DIGITS significant digits and no trailing zeros: plain
         /// between 1e-4 and 1e9, in exponent form outside; empty for a value that is no number.
         /// </summary>
-        private static string szFormatValue(double dValue)
+        public static string szFormatValue(double dValue)
         {
             if (Double.IsNaN(dValue) || Double.IsInfinity(dValue))
                 return String.Empty;

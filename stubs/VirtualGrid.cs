@@ -16,6 +16,8 @@ namespace WFTPlotComp
         {
             AllowUserToAddRows = false;
             AllowUserToDeleteRows = false;
+            // Columns as wide as their names and values, so no header is cut.
+            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
         }   //  VirtualGrid()
 
         /// <summary>

@@ -57,6 +57,15 @@ namespace PanSysData
 			try
 			{
                 InitializeComponent();
+                // The fixed sizes cut the curve values and the order text and put the spinner
+                // outside its box: these take their sizes from the layout (.resx).
+                ComponentResourceManager resLayout = new ComponentResourceManager(typeof(CFrmTypeCurve5));
+                foreach (Control ctl in new Control[] { gpb_EarlyTime, gpb_LastTime, gpb_TypeCurves_Order, lbl_NearestCurve, lbl_CurveValue, lbl_TC_CurveValue,
+                    lbl_LastTime_NearestCurve, lbl_CurveValue1, lbl_TC_CurveValue1, lbl_TypeCurves_Order1, lbl_TypeCurves_Order2 })
+                {
+                    ctl.MinimumSize = ctl.MaximumSize = Size.Empty;
+                    resLayout.ApplyResources(ctl, ctl.Name);
+                }
                 objPanSys = objPS;
 				// Global variable initializations
 				bClose = true;	// closing form will stop analytical calibration

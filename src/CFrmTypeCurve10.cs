@@ -16,6 +16,10 @@ namespace PanSysData
         public CFrmTypeCurve10(CPanSysGlobalData objPS)
         {
             InitializeComponent();
+            // The fixed 160 px permeability label covered its box; the fixed 90 px units ran out
+            // of the group box.
+            lbl_Permeability.MinimumSize = lbl_Permeability.MaximumSize = new Size(85, 17);
+            lbl_Permeability_Unit.MinimumSize = lbl_Permeability_Unit.MaximumSize = lbl_Area_Unit.MinimumSize = lbl_Area_Unit.MaximumSize = new Size(50, 17);
             objPanSys = objPS;
             TorraRo.sTitleData _sTitleData = new TorraRo.sTitleData();
             TitleData = _sTitleData;

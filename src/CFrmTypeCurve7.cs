@@ -27,6 +27,8 @@ namespace PanSysData
 			try
 			{
 				InitializeComponent();
+				// The group box's fixed 182 px left the value box half outside it.
+				gpb_Zwd.MinimumSize = gpb_Zwd.MaximumSize = new Size(250, 60);
 				objPanSys = objPS;
 			}
 			catch

@@ -9,22 +9,6 @@ namespace PanSystem.Tests
 {
     public class AnalysisTests
     {
-        /// <summary>
-        /// Opens the main window on a sample with quiet messages and runs lpTest on it.
-        /// </summary>
-        private static void WithSample(string szFile, Action<CFrmMain, CQuietPanUtils> lpTest)
-        {
-            using (CFrmMain frmMain = Program.CreateMainWindow())
-            {
-                CQuietPanUtils objQuiet = new CQuietPanUtils();
-                frmMain.CobjPS.objPanUtils = objQuiet;
-                frmMain.Show();
-                Assert.True(frmMain.bOpenTestData(CDialogDriver.szDataFile(szFile)));
-                lpTest(frmMain, objQuiet);
-                frmMain.Close();
-            }
-        }
-
         private static T Get<T>(Form frm, string szName) where T : Control { return CDialogDriver.Find<T>(frm, szName); }
         private static void Click(Form frm, string szName) { Get<Button>(frm, szName).PerformClick(); }
         private static void Check(Form frm, string szName)
@@ -40,7 +24,7 @@ namespace PanSystem.Tests
         [Fact]
         public void WellAndLayerMakesTheChosenLayerCurrentWithItsMethodTable()
         {
-            WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
             {
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
                 CobjPS.Reservoir.iNoOfLayers = 2;
@@ -58,7 +42,7 @@ namespace PanSystem.Tests
         [Fact]
         public void HornerTimeFunctionGoesOnEveryGraphAndTheSemilogX()
         {
-            WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
             {
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
                 CobjPS.iCurrentPlot = CobjPS.iFindGraph(PLOTTYPE.SEMILOG, 0);
@@ -78,7 +62,7 @@ namespace PanSystem.Tests
         [Fact]
         public void DerivativesStoreCurvesAndSmoothingAndRejectANegativeConstant()
         {
-            WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
             {
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
                 CDialogDriver.Run<CFrmDerivatives>(frmMain.mnuAnalysisDerivatives.PerformClick, frm =>
@@ -101,7 +85,7 @@ namespace PanSystem.Tests
         [Fact]
         public void PressureSquaredIsStoredAndPlotted()
         {
-            WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
             {
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
                 CDialogDriver.Run<CFrmPseudoP>(frmMain.mnuAnalysisPressureTransform.PerformClick, frm => { Check(frm, "rdb_Pressure_Squared"); Click(frm, "btn_OK"); });
@@ -115,7 +99,7 @@ namespace PanSystem.Tests
         [Fact]
         public void PseudoTimeWithoutATableIsRefusedRealTimeKept()
         {
-            WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
             {
                 CDialogDriver.Run<CFrmPseudoTime>(frmMain.mnuAnalysisPseudoTime.PerformClick, frm =>
                 {
@@ -133,7 +117,7 @@ namespace PanSystem.Tests
         [Fact]
         public void PressureExtrapolationIsStoredOnOkAndKeptOnCancel()
         {
-            WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
             {
                 CDialogDriver.Run<CFrmPressExtrap>(frmMain.mnuAnalysisPressureExtrapolation.PerformClick, frm =>
                 {
@@ -150,7 +134,7 @@ namespace PanSystem.Tests
         [Fact]
         public void ChangeT0MovesTheFlowPeriodOnlyWithinItsNeighbours()
         {
-            WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
             {
                 CDialogDriver.Run<CFrmChangeT0>(frmMain.mnuAnalysisChangeT0.PerformClick, frm =>
                 {
@@ -173,7 +157,7 @@ namespace PanSystem.Tests
         [Fact]
         public void ExtrapolatedPressureIsStoredAndShownAgain()
         {
-            WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
             {
                 CDialogDriver.Run<CFrmTypeCurve9>(frmMain.mnuAnalysisExtrapolatedPressure.PerformClick, frm => { Get<TextBox>(frm, "txt_ExtrapolateddPressure").Text = "5010"; Click(frm, "btn_OK"); });
                 Assert.Equal(5010.0, frmMain.CobjPS.lpGetAnalysisTPR().tpTestPeriod[1].fExtrapolatedPressure);
@@ -188,7 +172,7 @@ namespace PanSystem.Tests
         [Fact]
         public void WellboreVolumeConvertsStorageByTheGasCompressibility()
         {
-            WithSample("gas-flow-after-flow.txt", (frmMain, objQuiet) =>
+            CDialogDriver.WithSample("gas-flow-after-flow.txt", (frmMain, objQuiet) =>
             {
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
                 CDialogDriver.Run<WellboreVolumeDialog>(frmMain.mnuAnalysisWellboreVolume.PerformClick, frm =>
@@ -211,7 +195,7 @@ namespace PanSystem.Tests
         [Fact]
         public void RateDependentSkinFromDIsStoredInTheLayer()
         {
-            WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
             {
                 ref LAYER lpLayer = ref frmMain.CobjPS.Reservoir.lpLayers[0];
                 lpLayer.RockProp.fRadialPerm = 50.0;
@@ -225,7 +209,7 @@ namespace PanSystem.Tests
         [Fact]
         public void BoxSelectionStartsAtDeselectAndStoresSelectAndWeight()
         {
-            WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
             {
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
                 CobjPS.iBoxSelectType = 2;

@@ -92,7 +92,7 @@ namespace PanSystem.Tests
         /// <summary>
         /// Analysis > Box selection with "select and weight" over dFrom..dTo hours of elapsed time.
         /// </summary>
-        public static void SelectBox(TorraRo.CFrmMain frmMain, double dFrom, double dTo)
+        public static void SelectBox(CFrmMain frmMain, double dFrom, double dTo)
         {
             Action<Form, double> lpTime = (frm, dValue) =>
             {
@@ -103,6 +103,33 @@ namespace PanSystem.Tests
                 frm => { Find<RadioButton>(frm, "rdb_SelectAndWeight").Checked = true; Find<Button>(frm, "btn_OK").PerformClick(); },
                 frm => lpTime(frm, dFrom),
                 frm => lpTime(frm, dTo));
+        }
+
+        /// <summary>
+        /// The main window, shown, with the sample szFile of data/ opened; messages go to
+        /// objPanUtils where one is given.
+        /// </summary>
+        public static CFrmMain frmOpenSample(string szFile, IPanUtils objPanUtils = null)
+        {
+            CFrmMain frmMain = Program.CreateMainWindow();
+            if (objPanUtils != null)
+                frmMain.CobjPS.objPanUtils = objPanUtils;
+            frmMain.Show();
+            Assert.True(frmMain.bOpenTestData(szDataFile(szFile)));
+            return frmMain;
+        }
+
+        /// <summary>
+        /// Opens the main window on the sample szFile with quiet messages and runs lpTest on it.
+        /// </summary>
+        public static void WithSample(string szFile, Action<CFrmMain, CQuietPanUtils> lpTest)
+        {
+            CQuietPanUtils objQuiet = new CQuietPanUtils();
+            using (CFrmMain frmMain = frmOpenSample(szFile, objQuiet))
+            {
+                lpTest(frmMain, objQuiet);
+                frmMain.Close();
+            }
         }
 
         /// <summary>

@@ -12,15 +12,6 @@ namespace PanSystem.Tests
         /// <summary>
         /// A shown main window with quiet messages and the sample loaded.
         /// </summary>
-        private static CFrmMain frmOpen(string szFile, CQuietPanUtils objQuiet)
-        {
-            CFrmMain frmMain = Program.CreateMainWindow();
-            frmMain.CobjPS.objPanUtils = objQuiet;
-            frmMain.Show();
-            Assert.True(frmMain.bOpenTestData(CDialogDriver.szDataFile(szFile)));
-            return frmMain;
-        }
-
         private static IPRDATA lpPage(CPanSysGlobalData CobjPS, int iType, int iPage = 0)
         {
             return CobjPS.IPRDataByAnalysisType[iType].lpIPRData[iPage];
@@ -35,7 +26,7 @@ namespace PanSystem.Tests
         public void OilTransientIprGivesPseudoSteadyStateJAndAofAndPlotsThem()
         {
             CQuietPanUtils objQuiet = new CQuietPanUtils();
-            using (CFrmMain frmMain = frmOpen("oil-drawdown-buildup.txt", objQuiet))
+            using (CFrmMain frmMain = CDialogDriver.frmOpenSample("oil-drawdown-buildup.txt", objQuiet))
             {
                 ref LAYER lpLayer = ref frmMain.CobjPS.Reservoir.lpLayers[0];
                 lpLayer.RockProp.fRadialPerm = 50.0;
@@ -73,7 +64,7 @@ namespace PanSystem.Tests
         public void EmptyRequiredInputGetsTheDialogsErrorAndModelParametersGiveTheFractureSkin()
         {
             CQuietPanUtils objQuiet = new CQuietPanUtils();
-            using (CFrmMain frmMain = frmOpen("oil-drawdown-buildup.txt", objQuiet))
+            using (CFrmMain frmMain = CDialogDriver.frmOpenSample("oil-drawdown-buildup.txt", objQuiet))
             {
                 frmMain.CobjPS.Reservoir.lpLayers[0].RockProp.fRadialPerm = 50.0;
                 frmMain.CobjPS.Reservoir.lpLayers[0].ResModel.iModelType = 2;
@@ -107,7 +98,7 @@ namespace PanSystem.Tests
         public void GasTransientAndLitGiveBFAndAof()
         {
             CQuietPanUtils objQuiet = new CQuietPanUtils();
-            using (CFrmMain frmMain = frmOpen("gas-flow-after-flow.txt", objQuiet))
+            using (CFrmMain frmMain = CDialogDriver.frmOpenSample("gas-flow-after-flow.txt", objQuiet))
             {
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
                 CobjPS.Reservoir.lpLayers[0].RockProp.fRadialPerm = 10.0;
@@ -144,7 +135,7 @@ namespace PanSystem.Tests
         public void CandNOfTheFlowAfterFlowTestAndItsPages()
         {
             CQuietPanUtils objQuiet = new CQuietPanUtils();
-            using (CFrmMain frmMain = frmOpen("gas-flow-after-flow.txt", objQuiet))
+            using (CFrmMain frmMain = CDialogDriver.frmOpenSample("gas-flow-after-flow.txt", objQuiet))
             {
                 frmMain.CobjPS.Reservoir.lpLayers[0].RockProp.fRadialPerm = 10.0;
                 CDialogDriver.Run<CFrmCanResults2>(frmMain.mnuDeliverabilityCandN.PerformClick, frm =>

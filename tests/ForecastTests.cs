@@ -9,22 +9,6 @@ namespace PanSystem.Tests
 {
     public class ForecastTests
     {
-        /// <summary>
-        /// Opens the main window on a sample with quiet messages and runs lpTest on it.
-        /// </summary>
-        private static void WithSample(string szFile, Action<CFrmMain, CQuietPanUtils> lpTest)
-        {
-            using (CFrmMain frmMain = Program.CreateMainWindow())
-            {
-                CQuietPanUtils objQuiet = new CQuietPanUtils();
-                frmMain.CobjPS.objPanUtils = objQuiet;
-                frmMain.Show();
-                Assert.True(frmMain.bOpenTestData(CDialogDriver.szDataFile(szFile)));
-                lpTest(frmMain, objQuiet);
-                frmMain.Close();
-            }
-        }
-
         private static void Set(Form frm, string szName, string szText) { CDialogDriver.Find<Control>(frm, szName).Text = szText; }
         private static void Check(Form frm, string szName) { CDialogDriver.Find<RadioButton>(frm, szName).Checked = true; }
         private static void Click(Form frm, string szName) { CDialogDriver.Find<Button>(frm, szName).PerformClick(); }
@@ -54,7 +38,7 @@ namespace PanSystem.Tests
         [Fact]
         public void ProductionForecastGivesTheFullModelsDecliningRateAtConstantBhp()
         {
-            WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
             {
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
                 CobjPS.Reservoir.lpLayers[0].RockProp.fRadialPerm = 50.0;
@@ -94,7 +78,7 @@ namespace PanSystem.Tests
         [Fact]
         public void CandnForecastDeclinesKeepsPOverZBalanceAndSavesTheLayer()
         {
-            WithSample("gas-flow-after-flow.txt", (frmMain, objQuiet) =>
+            CDialogDriver.WithSample("gas-flow-after-flow.txt", (frmMain, objQuiet) =>
             {
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
                 SetUpGasForecast(CobjPS);
@@ -175,7 +159,7 @@ namespace PanSystem.Tests
         [Fact]
         public void LiftCurvesInterpolateInRateAndDriveAConstantThpForecast()
         {
-            WithSample("gas-flow-after-flow.txt", (frmMain, objQuiet) =>
+            CDialogDriver.WithSample("gas-flow-after-flow.txt", (frmMain, objQuiet) =>
             {
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
                 Assert.True(CobjPS.bReadVFPFile(CDialogDriver.szDataFile("sample-lift-curves.vfp")));

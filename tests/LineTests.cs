@@ -17,19 +17,14 @@ namespace PanSystem.Tests
         /// </summary>
         private static void WithSample(int iPlotType, Action<CFrmMain, CQuietPanUtils> lpTest)
         {
-            using (CFrmMain frmMain = Program.CreateMainWindow())
+            CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
             {
-                CQuietPanUtils objQuiet = new CQuietPanUtils();
-                frmMain.CobjPS.objPanUtils = objQuiet;
-                frmMain.Show();
-                Assert.True(frmMain.bOpenTestData(CDialogDriver.szDataFile("oil-drawdown-buildup.txt")));
                 frmMain.CobjPS.iCurrentPlot = frmMain.CobjPS.iFindGraph(iPlotType, 0);
                 // The radial flow of the buildup, after the wellbore storage.
                 if (iPlotType == PLOTTYPE.SEMILOG)
                     CDialogDriver.SelectBox(frmMain, 10.0, 72.0);
                 lpTest(frmMain, objQuiet);
-                frmMain.Close();
-            }
+            });
         }
 
         private static T Get<T>(Form frm, string szName) where T : Control { return CDialogDriver.Find<T>(frm, szName); }

@@ -9,14 +9,6 @@ namespace PanSystem.Tests
 {
     public class QuickMatchTests
     {
-        private static CFrmMain frmOpenSample()
-        {
-            CFrmMain frmMain = Program.CreateMainWindow();
-            frmMain.Show();
-            Assert.True(frmMain.bOpenTestData(CDialogDriver.szDataFile("oil-drawdown-buildup.txt")));
-            return frmMain;
-        }
-
         /// <summary>
         /// Runs the message loop until bDone holds (at most about 20 s).
         /// </summary>
@@ -67,7 +59,7 @@ namespace PanSystem.Tests
         [Fact]
         public void QuickMatchWithTheStatedParametersOverlaysTheDataAndOkCommitsThem()
         {
-            using (CFrmMain frmMain = frmOpenSample())
+            using (CFrmMain frmMain = CDialogDriver.frmOpenSample("oil-drawdown-buildup.txt"))
             {
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
                 CFrmMatch1 frm = frmOpenQuickMatch(frmMain);
@@ -117,7 +109,7 @@ namespace PanSystem.Tests
         [Fact]
         public void EditMatchesHidesOnAllPlotsAndDeletesTraces()
         {
-            using (CFrmMain frmMain = frmOpenSample())
+            using (CFrmMain frmMain = CDialogDriver.frmOpenSample("oil-drawdown-buildup.txt"))
             {
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
                 CFrmMatch1 frm = frmOpenQuickMatch(frmMain);
@@ -154,7 +146,7 @@ namespace PanSystem.Tests
         [Fact]
         public void BoundaryModelOfAGeometryIsStoredInTheInterpretation()
         {
-            using (CFrmMain frmMain = frmOpenSample())
+            using (CFrmMain frmMain = CDialogDriver.frmOpenSample("oil-drawdown-buildup.txt"))
             {
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
                 // Parallel boundaries (geometry 2): starts at its default, the choice is stored.
@@ -190,7 +182,7 @@ namespace PanSystem.Tests
         [Fact]
         public void LayerPressureTakesTheTestPressureOnYes()
         {
-            using (CFrmMain frmMain = frmOpenSample())
+            using (CFrmMain frmMain = CDialogDriver.frmOpenSample("oil-drawdown-buildup.txt"))
             {
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
                 CobjPS.Reservoir.lpLayers[0].RockProp.fLayerPressure = 4990.0;
@@ -210,7 +202,7 @@ namespace PanSystem.Tests
         [Fact]
         public void PressureOverlayAddsTheSecondGaugeToTheCurrentPlot()
         {
-            using (CFrmMain frmMain = frmOpenSample())
+            using (CFrmMain frmMain = CDialogDriver.frmOpenSample("oil-drawdown-buildup.txt"))
             {
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
                 CobjPS.iCurrentPlot = CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0);

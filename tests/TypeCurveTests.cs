@@ -19,10 +19,7 @@ namespace PanSystem.Tests
         /// </summary>
         private static CFrmMain frmSelected()
         {
-            CFrmMain frmMain = Program.CreateMainWindow();
-            frmMain.CobjPS.objPanUtils = new CQuietPanUtils();
-            frmMain.Show();
-            Assert.True(frmMain.bOpenTestData(CDialogDriver.szDataFile("oil-drawdown-buildup.txt")));
+            CFrmMain frmMain = CDialogDriver.frmOpenSample("oil-drawdown-buildup.txt", new CQuietPanUtils());
             CDialogDriver.Run<CFrmTypeCurve>(frmMain.mnuTypeCurvesSelect.PerformClick, frm => CDialogDriver.Find<Button>(frm, "btnOK").PerformClick());
             return frmMain;
         }

@@ -364,7 +364,7 @@ namespace PanSysData
         /// </summary>
         public void DoSkinTable(int iLayer, int iWell, bool bShow, INTERPRETATION lpInterp)
         {
-            SKINTABLE lpTable = Reservoir.lpLayers[iLayer].SkinTable[0];
+            SKINTABLE lpTable = Reservoir.lpLayers[iLayer].SkinTable[iWell];
             if (lpTable.iNoInTable > 0)
                 Reservoir.lpLayers[iLayer].Completion.fDarcySkin[0] = lpTable.lpDarcySkin[0];
         }   //  DoSkinTable()

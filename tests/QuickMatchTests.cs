@@ -234,5 +234,18 @@ namespace PanSystem.Tests
                 Assert.Equal(dData[10] - 3.0, dY(lpOverlay)[10], 6);
             }
         }
+    
+
+        [Fact]
+        public void VariableSkinTakesTheSkinTableOfTheWellAsked()
+        {
+            CPanSysGlobalData CobjPS = new CPanSysGlobalData(new CQuietPanUtils());
+            ref SKINTABLE lpTable = ref CobjPS.Reservoir.lpLayers[0].SkinTable[1];
+            lpTable.InitializeSkinTable(1);
+            lpTable.iNoInTable = 1;
+            lpTable.lpDarcySkin[0] = 4.5;
+            CobjPS.DoSkinTable(0, 1, false, new INTERPRETATION());
+            Assert.Equal(4.5, CobjPS.Reservoir.lpLayers[0].Completion.fDarcySkin[0]);
+        }
     }
 }

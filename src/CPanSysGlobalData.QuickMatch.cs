@@ -539,7 +539,7 @@ namespace PanSysData
                 double dHornerSign = lpGraph.iTimeAxis == 2 ? -Math.Log(10.0) : Math.Log(10.0);
                 double[] dX = new double[iCount];
                 for (int i = 0; i < iCount; i++)
-                    dX[i] = dTF[i] * dHornerSign;
+                    dX[i] = bgDeltaTimeDerivative ? Math.Log(dDeltaT[i]) : dTF[i] * dHornerSign;
                 lpSets.Add(lpCreateDataSet(iDATASET_GENERATED | iDATASET_DERIVATIVE, "Delta t", dDeltaT, "Generated derivative",
                     dBourdetDerivative(dX, dX, dDeltaP, fSmoothingConsts[1])));
             }

@@ -237,6 +237,31 @@ namespace PanSystem.Tests
     
 
         [Fact]
+        public void GeneratedDerivativeOfTheDataItselfIsTheDataDerivativeAgainstDeltaTime()
+        {
+            using (CFrmMain frmMain = CDialogDriver.frmOpenSample("oil-drawdown-buildup.txt"))
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                CobjPS.iCurrentPlot = CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0);
+                GRAPH lpLoglog = CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot];
+                CobjPS.bgDeltaTimeDerivative = true;
+                CobjPS.ReplotAllAnalysisPlots();
+                // A generated set that is the buildup's own data gives the data's derivative.
+                TPR_DATA lpTPR = CobjPS.lpGetAnalysisTPR();
+                double[] dT = lpTPR.lpColData[0].lpDataBuffer[0], dP = lpTPR.lpColData[lpTPR.iPressureColumn].lpDataBuffer[0];
+                int[] iRows = Enumerable.Range(0, dT.Length).Where(i => dT[i] > lpLoglog.fT0).ToArray();
+                GEN_DATA lpGen = new GEN_DATA { dT0 = lpLoglog.fT0, dP0 = lpLoglog.fP0, iNoOfPoints = iRows.Length,
+                    dTime = iRows.Select(i => dT[i]).ToArray(), dPressure = iRows.Select(i => dP[i]).ToArray() };
+                CobjPS.lpOtherGenerateSet = lpGen;
+                CobjPS.DoGenerateShow(true);
+                double[] dData = dY(lpLoglog.lpDataSets.First(d => d.iFlags == CPanSysGlobalData.iDATASET_DERIVATIVE));
+                double[] dGen = dY(lpLoglog.lpDataSets.First(d => d.iFlags == (CPanSysGlobalData.iDATASET_GENERATED | CPanSysGlobalData.iDATASET_DERIVATIVE)));
+                Assert.Equal(dData.Length, dGen.Length);
+                Assert.All(dData.Zip(dGen, (a, b) => a - b), d => Assert.Equal(0.0, d, 6));
+            }
+        }
+
+        [Fact]
         public void VariableSkinTakesTheSkinTableOfTheWellAsked()
         {
             CPanSysGlobalData CobjPS = new CPanSysGlobalData(new CQuietPanUtils());

@@ -5,7 +5,7 @@ using PanSysData;
 using TorraRo;
 using Xunit;
 
-namespace PanSystem.Tests
+namespace WellTestAnalysis.Tests
 {
     public class AnalysisTests
     {

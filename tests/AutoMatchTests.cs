@@ -7,7 +7,7 @@ using PanSysData;
 using TorraRo;
 using Xunit;
 
-namespace PanSystem.Tests
+namespace WellTestAnalysis.Tests
 {
     /// <summary>
     /// Model > Auto match on the sample (k = 50 md, S = 3, C = 0.01 bbl/psi), and the rules of the regression: the

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using TorraRo;
 using Xunit;
 
-namespace PanSystem.Tests
+namespace WellTestAnalysis.Tests
 {
     /// <summary>
     /// IPanUtils whose message boxes are only recorded; questions get bAnswer.

@@ -3,7 +3,7 @@ using PanSysData;
 using TorraRo;
 using Xunit;
 
-namespace PanSystem.Tests
+namespace WellTestAnalysis.Tests
 {
     /// <summary>
     /// The forward model on known answers: Bessel values, the line source against the exponential

@@ -7,7 +7,7 @@ using TorraRo;
 using WFTPlotComp;
 using Xunit;
 
-namespace PanSystem.Tests
+namespace WellTestAnalysis.Tests
 {
     public class LineTests
     {

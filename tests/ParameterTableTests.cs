@@ -6,7 +6,7 @@ using PanSysData;
 using TorraRo;
 using Xunit;
 
-namespace PanSystem.Tests
+namespace WellTestAnalysis.Tests
 {
     public class ParameterTableTests
     {

@@ -5,7 +5,7 @@ using PanSysData;
 using TorraRo;
 using Xunit;
 
-namespace PanSystem.Tests
+namespace WellTestAnalysis.Tests
 {
     /// <summary>
     /// The Simulation menu's jobs (multi-well simulation, its PanFlow mode) and the superposition

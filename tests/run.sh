@@ -3,12 +3,12 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
-dotnet build tests/PanSystem.Tests.csproj -c Release -nologo -v q
+dotnet build tests/WellTestAnalysis.Tests.csproj -c Release -nologo -v q
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 log=$(mktemp)
 trap 'rm -f "$log"' EXIT
 set +e
-xvfb-run -a mono "$runner" tests/bin/Release/net48/PanSystem.Tests.dll -noappdomain -parallel none | tee "$log"
+xvfb-run -a mono "$runner" tests/bin/Release/net48/WellTestAnalysis.Tests.dll -noappdomain -parallel none | tee "$log"
 rc=${PIPESTATUS[0]}
 set -e
 # The plain closing line: N passed, N failed.

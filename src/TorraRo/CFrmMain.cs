@@ -88,7 +88,7 @@ namespace TorraRo
             this.Controls.Add(this.mnuMain);
             this.ClientSize = new System.Drawing.Size(900, 600);
             this.Name = "CFrmMain";
-            this.Text = "PanSystem";
+            this.Text = "Well-test analysis";
             this.ResumeLayout(false);
             this.PerformLayout();
         }   //  InitializeComponent()

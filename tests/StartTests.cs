@@ -12,6 +12,7 @@ namespace WellTestAnalysis.Tests
         {
             using (CFrmMain frmMain = Program.CreateMainWindow())
             {
+                Assert.Equal("Well-test analysis", frmMain.Text);
                 Assert.True(frmMain.IsMdiContainer);
                 Assert.NotNull(frmMain.MainMenuStrip);
                 Assert.Contains(frmMain.stsMain, frmMain.Controls.Cast<System.Windows.Forms.Control>());

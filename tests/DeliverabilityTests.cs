@@ -204,5 +204,23 @@ namespace PanSystem.Tests
             Assert.Equal(1.0 - 0.5 * Math.Log(100.0 / 0.3), CPanSysGlobalData.dModelSkin(8, lpEx, 30.0), 10);
             Assert.True(double.IsNaN(CPanSysGlobalData.dModelSkin(1001, lpEx, 30.0)));
         }
+
+        [Fact]
+        public void InjectionWellDisablesTheProductionForecasts()
+        {
+            CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            {
+                frmMain.CobjPS.Reservoir.lpLayers[0].RockProp.fRadialPerm = 50.0;
+                CDialogDriver.Run<CFrmTRANSIENT>(frmMain.mnuDeliverabilityOil.PerformClick, frm =>
+                {
+                    CDialogDriver.Find<CheckBox>(frm, "chk_InjectionWell").Checked = true;
+                    Click(frm, "btn_OK");
+                });
+                Assert.False(frmMain.bProdForecastEnabled);
+                Assert.False(frmMain.mnuForecastProduction.Enabled);
+                Assert.False(frmMain.mnuForecastCandn.Enabled);
+                Assert.True(frmMain.mnuForecastFieldWide.Enabled);
+            });
+        }
     }
 }

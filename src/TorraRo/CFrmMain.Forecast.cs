@@ -14,6 +14,9 @@ namespace TorraRo
         {
             mnuForecastProduction = new ToolStripMenuItem("&Production forecast...", null, mnuForecastProduction_Click);
             mnuForecastCandn = new ToolStripMenuItem("&C and n / LIT forecast...", null, mnuForecastCandn_Click);
+            // The names mnuForecastProd... let OnUpdateToolbarRibbonButton disable both for an injection well.
+            mnuForecastProduction.Name = "mnuForecastProduction";
+            mnuForecastCandn.Name = "mnuForecastProdCandn";
             mnuForecast.DropDownItems.Add(mnuForecastProduction);
             mnuForecast.DropDownItems.Add(mnuForecastCandn);
         }   //  AddForecastItems()

@@ -228,6 +228,8 @@ namespace PanSysData
 			// Get the Current Layer
 			//							
 			u_layer_ignore = (LAYER)(objPanSys.Reservoir.lpLayers[objPanSys.iCurrentLayer]);
+			// The material balance uses the area typed here; the layer keeps its own until OK.
+			u_layer_ignore.BoundGeom.fDrainageArea = lpPFCANDNData.dDrainageArea;
 			dGasFVF = objPanSys.Reservoir.lpLayers[objPanSys.iCurrentLayer].GasPVT.fGasFVF;
 			
 			lpTime				= ((GEN_DATA)objPanSys.lpOtherGenerateSet).dTime;
@@ -256,11 +258,8 @@ namespace PanSysData
 												lpTime,
 												i-1,
 												lpPFCANDNData.dLayerPressure,
-												ref 
-												objPanSys
-												.Reservoir
-												.lpLayers[objPanSys.iCurrentLayer]
-													,null,null);
+												ref u_layer_ignore,
+												null,null);
 				}
 
 				//Set up the Iteration Stuff:
@@ -600,6 +599,8 @@ namespace PanSysData
 			//							
 			u_Layer_Ignore	= (LAYER)(objPanSys.
 					Reservoir.lpLayers[objPanSys.iCurrentLayer]);
+			// As for C and n: the typed area, the layer's own until OK.
+			u_Layer_Ignore.BoundGeom.fDrainageArea = lpPFLITData.dDrainageArea;
 			dGasFVF = objPanSys.Reservoir.lpLayers[objPanSys.iCurrentLayer].GasPVT.fGasFVF;
 			
 			lpTime				= ((GEN_DATA)objPanSys.lpOtherGenerateSet).dTime;
@@ -624,7 +625,7 @@ namespace PanSysData
 						lpTime,
 						i-1,
 						lpPFLITData.dLayerPressure,
-						ref objPanSys.Reservoir.lpLayers[objPanSys.iCurrentLayer],
+						ref u_Layer_Ignore,
 						null,null);
 				}
 

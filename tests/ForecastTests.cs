@@ -106,6 +106,26 @@ namespace PanSystem.Tests
         }
 
         [Fact]
+        public void FirstCalculateOfTheCandnForecastUsesTheTypedArea()
+        {
+            CDialogDriver.WithSample("gas-flow-after-flow.txt", (frmMain, objQuiet) =>
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                SetUpGasForecast(CobjPS);
+                CobjPS.Reservoir.lpLayers[0].BoundGeom.fDrainageArea = 0.0;
+                CDialogDriver.Run<CFrmProdForeCandn>(frmMain.mnuForecastCandn.PerformClick, frm =>
+                {
+                    Set(frm, "txt_Area", "640");
+                    Click(frm, "btn_Calculate");
+                    Click(frm, "btn_Cancel");
+                });
+                AssertDeclining(CobjPS.ProdForeData.lpRate);
+                Assert.Equal(0.0, CobjPS.Reservoir.lpLayers[0].BoundGeom.fDrainageArea);
+                Assert.Empty(objQuiet.lpMessages);
+            });
+        }
+
+        [Fact]
         public void MaterialBalanceOfAClosedVolume()
         {
             CPanSysGlobalData CobjPS = new CPanSysGlobalData(new CQuietPanUtils());

@@ -138,7 +138,7 @@ namespace PanSystem.Tests
             using (CFrmMain frmMain = CDialogDriver.frmOpenSample("gas-flow-after-flow.txt", objQuiet))
             {
                 frmMain.CobjPS.Reservoir.lpLayers[0].RockProp.fRadialPerm = 10.0;
-                CDialogDriver.Run<CFrmCanResults2>(frmMain.mnuDeliverabilityCandN.PerformClick, frm =>
+                CDialogDriver.RunChain(frmMain.mnuDeliverabilityCandN.PerformClick, frm =>
                 {
                     Click(frm, "btn_NextPage");
                     Assert.Equal(1, frmMain.CobjPS.iCurrentIPRPage);
@@ -146,6 +146,12 @@ namespace PanSystem.Tests
                     Click(frm, "btn_PreviousPage");
                     Assert.Equal(4, frmMain.CobjPS.iCurrentIPRPage);
                     Click(frm, "btn_OK");
+                }, frm =>
+                {
+                    // The results window after OK shows page 0's C, n and AOF.
+                    Assert.Equal("C coefficient: 0.0200006 Mscf/d/psi2n\nn exponent: 0.799998 \nAbsolute open flow: 7318.53 Mscf/d\n",
+                        CDialogDriver.Find<Label>(frm, "lbl_Results").Text.Replace(Environment.NewLine, "\n"));
+                    frm.Close();
                 });
                 IPRDATA lpCandN = lpPage(frmMain.CobjPS, CPanSysGlobalData.iIPR_CANDN);
                 Assert.Equal(0.02, lpCandN.Can_fC, 5);

@@ -40,7 +40,8 @@ namespace TorraRo
         /// <summary>
         /// Opens the IPR dialog of analysis type iType on page 0, starting from the layer's data
         /// until the type was first committed; after OK the C and n pages are committed (the IPR
-        /// dialogs commit their own) and the plots redrawn.
+        /// dialogs commit their own) and the plots redrawn, then page 0's C, n and AOF shown in a
+        /// results window.
         /// </summary>
         private void OpenIPRDialog(int iType)
         {
@@ -63,6 +64,11 @@ namespace TorraRo
                 CobjPS.PutWorkingData();
             bIPRCommitted[iType] = true;
             RefreshAllPlots();
+            if (iType != CPanSysGlobalData.iIPR_CANDN)
+                return;
+            IPRDATA lpPage = CobjPS.IPRDataByAnalysisType[iType].lpIPRData[0];
+            ShowResults(new RESULT_DATA { iNoOfResults = 3, iResultID = new int[] { CParameterTable.iCANDN_C, CParameterTable.iCANDN_N, CParameterTable.iGAS_AOF },
+                fResult = new double[] { lpPage.Can_fC, lpPage.Can_fn, lpPage.Can_fAOF } });
         }   //  OpenIPRDialog()
         #endregion
 

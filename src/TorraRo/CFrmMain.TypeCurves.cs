@@ -173,7 +173,14 @@ namespace TorraRo
         {
             if (!bTypeCurvePlotReady())
                 return;
-            RESULT_DATA Results = CobjPS.lpTypeCurveGraph().Results;
+            ShowResults(CobjPS.lpTypeCurveGraph().Results);
+        }   //  mnuTypeCurvesResults_Click()
+
+        /// <summary>
+        /// A results window listing each of Results: its name, value and unit (the user's).
+        /// </summary>
+        private void ShowResults(RESULT_DATA Results)
+        {
             System.Text.StringBuilder szResults = new System.Text.StringBuilder();
             for (int i = 0; i < Results.iNoOfResults; i++)
             {
@@ -187,6 +194,6 @@ namespace TorraRo
                 frmResults.lbl_Results.Text = szResults.ToString();
                 frmResults.ShowDialog(this);
             }
-        }   //  mnuTypeCurvesResults_Click()
+        }   //  ShowResults()
     }   //  CFrmMain
 }   //  namespace TorraRo

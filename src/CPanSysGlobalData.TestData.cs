@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using TorraRo;
 
 namespace PanSysData
@@ -45,8 +46,11 @@ namespace PanSysData
         /// or spaces. A flow period starts at each row whose rate differs from the row before;
         /// each flow period is a test period, and the last one is analysed. Lines before the header
         /// of the form "name = value" give the well's and the current layer's description (see
-        /// SetDescription). A malformed line leaves the document unchanged and is reported in
-        /// szError.
+        /// SetDescription); a name "well N item" or "layer N item" (N from 1 to 5) describes well
+        /// or layer N instead, which becomes active and counts among the reservoir's. A further
+        /// well's "rate column" names a rate column of the header: it is taken out of the current
+        /// well's TPR and makes a TPR of that well, its time and that rate. A malformed line leaves
+        /// the document unchanged and is reported in szError.
         /// </summary>
         public bool bLoadTestData(string szFileName, out string szError)
         {
@@ -54,7 +58,7 @@ namespace PanSysData
             szError = String.Empty;
 
             int iLine = 0;
-            List<KeyValuePair<string, double>> lpDescription = new List<KeyValuePair<string, double>>();
+            List<KeyValuePair<string, string>> lpDescription = new List<KeyValuePair<string, string>>();
             for (; iLine < lpLines.Length && (lpLines[iLine].Trim().Length == 0 || lpLines[iLine].Contains("=")); iLine++)
             {
                 if (lpLines[iLine].Trim().Length == 0)
@@ -62,12 +66,15 @@ namespace PanSysData
                 string[] lpPair = lpLines[iLine].Split('=');
                 string[] lpValue = lpPair[1].Trim().Split(' ');
                 double dValue;
-                if (lpPair.Length != 2 || !Double.TryParse(lpValue[0], NumberStyles.Float, CultureInfo.InvariantCulture, out dValue))
+                int iWell, iLayer;
+                string szItem = szDescriptionItem(lpPair[0].Trim().ToLowerInvariant(), out iWell, out iLayer);
+                if (lpPair.Length != 2 || iWell < 0 || iLayer < 0 || lpValue[0].Length == 0 ||
+                    (szItem != "name" && szItem != "rate column" && !Double.TryParse(lpValue[0], NumberStyles.Float, CultureInfo.InvariantCulture, out dValue)))
                 {
                     szError = String.Format(objPanUtils.szLoadString("ST_TESTDATA_ERROR3", "TorraRo.PanSystem40"), iLine + 1, lpLines[iLine].Trim());
                     return false;
                 }
-                lpDescription.Add(new KeyValuePair<string, double>(lpPair[0].Trim().ToLowerInvariant(), dValue));
+                lpDescription.Add(new KeyValuePair<string, string>(lpPair[0].Trim().ToLowerInvariant(), lpPair[1].Trim()));
             }
             if (iLine == lpLines.Length)
             {
@@ -75,8 +82,25 @@ namespace PanSysData
                 return false;
             }
 
-            // The header: time first, one rate column, the others pressures.
-            string[] lpNames = lpSplitLine(lpLines[iLine]);
+            // The header: time first, one rate column, the others pressures; the further wells'
+            // rate columns are theirs.
+            string[] lpAllNames = lpSplitLine(lpLines[iLine]);
+            Dictionary<int, int> lpWellColumns = new Dictionary<int, int>();
+            foreach (KeyValuePair<string, string> lpItem in lpDescription)
+            {
+                int iWell, iLayer;
+                if (szDescriptionItem(lpItem.Key, out iWell, out iLayer) != "rate column" || iWell == iCurrentWell)
+                    continue;
+                int iColumn = Array.FindIndex(lpAllNames, szColumn => String.Equals(szColumn, lpItem.Value, StringComparison.OrdinalIgnoreCase));
+                if (iColumn < 1)
+                {
+                    szError = String.Format(objPanUtils.szLoadString("ST_TESTDATA_ERROR5", "TorraRo.PanSystem40"), lpItem.Value);
+                    return false;
+                }
+                lpWellColumns[iWell] = iColumn;
+            }
+            int[] lpOwnColumns = Enumerable.Range(0, lpAllNames.Length).Where(c => !lpWellColumns.ContainsValue(c)).ToArray();
+            string[] lpNames = Array.ConvertAll(lpOwnColumns, c => lpAllNames[c]);
             int iRateColumn = -1;
             int iFluidType = (int)Enums.FluidInPlaceType.iFLUIDTYPE_BLACKOIL;
             for (int iCol = 1; iCol < lpNames.Length; iCol++)
@@ -102,8 +126,8 @@ namespace PanSysData
                 if (lpLines[iLine].Trim().Length == 0)
                     continue;
                 string[] lpFields = lpSplitLine(lpLines[iLine]);
-                double[] lpRow = new double[lpNames.Length];
-                bool bValid = lpFields.Length == lpNames.Length;
+                double[] lpRow = new double[lpAllNames.Length];
+                bool bValid = lpFields.Length == lpAllNames.Length;
                 for (int iCol = 0; bValid && iCol < lpFields.Length; iCol++)
                     bValid = Double.TryParse(lpFields[iCol], NumberStyles.Float, CultureInfo.InvariantCulture, out lpRow[iCol]);
                 if (bValid && lpRows.Count > 0)
@@ -121,9 +145,9 @@ namespace PanSysData
                 return false;
             }
 
-            TPR_DATA lpTPR = lpCreateTPR(szFileName, lpNames, lpRows, iRateColumn, iFluidType);
+            TPR_DATA lpTPR = lpCreateTPR(szFileName, lpNames, lpRows.ConvertAll(r => Array.ConvertAll(lpOwnColumns, c => r[c])), iRateColumn, iFluidType);
             ref WELL lpWell = ref Reservoir.lpWells[iCurrentWell];
-            if (lpWell.iNoOfTPR >= lpWell.lpTPR.Length)
+            if (lpWell.iNoOfTPR >= lpWell.lpTPR.Length || lpWellColumns.Keys.Any(w => Reservoir.lpWells[w].iNoOfTPR >= Reservoir.lpWells[w].lpTPR.Length))
             {
                 szError = objPanUtils.szLoadString("ST_TESTDATA_ERROR4", "TorraRo.PanSystem40");
                 return false;
@@ -131,25 +155,51 @@ namespace PanSysData
             lpWell.lpTPR[lpWell.iNoOfTPR] = lpTPR;
             lpWell.iAnalysisTPR = lpWell.iNoOfTPR;
             lpWell.iNoOfTPR++;
+            foreach (KeyValuePair<int, int> lpColumn in lpWellColumns)
+            {
+                ref WELL lpOther = ref Reservoir.lpWells[lpColumn.Key];
+                lpOther.lpTPR[lpOther.iNoOfTPR++] = lpCreateTPR(szFileName, new string[] { lpAllNames[0], lpAllNames[lpColumn.Value] },
+                    lpRows.ConvertAll(r => new double[] { r[0], r[lpColumn.Value] }), 1, iFluidType);
+            }
             Reservoir.iFluidType = iFluidType;
-            foreach (KeyValuePair<string, double> lpItem in lpDescription)
-                SetDescription(lpItem.Key, lpItem.Value);
+            foreach (KeyValuePair<string, string> lpItem in lpDescription)
+            {
+                int iWell, iLayer;
+                string szItem = szDescriptionItem(lpItem.Key, out iWell, out iLayer);
+                if (szItem == "name" && lpItem.Key.StartsWith("layer "))
+                    Reservoir.lpLayers[iLayer].szLayerName = lpItem.Value;
+                else
+                    SetDescription(szItem, lpItem.Value, iWell, iLayer);
+                if (!Reservoir.lpWells[iWell].bWellActive)
+                {
+                    Reservoir.lpWells[iWell].bWellActive = true;
+                    Reservoir.iNoOfWells = Math.Max(Reservoir.iNoOfWells, iWell + 1);
+                }
+                if (!Reservoir.lpLayers[iLayer].bLayerActive)
+                {
+                    Reservoir.lpLayers[iLayer].bLayerActive = true;
+                    Reservoir.iNoOfLayers = Math.Max(Reservoir.iNoOfLayers, iLayer + 1);
+                }
+            }
 
             SetAnalysisTestPeriod(lpTPR.iNoOfTestPeriods - 1);
             return true;
         }   //  bLoadTestData()
 
         /// <summary>
-        /// Sets one item of the description of the current well and layer, in internal units:
+        /// Sets one item of the description of well iWell and layer iLayer, in internal units:
         /// thickness (ft), porosity (fraction), viscosity (cp), total compressibility (1/psi),
         /// formation volume factor (RB/STB, or RB/Mscf for gas), wellbore radius (ft), initial
         /// pressure (psia), temperature (degF), gas gravity, and where an analysis gave them already
-        /// permeability (md) and skin; other names are passed over.
+        /// permeability (md) and skin (the well's in the layer); the well's name and its x and y
+        /// position (ft); other names are passed over.
         /// Viscosity, compressibility and volume factor go to the PVT of the reservoir's fluid.
         /// </summary>
-        private void SetDescription(string szName, double dValue)
+        private void SetDescription(string szName, string szValue, int iWell, int iLayer)
         {
-            ref LAYER lpLayer = ref Reservoir.lpLayers[iCurrentLayer];
+            double dValue;
+            Double.TryParse(szValue.Split(' ')[0], NumberStyles.Float, CultureInfo.InvariantCulture, out dValue);
+            ref LAYER lpLayer = ref Reservoir.lpLayers[iLayer];
             bool bGas = Reservoir.iFluidType != (int)Enums.FluidInPlaceType.iFLUIDTYPE_BLACKOIL;
             switch (szName)
             {
@@ -159,8 +209,11 @@ namespace PanSysData
                 case "temperature": lpLayer.RockProp.fLayerTemperature = dValue; break;
                 case "gas gravity": lpLayer.GasPVT.fGasGravity = dValue; break;
                 case "permeability": lpLayer.RockProp.fRadialPerm = dValue; break;
-                case "skin": lpLayer.Completion.fDarcySkin[0] = dValue; break;
-                case "wellbore radius": Reservoir.lpWells[iCurrentWell].fWellboreRadius = dValue; break;
+                case "skin": lpLayer.Completion.fDarcySkin[iWell] = dValue; break;
+                case "wellbore radius": Reservoir.lpWells[iWell].fWellboreRadius = dValue; break;
+                case "name": Reservoir.lpWells[iWell].szWellName = szValue; break;
+                case "x position": Reservoir.lpWells[iWell].fXOffset = dValue; break;
+                case "y position": Reservoir.lpWells[iWell].fYOffset = dValue; break;
                 case "viscosity":
                     if (bGas) lpLayer.GasPVT.fGasViscosity = dValue; else lpLayer.OilPVT.fOilViscosity = dValue;
                     break;
@@ -174,6 +227,27 @@ namespace PanSysData
         }   //  SetDescription()
 
         /// <summary>
+        /// The item of a description name and the well and layer it describes: "well N item" and
+        /// "layer N item" well or layer N (from 1 to 5; -1 for another number), other names the
+        /// current well and layer.
+        /// </summary>
+        private string szDescriptionItem(string szName, out int iWell, out int iLayer)
+        {
+            iWell = iCurrentWell;
+            iLayer = iCurrentLayer;
+            string[] lpWords = szName.Split(new char[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+            int iNumber;
+            if (lpWords.Length < 3 || (lpWords[0] != "well" && lpWords[0] != "layer") || !Int32.TryParse(lpWords[1], out iNumber))
+                return szName;
+            iNumber = iNumber >= 1 && iNumber <= 5 ? iNumber - 1 : -1;
+            if (lpWords[0] == "well")
+                iWell = iNumber;
+            else
+                iLayer = iNumber;
+            return lpWords[2];
+        }   //  szDescriptionItem()
+
+        /// <summary>
         /// The fields of one line of the file.
         /// </summary>
         private static string[] lpSplitLine(string szLine)
@@ -183,7 +257,8 @@ namespace PanSysData
 
         /// <summary>
         /// A TPR of the rows: a column per field, the flow periods from the rate changes and a
-        /// test period per flow period.
+        /// test period per flow period. A TPR of time and rate only (a further well's) takes its
+        /// flow periods' pressures from the rate column.
         /// </summary>
         private static TPR_DATA lpCreateTPR(string szFileName, string[] lpNames, List<double[]> lpRows, int iRateColumn, int iFluidType)
         {
@@ -194,7 +269,7 @@ namespace PanSysData
             lpTPR.iNoOfDataColumns = lpNames.Length;
             lpTPR.lpColData = new COL_DATA[lpNames.Length];
             lpTPR.iRateColumn = iRateColumn;
-            lpTPR.iPressureColumn = iRateColumn == 1 ? 2 : 1;
+            lpTPR.iPressureColumn = iRateColumn == 1 ? Math.Min(2, lpNames.Length - 1) : 1;
             for (int iCol = 0; iCol < lpNames.Length; iCol++)
             {
                 COL_DATA lpCol = new COL_DATA();

@@ -220,6 +220,40 @@ namespace PanSystem.Tests
         }
 
         [Fact]
+        public void SecondWellOfTheSampleAddsItsDrawdownAndTheLayersSplitTheRate()
+        {
+            CDialogDriver.WithSample("two-wells-two-layers.txt", (frmMain, objQuiet) =>
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                CDialogDriver.Run<CFrmCompPreg>(() => CDialogDriver.Run<CFrmComplex>(frmMain.mnuSimulationMultiWell.PerformClick, frm =>
+                {
+                    Assert.Equal("two-wells-two-layers: Rate2(STB/d)", CDialogDriver.Find<ComboBox>(frm, "cmb_WellTestDatafileName_2").Text);
+                    Assert.Equal("Lower", CDialogDriver.Find<Label>(frm, "lbl_Layer1").Text);
+                    CDialogDriver.Find<TextBox>(frm, "txt_WellTestOutputColumnName_1").Text = "BOTH";
+                    CDialogDriver.Find<Button>(frm, "btn_OK").PerformClick();
+                }), FinishProgress);
+                // Well 1 alone.
+                CobjPS.Reservoir.lpWells[1].bWellActive = false;
+                CobjPS.szComplexOutputTPR[0] = "ALONE";
+                Assert.True(CobjPS.bSetUpComplexSimulation() && CobjPS.DoComplexCalculation(null));
+
+                TPR_DATA lpData = CobjPS.lpGetAnalysisTPR(), lpBoth = CobjPS.Reservoir.lpWells[0].lpTPR[1], lpAlone = CobjPS.Reservoir.lpWells[0].lpTPR[2];
+                double[] dTimes = dColumn(lpData, "Time(hr)"), dFile = dColumn(lpData, "Pressure(psia)");
+                double[] dBoth = dColumn(lpBoth, "SIM PRESSURE"), dAlone = dColumn(lpAlone, "SIM PRESSURE");
+                for (int i = 0; i < dTimes.Length; i++)
+                    Assert.True(Math.Abs(dBoth[i] - dFile[i]) < 0.001, "t " + dTimes[i] + ": " + dBoth[i] + " vs " + dFile[i]);
+                // Well 2's 800 STB/d from 24 h, 500 ft away: the line source over the total kh 2400 md.ft.
+                int i72 = Array.IndexOf(dTimes, 72.0);
+                double dTD = 0.0002637 * 60.0 / (0.15 * 1.2 * 1.5e-5 * dRW * dRW) * 48.0;
+                Assert.Equal(141.2 * 800.0 * 1.25 * 1.2 / 2400.0 * CPanSysGlobalData.dPdLineSource(500.0 / dRW, dTD), dAlone[i72] - dBoth[i72], 6);
+                // kh 1800 and 600 md.ft take three quarters and a quarter of the 500 STB/d.
+                Assert.Equal(375.0, dColumn(lpBoth, "SIM RATE L1")[10], 9);
+                Assert.Equal(125.0, dColumn(lpBoth, "SIM RATE L2")[10], 9);
+                Assert.Empty(objQuiet.lpMessages);
+            });
+        }
+
+        [Fact]
         public void SetUpRefusesMissingParametersAndGas()
         {
             CQuietPanUtils objQuiet = new CQuietPanUtils();

@@ -129,5 +129,33 @@ namespace PanSystem.Tests
                 Assert.Contains("drawdown", lpLoglog.CobjFrmChildTemplate.Text);
             }
         }
+
+        [Fact]
+        public void FurtherWellsAndLayersOfTheSampleAndTheirFaults()
+        {
+            CPanSysGlobalData CobjPS = CobjLoad("two-wells-two-layers.txt");
+            Assert.Equal(2, CobjPS.Reservoir.iNoOfWells);
+            Assert.Equal(2, CobjPS.Reservoir.iNoOfLayers);
+            Assert.Equal(new[] { "Time(hr)", "Pressure(psia)", "Rate(STB/d)" }, CobjPS.lpGetAnalysisTPR().lpColData.Select(c => c.szDataName));
+            WELL lpWell = CobjPS.Reservoir.lpWells[1];
+            Assert.True(lpWell.bWellActive);
+            Assert.Equal(new object[] { "Offset", 500.0, 0.35 }, new object[] { lpWell.szWellName, lpWell.fXOffset, lpWell.fWellboreRadius });
+            Assert.Equal(new[] { "Time(hr)", "Rate2(STB/d)" }, lpWell.lpTPR[0].lpColData.Select(c => c.szDataName));
+            Assert.Equal(24.0, lpWell.lpTPR[0].lpFlowPeriods[1].fTime);
+            LAYER lpLayer = CobjPS.Reservoir.lpLayers[1];
+            Assert.Equal(new object[] { "Lower", 20.0, 0.05, 1.2, 2.0, 0.0 }, new object[] { lpLayer.szLayerName, lpLayer.RockProp.fRadialPerm,
+                lpLayer.RockProp.fAvPorosity, lpLayer.OilPVT.fOilViscosity, lpLayer.Completion.fDarcySkin[0], lpLayer.Completion.fDarcySkin[1] });
+
+            string szFile = Path.GetTempFileName();
+            string szError;
+            File.WriteAllText(szFile, "Well 6 x position = 500 ft\nTime(hr)\tPressure(psia)\tRate(STB/d)\n0\t5000\t500\n1\t4900\t500\n");
+            Assert.False(CobjPS.bLoadTestData(szFile, out szError));
+            Assert.Contains("Line 1", szError);
+            File.WriteAllText(szFile, "Well 2 rate column = Rate3(STB/d)\nTime(hr)\tPressure(psia)\tRate(STB/d)\n0\t5000\t500\n1\t4900\t500\n");
+            Assert.False(CobjPS.bLoadTestData(szFile, out szError));
+            Assert.Contains("Rate3(STB/d)", szError);
+            Assert.Equal(1, CobjPS.Reservoir.lpWells[1].iNoOfTPR);
+            File.Delete(szFile);
+        }
     }
 }

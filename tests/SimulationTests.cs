@@ -254,6 +254,23 @@ namespace PanSystem.Tests
         }
 
         [Fact]
+        public void GaugeDetailsShowEachWellsPositionWellboreAndSkins()
+        {
+            CDialogDriver.WithSample("two-wells-two-layers.txt", (frmMain, objQuiet) =>
+                CDialogDriver.Run<CFrmComplex>(frmMain.mnuSimulationMultiWell.PerformClick, frm =>
+                {
+                    CDialogDriver.Run<CFrmResultForm>(CDialogDriver.Find<Button>(frm, "btn_GuageDetails").PerformClick, frmDetails =>
+                    {
+                        Assert.Equal(new[] { "Well 1 Producer: at x 0 ft, y 0 ft", "    wellbore radius 0.35 ft, storage 0 bbl/psi, skin 2, 2",
+                            "Well 2 Offset: at x 500 ft, y 0 ft", "    wellbore radius 0.35 ft, storage 0 bbl/psi, skin 0, 0", "" },
+                            frmDetails.lbl_Results.Text.Split(new[] { Environment.NewLine, "\n" }, StringSplitOptions.None));
+                        frmDetails.Close();
+                    });
+                    CDialogDriver.Find<Button>(frm, "btn_Cancel").PerformClick();
+                }));
+        }
+
+        [Fact]
         public void SetUpRefusesMissingParametersAndGas()
         {
             CQuietPanUtils objQuiet = new CQuietPanUtils();

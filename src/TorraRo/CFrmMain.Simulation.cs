@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using PanSysData;
 
@@ -22,6 +23,8 @@ namespace TorraRo
             mnuSimulationPanFlow = new ToolStripMenuItem("Multi-well &flow simulation...", null, (sender, e) => RunComplexSimulation(true));
             mnuSimulation.DropDownItems.Add(mnuSimulationMultiWell);
             mnuSimulation.DropDownItems.Add(mnuSimulationPanFlow);
+            PanSystemEvent.DoGaugeDetailsEvent += OnGaugeDetails;
+            this.Disposed += (s, e) => PanSystemEvent.DoGaugeDetailsEvent -= OnGaugeDetails;
         }   //  AddSimulationItems()
 
         /// <summary>
@@ -42,6 +45,29 @@ namespace TorraRo
             using (CFrmCompPreg frmProgress = new CFrmCompPreg(CobjPS))
                 frmProgress.ShowDialog(this);
         }   //  RunComplexSimulation()
+
+        /// <summary>
+        /// Gauge details... of this document's simulation dialog: a results window over it with
+        /// the details of each row's gauge, the well it is in, that the calculation takes: its
+        /// name, position, wellbore radius and storage, and its skin in each layer.
+        /// </summary>
+        private void OnGaugeDetails(object sender, EventArgs e)
+        {
+            CFrmComplex frmComplex = ((Control)sender).FindForm() as CFrmComplex;
+            if (frmComplex == null || frmComplex.CobjPS != CobjPS)
+                return;
+            System.Text.StringBuilder szDetails = new System.Text.StringBuilder();
+            for (int j = 0; j < CobjPS.Reservoir.iNoOfWells; j++)
+            {
+                int iWell = CPanSysGlobalData.iComplexWells[j];
+                WELL lpWell = CobjPS.Reservoir.lpWells[iWell];
+                szDetails.AppendLine(String.Format(CobjPS.objPanUtils.szLoadString("ST_COMPLEX_STRING2", "TorraRo.PanSystem40"), j + 1, lpWell.szWellName,
+                    IPanUtils.szFormatValue(lpWell.fXOffset), IPanUtils.szFormatValue(lpWell.fYOffset), IPanUtils.szFormatValue(lpWell.fWellboreRadius),
+                    IPanUtils.szFormatValue(lpWell.fWellboreStorage),
+                    String.Join(", ", Enumerable.Range(0, CobjPS.Reservoir.iNoOfLayers).Select(l => IPanUtils.szFormatValue(CobjPS.Reservoir.lpLayers[l].Completion.fDarcySkin[iWell])))));
+            }
+            ShowResults(szDetails.ToString(), frmComplex);
+        }   //  OnGaugeDetails()
         #endregion
     }   //  CFrmMain
 }   //  namespace TorraRo

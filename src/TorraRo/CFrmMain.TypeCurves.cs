@@ -189,10 +189,18 @@ namespace TorraRo
                 szResults.AppendLine(((sTitleData)Title).szName + ": " +
                     IPanUtils.szFormatValue(CobjPS.objPanUtils.fConvertInternalToUserUnit(Title, Results.fResult[i])) + " " + ((sTitleData)Title).szUnit);
             }
+            ShowResults(szResults.ToString(), this);
+        }   //  ShowResults()
+
+        /// <summary>
+        /// A results window over objOwner showing szResults.
+        /// </summary>
+        private static void ShowResults(string szResults, IWin32Window objOwner)
+        {
             using (CFrmResultForm frmResults = new CFrmResultForm())
             {
-                frmResults.lbl_Results.Text = szResults.ToString();
-                frmResults.ShowDialog(this);
+                frmResults.lbl_Results.Text = szResults;
+                frmResults.ShowDialog(objOwner);
             }
         }   //  ShowResults()
     }   //  CFrmMain

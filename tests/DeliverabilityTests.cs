@@ -138,7 +138,7 @@ namespace WellTestAnalysis.Tests
             using (CFrmMain frmMain = CDialogDriver.frmOpenSample("gas-flow-after-flow.txt", objQuiet))
             {
                 frmMain.CobjPS.Reservoir.lpLayers[0].RockProp.fRadialPerm = 10.0;
-                CDialogDriver.Run<CFrmCanResults2>(frmMain.mnuDeliverabilityCandN.PerformClick, frm =>
+                CDialogDriver.RunChain(frmMain.mnuDeliverabilityCandN.PerformClick, frm =>
                 {
                     Click(frm, "btn_NextPage");
                     Assert.Equal(1, frmMain.CobjPS.iCurrentIPRPage);
@@ -146,6 +146,12 @@ namespace WellTestAnalysis.Tests
                     Click(frm, "btn_PreviousPage");
                     Assert.Equal(4, frmMain.CobjPS.iCurrentIPRPage);
                     Click(frm, "btn_OK");
+                }, frm =>
+                {
+                    // The results window after OK shows page 0's C, n and AOF.
+                    Assert.Equal("C coefficient: 0.0200006 Mscf/d/psi2n\nn exponent: 0.799998 \nAbsolute open flow: 7318.53 Mscf/d\n",
+                        CDialogDriver.Find<Label>(frm, "lbl_Results").Text.Replace(Environment.NewLine, "\n"));
+                    frm.Close();
                 });
                 IPRDATA lpCandN = lpPage(frmMain.CobjPS, CPanSysGlobalData.iIPR_CANDN);
                 Assert.Equal(0.02, lpCandN.Can_fC, 5);
@@ -203,6 +209,24 @@ namespace WellTestAnalysis.Tests
             Assert.Equal(1.65 - Math.Log(200.0), CPanSysGlobalData.dModelSkin(4, lpEx, 30.0), 10);
             Assert.Equal(1.0 - 0.5 * Math.Log(100.0 / 0.3), CPanSysGlobalData.dModelSkin(8, lpEx, 30.0), 10);
             Assert.True(double.IsNaN(CPanSysGlobalData.dModelSkin(1001, lpEx, 30.0)));
+        }
+
+        [Fact]
+        public void InjectionWellDisablesTheProductionForecasts()
+        {
+            CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            {
+                frmMain.CobjPS.Reservoir.lpLayers[0].RockProp.fRadialPerm = 50.0;
+                CDialogDriver.Run<CFrmTRANSIENT>(frmMain.mnuDeliverabilityOil.PerformClick, frm =>
+                {
+                    CDialogDriver.Find<CheckBox>(frm, "chk_InjectionWell").Checked = true;
+                    Click(frm, "btn_OK");
+                });
+                Assert.False(frmMain.bProdForecastEnabled);
+                Assert.False(frmMain.mnuForecastProduction.Enabled);
+                Assert.False(frmMain.mnuForecastCandn.Enabled);
+                Assert.True(frmMain.mnuForecastFieldWide.Enabled);
+            });
         }
     }
 }

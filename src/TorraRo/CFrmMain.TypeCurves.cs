@@ -173,7 +173,14 @@ namespace TorraRo
         {
             if (!bTypeCurvePlotReady())
                 return;
-            RESULT_DATA Results = CobjPS.lpTypeCurveGraph().Results;
+            ShowResults(CobjPS.lpTypeCurveGraph().Results);
+        }   //  mnuTypeCurvesResults_Click()
+
+        /// <summary>
+        /// A results window listing each of Results: its name, value and unit (the user's).
+        /// </summary>
+        private void ShowResults(RESULT_DATA Results)
+        {
             System.Text.StringBuilder szResults = new System.Text.StringBuilder();
             for (int i = 0; i < Results.iNoOfResults; i++)
             {
@@ -182,11 +189,19 @@ namespace TorraRo
                 szResults.AppendLine(((sTitleData)Title).szName + ": " +
                     IPanUtils.szFormatValue(CobjPS.objPanUtils.fConvertInternalToUserUnit(Title, Results.fResult[i])) + " " + ((sTitleData)Title).szUnit);
             }
+            ShowResults(szResults.ToString(), this);
+        }   //  ShowResults()
+
+        /// <summary>
+        /// A results window over objOwner showing szResults.
+        /// </summary>
+        private static void ShowResults(string szResults, IWin32Window objOwner)
+        {
             using (CFrmResultForm frmResults = new CFrmResultForm())
             {
-                frmResults.lbl_Results.Text = szResults.ToString();
-                frmResults.ShowDialog(this);
+                frmResults.lbl_Results.Text = szResults;
+                frmResults.ShowDialog(objOwner);
             }
-        }   //  mnuTypeCurvesResults_Click()
+        }   //  ShowResults()
     }   //  CFrmMain
 }   //  namespace TorraRo

@@ -241,8 +241,11 @@ namespace PanSysData
         /// <summary>
         /// The time function of iTimeAxis at dDeltaT after the start of flow period iFP, in log10
         /// units: 0 (and 4, 8) log10 of elapsed time; 2 Horner, log10((tp + dt) / dt), with the
-        /// equivalent producing time tp; 1, 3, 10 superposition, the sum over the rate changes
-        /// (q_j - q_j-1) / (q_n - q_n-1) log10(t - t_j).
+        /// equivalent producing time tp; 1, 3, 5, 10 superposition, the sum over the rate changes
+        /// (q_j - q_j-1) / (q_n - q_n-1) log10(t - t_j); 6 Horner's form of the full history, the
+        /// sum over the earlier rates q_j / q_n-1 log10((t - t_j) / (t - t_j+1)); 7, 9 the
+        /// constant-rate history, superposition of the last rate q_n-1 over tp and the change to
+        /// q_n: (q_n-1 log10(tp + dt) + (q_n - q_n-1) log10(dt)) / (q_n - q_n-1).
         /// </summary>
         public double dTimeFunctionValue(int iTimeAxis, TPR_DATA lpTPR, int iFP, double dDeltaT)
         {
@@ -251,8 +254,26 @@ namespace PanSysData
                 case 2:
                     double dTp = dProducingTime(lpTPR, iFP);
                     return dTp > 0.0 ? Math.Log10((dTp + dDeltaT) / dDeltaT) : Math.Log10(dDeltaT);
+                case 6:
+                    double dNow = lpTPR.lpFlowPeriods[iFP].fTime + dDeltaT;
+                    double dLastRate = iFP == 0 ? 0.0 : lpTPR.lpFlowPeriods[iFP - 1].fRate;
+                    if (dLastRate == 0.0)
+                        return Math.Log10(dDeltaT);
+                    double dHorner = 0.0;
+                    for (int j = 0; j < iFP; j++)
+                        dHorner += lpTPR.lpFlowPeriods[j].fRate / dLastRate * Math.Log10((dNow - lpTPR.lpFlowPeriods[j].fTime) / (dNow - lpTPR.lpFlowPeriods[j + 1].fTime));
+                    return dHorner;
+                case 7:
+                case 9:
+                    double dTpConst = dProducingTime(lpTPR, iFP);
+                    double dPrevRate = iFP == 0 ? 0.0 : lpTPR.lpFlowPeriods[iFP - 1].fRate;
+                    double dStep = lpTPR.lpFlowPeriods[iFP].fRate - dPrevRate;
+                    if (dStep == 0.0 || dTpConst <= 0.0)
+                        return Math.Log10(dDeltaT);
+                    return (dPrevRate * Math.Log10(dTpConst + dDeltaT) + dStep * Math.Log10(dDeltaT)) / dStep;
                 case 1:
                 case 3:
+                case 5:
                 case 10:
                     double dTime = lpTPR.lpFlowPeriods[iFP].fTime + dDeltaT;
                     double dLastChange = lpTPR.lpFlowPeriods[iFP].fRate - (iFP == 0 ? 0.0 : lpTPR.lpFlowPeriods[iFP - 1].fRate);
@@ -314,8 +335,8 @@ namespace PanSysData
             double[] dLnT = new double[dDeltaT.Length];
             for (int i = 0; i < dDeltaT.Length; i++)
                 dLnT[i] = Math.Log(dDeltaT[i]);
-            // Horner's time function falls as time goes on: the radial derivative takes it negated.
-            double dHornerSign = lpGraph.iTimeAxis == 2 ? -1.0 : 1.0;
+            // Horner's time functions fall as time goes on: the radial derivative takes them negated.
+            double dHornerSign = lpGraph.iTimeAxis == 2 || lpGraph.iTimeAxis == 6 ? -1.0 : 1.0;
             double[] dRadialX = bgDeltaTimeDerivative ? dLnT : dTimeFunction;
             double dRadialScale = bgDeltaTimeDerivative ? 1.0 : Math.Log(10.0) * dHornerSign;
             for (int iCurve = 0; iCurve < 5; iCurve++)

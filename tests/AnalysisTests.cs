@@ -284,5 +284,27 @@ namespace PanSystem.Tests
             Assert.InRange(CobjPS.dPseudoPressure(100.0) / (100.0 * 100.0 / dMuZ), 0.99, 1.01);
             Assert.Equal(2.0, CFrmChangeF.dFFromD(0.002, 1.0, 1000.0 / 1422.0 - 459.67, 1.0), 9);
         }
+
+        [Fact]
+        public void FullHistoryWithHornerGivesHornersFormOfTheRateHistory()
+        {
+            CDialogDriver.WithSample("gas-flow-after-flow.txt", (frmMain, objQuiet) =>
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                CobjPS.iCurrentPlot = CobjPS.iFindGraph(PLOTTYPE.SEMILOG, 0);
+                CDialogDriver.Run<CFrmTimeFunc>(frmMain.mnuAnalysisTimeFunction.PerformClick, frm =>
+                {
+                    Check(frm, "rdb_FullHistory");
+                    Check(frm, "chk_Horner");
+                    Click(frm, "btn_Ok");
+                });
+                Assert.Equal(6, CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot].iTimeAxis);
+                // Rates 1000, 2000, 3000 from 0, 6, 12 h, then 4000 from 18 h.
+                double t = CobjPS.lpGetAnalysisTPR().lpColData[0].lpDataBuffer[0].Last();
+                double dExpected = (1000.0 * Math.Log10(t / (t - 6.0)) + 2000.0 * Math.Log10((t - 6.0) / (t - 12.0)) + 3000.0 * Math.Log10((t - 12.0) / (t - 18.0))) / 3000.0;
+                Assert.Equal(dExpected, dColumn(CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot], 0).Last(), 9);
+            });
+        }
+
     }
 }

@@ -40,12 +40,14 @@ namespace PanSysData
         public int lPrevHelp;
         public int lHelp;
         /// <summary>
-        /// Time transform (CFrmPseudoTime): 0 real time, 2 pseudo-time; whether pseudo-time is on.
+        /// Time transform (CFrmPseudoTime): 0 real time, 2 pseudo-time (see bUsePseudoTime);
+        /// whether pseudo-time is on.
         /// </summary>
         public int iPseudoTime;
         public bool bPseudoTimechecked;
         /// <summary>
-        /// Pseudo-time for drawdowns and buildups of a gas well (WellboreVolumeDialog).
+        /// Pseudo-time for drawdowns and buildups of a gas well (WellboreVolumeDialog; see
+        /// bUsePseudoTime).
         /// </summary>
         public bool bgDDUsePseudoT;
         public bool bgBUUsePseudoT;
@@ -413,6 +415,71 @@ namespace PanSysData
             double dFraction = dPressure / dPSEUDO_STEP - iStep;
             return lpPseudoPressure[iStep] + dFraction * (lpPseudoPressure[iStep + 1] - lpPseudoPressure[iStep]);
         }   //  dPseudoPressure()
+
+        /// <summary>
+        /// The pressure step (psi) of the mu-ct table that BuildUCtTable makes, 200 steps from it.
+        /// </summary>
+        private const double dUCT_STEP = 50.0;
+
+        /// <summary>
+        /// Builds the current layer's mu-ct table for pseudo-time (UCtTable) from the gas
+        /// correlations: gas viscosity and gas compressibility (the total compressibility of a
+        /// gas-filled layer) every dUCT_STEP psi; only for a gas of known gravity, and never over
+        /// a table entered by hand (bIsManual).
+        /// </summary>
+        public void BuildUCtTable()
+        {
+            ref LAYER lpLayer = ref Reservoir.lpLayers[iCurrentLayer];
+            if (Reservoir.iFluidType != (int)Enums.FluidInPlaceType.iFLUIDTYPE_GAS || lpLayer.GasPVT.fGasGravity <= 0.0 || lpLayer.UCtTable.bIsManual)
+                return;
+            double dTemperature = lpLayer.RockProp.fLayerTemperature, dGravity = lpLayer.GasPVT.fGasGravity;
+            lpLayer.UCtTable.InitializeUCtTable();
+            lpLayer.UCtTable.iUCtValues = 200;
+            for (int i = 0; i < lpLayer.UCtTable.iUCtValues; i++)
+            {
+                double dP = dUCT_STEP * (i + 1);
+                lpLayer.UCtTable.lpUCtVals[i] = new UCTVAL { fPressure = dP, fU = dGasViscosity(dP, dTemperature, dGravity), fCt = dGasCompressibility(dP, dTemperature, dGravity) };
+            }
+        }   //  BuildUCtTable()
+
+        /// <summary>
+        /// Whether the analysed period's elapsed time is pseudo-time: where it is chosen
+        /// (iPseudoTime 2) or set for the period (bgBUUsePseudoT for a buildup, bgDDUsePseudoT
+        /// for a flowing period) and the layer has a mu-ct table (built here where it has none).
+        /// </summary>
+        public bool bUsePseudoTime()
+        {
+            if (iPseudoTime != 2 && !(igTestType == iTEST_BUILDUP ? bgBUUsePseudoT : bgDDUsePseudoT))
+                return false;
+            if (Reservoir.lpLayers[iCurrentLayer].UCtTable.iUCtValues <= 1)
+                BuildUCtTable();
+            return Reservoir.lpLayers[iCurrentLayer].UCtTable.iUCtValues > 1;
+        }   //  bUsePseudoTime()
+
+        /// <summary>
+        /// Agarwal's pseudo-time (hr) from dT0 at dP0 to dT1 at dP1: the integral of
+        /// (mu ct)i / (mu ct)(p) dt by the trapezoid rule, (mu ct)i at the layer pressure.
+        /// </summary>
+        public double dPseudoTimeStep(double dT0, double dP0, double dT1, double dP1)
+        {
+            double dRef = dMuCt(Reservoir.lpLayers[iCurrentLayer].RockProp.fLayerPressure);
+            return (dT1 - dT0) * 0.5 * (dRef / dMuCt(dP0) + dRef / dMuCt(dP1));
+        }   //  dPseudoTimeStep()
+
+        /// <summary>
+        /// mu ct (cp/psi) of the current layer's mu-ct table at dPressure, interpolated linearly
+        /// and held at the table's ends.
+        /// </summary>
+        private double dMuCt(double dPressure)
+        {
+            UCTTABLE Table = Reservoir.lpLayers[iCurrentLayer].UCtTable;
+            int i = 1;
+            while (i < Table.iUCtValues - 1 && Table.lpUCtVals[i].fPressure < dPressure)
+                i++;
+            UCTVAL Low = Table.lpUCtVals[i - 1], High = Table.lpUCtVals[i];
+            double dFraction = Math.Min(Math.Max((dPressure - Low.fPressure) / (High.fPressure - Low.fPressure), 0.0), 1.0);
+            return Low.fU * Low.fCt + dFraction * (High.fU * High.fCt - Low.fU * Low.fCt);
+        }   //  dMuCt()
         #endregion
     }   //  CPanSysGlobalData
 }   //  namespace PanSysData

@@ -199,7 +199,8 @@ namespace PanSysData
 
         #region Period data and time functions
         /// <summary>
-        /// The rows of the analysed test period (after its start): elapsed time dDeltaT, the
+        /// The rows of the analysed test period (after its start): elapsed time dDeltaT (pseudo-time
+        /// where bUsePseudoTime says so), the
         /// transformed pressure, delta-p from the period's start (positive for a drawdown and a
         /// buildup alike) and the graph's time function (log10 units; see dTimeFunction).
         /// </summary>
@@ -229,9 +230,12 @@ namespace PanSysData
             dPressure = new double[lpRows.Count];
             dDeltaP = new double[lpRows.Count];
             dTimeFunction = new double[lpRows.Count];
+            bool bPseudoTime = bUsePseudoTime();
             for (int i = 0; i < lpRows.Count; i++)
             {
                 dDeltaT[i] = dTime[lpRows[i]] - dStart;
+                if (bPseudoTime)
+                    dDeltaT[i] = (i == 0 ? 0.0 : dDeltaT[i - 1]) + dPseudoTimeStep(i == 0 ? dStart : dTime[lpRows[i - 1]], i == 0 ? lpGraph.fP0 : dPress[lpRows[i - 1]], dTime[lpRows[i]], dPress[lpRows[i]]);
                 dPressure[i] = fTransformPressure(dPress[lpRows[i]]);
                 dDeltaP[i] = dSign * (dPressure[i] - dP0);
                 dTimeFunction[i] = dTimeFunctionValue(lpGraph.iTimeAxis, lpTPR, iFP, dDeltaT[i]);

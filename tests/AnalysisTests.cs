@@ -306,5 +306,22 @@ namespace PanSystem.Tests
             });
         }
 
+        [Fact]
+        public void PseudoTimeOnTheGasSampleChangesTheTimesAndRealTimeRestoresThem()
+        {
+            CDialogDriver.WithSample("gas-flow-after-flow.txt", (frmMain, objQuiet) =>
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                GRAPH lpLogLog = CobjPS.lpAnalysisPlots.Graphs[CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0)];
+                double dReal = dColumn(lpLogLog, 0).Last();
+                CDialogDriver.Run<CFrmPseudoTime>(frmMain.mnuAnalysisPseudoTime.PerformClick, frm => { Check(frm, "radioButton2"); Click(frm, "btn_Ok"); });
+                Assert.Empty(objQuiet.lpMessages);
+                Assert.Equal(2, CobjPS.iPseudoTime);
+                // Below the layer pressure mu ct is larger: pseudo-time runs slower than real time.
+                Assert.InRange(dColumn(lpLogLog, 0).Last() / dReal, 0.5, 0.95);
+                CDialogDriver.Run<CFrmPseudoTime>(frmMain.mnuAnalysisPseudoTime.PerformClick, frm => { Check(frm, "radioButton0"); Click(frm, "btn_Ok"); });
+                Assert.Equal(dReal, dColumn(lpLogLog, 0).Last());
+            });
+        }
     }
 }

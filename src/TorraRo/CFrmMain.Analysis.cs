@@ -122,10 +122,12 @@ namespace TorraRo
         }   //  mnuAnalysisPressureTransform_Click()
 
         /// <summary>
-        /// Analysis > Pseudo-time: real time or pseudo-time (which needs the layer's mu-ct table).
+        /// Analysis > Pseudo-time: real time or pseudo-time (which needs the layer's mu-ct table,
+        /// made here from the gas correlations for a gas); the plots follow.
         /// </summary>
         private void mnuAnalysisPseudoTime_Click(object sender, EventArgs e)
         {
+            CobjPS.BuildUCtTable();
             using (CFrmPseudoTime frm = new CFrmPseudoTime())
             {
                 frm.InitializeComponent();
@@ -134,6 +136,8 @@ namespace TorraRo
                 frm.Init_Form(CobjPS);
                 frm.ShowDialog(this);
             }
+            if (bAnalysisReady())
+                ReplotAnalysis();
         }   //  mnuAnalysisPseudoTime_Click()
 
         /// <summary>
@@ -177,7 +181,8 @@ namespace TorraRo
 
         /// <summary>
         /// Analysis > Wellbore volume (gas): storage and volume through the gas compressibility
-        /// at the layer pressure (computed where the layer has none), and pseudo-time use.
+        /// at the layer pressure (computed where the layer has none), and pseudo-time use, which
+        /// the plots follow.
         /// </summary>
         private void mnuAnalysisWellboreVolume_Click(object sender, EventArgs e)
         {
@@ -194,6 +199,8 @@ namespace TorraRo
                 CobjPS.bgDDUsePseudoT = frm.DDUsePseudoT;
                 CobjPS.bgBUUsePseudoT = frm.BUUsePseudoT;
             }
+            if (bAnalysisReady())
+                ReplotAnalysis();
         }   //  mnuAnalysisWellboreVolume_Click()
 
         /// <summary>

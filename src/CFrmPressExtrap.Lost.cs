@@ -52,12 +52,14 @@ namespace PanSysData
         }   //  ChooseType()
 
         /// <summary>
-        /// Stores the chosen extrapolation and its use.
+        /// Stores the chosen extrapolation, its use and the typed pressure and time.
         /// </summary>
         private void btn_OK_Click(object sender, EventArgs e)
         {
             objCobjPS.iPressureExtrap = iExtrap;
             objCobjPS.iPressureExtrapUsage = iUse;
+            Double.TryParse(txt_Pressure.Text, out objCobjPS.fgExtrapPressure);
+            Double.TryParse(txt_Time.Text, out objCobjPS.fgExtrapTime);
             this.DialogResult = DialogResult.OK;
             this.Close();
         }   //  btn_OK_Click()

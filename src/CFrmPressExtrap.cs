@@ -397,6 +397,11 @@ namespace PanSysData
 			{
 				this.rdb_Bilinear_Flow.Checked = true;
 			}
+			if (objCobjPS.iPressureExtrap != 0)
+			{
+				this.txt_Pressure.Text = objCobjPS.fgExtrapPressure.ToString();
+				this.txt_Time.Text = objCobjPS.fgExtrapTime.ToString();
+			}
 			// iUse is copied first so that a stored value other than 0 or 1 still survives; in
 			// that case neither usage button is checked and no handler overwrites it.
 			iUse = objCobjPS.iPressureExtrapUsage;
@@ -447,7 +452,7 @@ namespace PanSysData
 		
 		private void btn_Cancel_Click(System.Object sender, System.EventArgs e)
 		{
-			this.DialogResult = DialogResult.OK;
+			this.DialogResult = DialogResult.Cancel;
 			this.Close();
 		}
 		#endregion ControlEventsDeclaration

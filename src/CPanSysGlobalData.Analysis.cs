@@ -53,10 +53,13 @@ namespace PanSysData
         public bool bgBUUsePseudoT;
         /// <summary>
         /// Pressure-trend extrapolation (CFrmPressExtrap): 0 none, 1 linear extrapolation, 2 radial,
-        /// 3 linear, 4 bilinear flow; used with 0 the model rate history, 1 the interference trend.
+        /// 3 linear, 4 bilinear flow; used with 0 the model rate history, 1 the interference trend;
+        /// the trend's pressure change (psi, positive rising) at its time (hr). See dPressureTrend.
         /// </summary>
         public int iPressureExtrap;
         public int iPressureExtrapUsage;
+        public double fgExtrapPressure;
+        public double fgExtrapTime;
         /// <summary>
         /// The start time (hr) and pressure (psia) last given to the analysed flow period
         /// (CFrmChangeT0).
@@ -88,6 +91,20 @@ namespace PanSysData
             int iTimeAxis = lpAnalysisPlots.Graphs[iCurrentPlot].iTimeAxis;
             return iTimeAxis != 0 && iTimeAxis != 8;
         }   //  bIsLaidlawTimeAllowed()
+
+        /// <summary>
+        /// The pressure trend (psi) dTime hours after its start: a change that grows with t
+        /// (linear extrapolation), log t (radial), t^1/2 (linear) or t^1/4 (bilinear flow) and is
+        /// fgExtrapPressure at fgExtrapTime; 0 with none, before its start or without a time.
+        /// </summary>
+        public double dPressureTrend(double dTime)
+        {
+            if (iPressureExtrap == 0 || dTime <= 0.0 || fgExtrapTime <= 0.0)
+                return 0.0;
+            if (iPressureExtrap == 2)
+                return fgExtrapPressure * Math.Log10(dTime) / Math.Log10(fgExtrapTime);
+            return fgExtrapPressure * Math.Pow(dTime / fgExtrapTime, new[] { 1.0, 1.0, 1.0, 0.5, 0.25 }[iPressureExtrap]);
+        }   //  dPressureTrend()
 
         /// <summary>
         /// Makes customer model iChoice current; false where no such model file is known.

@@ -200,8 +200,8 @@ namespace PanSysData
         #region Period data and time functions
         /// <summary>
         /// The rows of the analysed test period (after its start): elapsed time dDeltaT (pseudo-time
-        /// where bUsePseudoTime says so), the
-        /// transformed pressure, delta-p from the period's start (positive for a drawdown and a
+        /// where bUsePseudoTime says so), the transformed pressure less the pressure trend
+        /// (dPressureTrend), delta-p from the period's start (positive for a drawdown and a
         /// buildup alike) and the graph's time function (log10 units; see dTimeFunction).
         /// </summary>
         public void GetPeriodData(GRAPH lpGraph, TPR_DATA lpTPR, out double[] dDeltaT, out double[] dPressure, out double[] dDeltaP, out double[] dTimeFunction)
@@ -213,7 +213,9 @@ namespace PanSysData
             double dRate = lpTPR.lpFlowPeriods[iFP].fRate;
             double dPrevRate = iFP == 0 ? 0.0 : lpTPR.lpFlowPeriods[iFP - 1].fRate;
             double dSign = dPrevRate > dRate ? 1.0 : -1.0;
-            double dP0 = fTransformPressure(lpTPR.lpFlowPeriods[iFP].fPressure);
+            // The pressure trend runs from the period's start (model rate history) or the test's.
+            double dTrendStart = iPressureExtrapUsage == 0 ? dStart : 0.0;
+            double dP0 = fTransformPressure(lpTPR.lpFlowPeriods[iFP].fPressure - dPressureTrend(dStart - dTrendStart));
             lpGraph.fT0 = dStart;
             lpGraph.fP0 = lpTPR.lpFlowPeriods[iFP].fPressure;
             lpGraph.fQ0 = dRate;
@@ -236,7 +238,7 @@ namespace PanSysData
                 dDeltaT[i] = dTime[lpRows[i]] - dStart;
                 if (bPseudoTime)
                     dDeltaT[i] = (i == 0 ? 0.0 : dDeltaT[i - 1]) + dPseudoTimeStep(i == 0 ? dStart : dTime[lpRows[i - 1]], i == 0 ? lpGraph.fP0 : dPress[lpRows[i - 1]], dTime[lpRows[i]], dPress[lpRows[i]]);
-                dPressure[i] = fTransformPressure(dPress[lpRows[i]]);
+                dPressure[i] = fTransformPressure(dPress[lpRows[i]] - dPressureTrend(dTime[lpRows[i]] - dTrendStart));
                 dDeltaP[i] = dSign * (dPressure[i] - dP0);
                 dTimeFunction[i] = dTimeFunctionValue(lpGraph.iTimeAxis, lpTPR, iFP, dDeltaT[i]);
             }

@@ -323,5 +323,31 @@ namespace PanSystem.Tests
                 Assert.Equal(dReal, dColumn(lpLogLog, 0).Last());
             });
         }
+
+        [Fact]
+        public void PressureTrendIsKeptAndTakenOffTheBuildupAndNoneRestoresIt()
+        {
+            CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            {
+                GRAPH lpLogLog = frmMain.CobjPS.lpAnalysisPlots.Graphs[frmMain.CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0)];
+                double dDeltaT = dColumn(lpLogLog, 0).Last(), dDeltaP = dColumn(lpLogLog, 1).Last();
+                CDialogDriver.Run<CFrmPressExtrap>(frmMain.mnuAnalysisPressureExtrapolation.PerformClick, frm =>
+                {
+                    Check(frm, "rdb_Linear_Extrapolation");
+                    Get<TextBox>(frm, "txt_Pressure").Text = "10";
+                    Get<TextBox>(frm, "txt_Time").Text = "100";
+                    Click(frm, "btn_OK");
+                });
+                // A rising trend of 10 psi per 100 h from the buildup's start: the buildup's own rise is that much less.
+                Assert.Equal(dDeltaP - 10.0 * dDeltaT / 100.0, dColumn(lpLogLog, 1).Last(), 6);
+                CDialogDriver.Run<CFrmPressExtrap>(frmMain.mnuAnalysisPressureExtrapolation.PerformClick, frm =>
+                {
+                    Assert.Equal("100", Get<TextBox>(frm, "txt_Time").Text);
+                    Check(frm, "rdb_None");
+                    Click(frm, "btn_OK");
+                });
+                Assert.Equal(dDeltaP, dColumn(lpLogLog, 1).Last());
+            });
+        }
     }
 }

@@ -141,14 +141,16 @@ namespace TorraRo
         }   //  mnuAnalysisPseudoTime_Click()
 
         /// <summary>
-        /// Analysis > Pressure extrapolation: the trend's type and use.
+        /// Analysis > Pressure extrapolation: the trend's type, use, pressure and time; the plots
+        /// follow.
         /// </summary>
         private void mnuAnalysisPressureExtrapolation_Click(object sender, EventArgs e)
         {
             using (CFrmPressExtrap frm = new CFrmPressExtrap(CobjPS))
             {
                 frm.objPanUtils = CobjPS.objPanUtils;
-                frm.ShowDialog(this);
+                if (frm.ShowDialog(this) == DialogResult.OK && bAnalysisReady())
+                    ReplotAnalysis();
             }
         }   //  mnuAnalysisPressureExtrapolation_Click()
 

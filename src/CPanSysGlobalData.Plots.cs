@@ -332,7 +332,9 @@ namespace PanSysData
         /// derivative against the graph's time function (against elapsed time where
         /// bgDeltaTimeDerivative is set), the others against the power of elapsed
         /// time that is a straight line in their flow regime (pseudo-steady state t, linear t^1/2,
-        /// bilinear t^1/4, spherical t^-1/2), each with its smoothing constant.
+        /// bilinear t^1/4, spherical t^-1/2), each with its smoothing constant. Where
+        /// bgRemoveEndEffect is set, the points nearer the data's end than the smoothing window
+        /// (whose right-hand slope is cut short) are left out.
         /// </summary>
         private void AddDerivativeDataSets(List<DATASET> lpDataSets, GRAPH lpGraph, double[] dDeltaT, double[] dDeltaP, double[] dTimeFunction)
         {
@@ -352,8 +354,15 @@ namespace PanSysData
                 double[] dX = new double[dDeltaT.Length];
                 for (int i = 0; i < dDeltaT.Length; i++)
                     dX[i] = iCurve == 1 ? dRadialX[i] * dRadialScale : Math.Pow(dDeltaT[i], dExponents[iCurve]);
-                double[] dDerivative = dBourdetDerivative(iCurve == 1 ? dX : dLnT, dX, dDeltaP, fSmoothingConsts[iCurve]);
-                lpDataSets.Add(lpCreateDataSet(iDATASET_DERIVATIVE, "Delta t", dDeltaT, szNames[iCurve], dDerivative));
+                double[] dSpacing = iCurve == 1 ? dX : dLnT;
+                double[] dDerivative = dBourdetDerivative(dSpacing, dX, dDeltaP, fSmoothingConsts[iCurve]);
+                double[] dTimes = (double[])dDeltaT.Clone();
+                int iKeep = dTimes.Length;
+                while (bgRemoveEndEffect && iKeep > 0 && dSpacing[dSpacing.Length - 1] - dSpacing[iKeep - 1] < fSmoothingConsts[iCurve])
+                    iKeep--;
+                Array.Resize(ref dTimes, iKeep);
+                Array.Resize(ref dDerivative, iKeep);
+                lpDataSets.Add(lpCreateDataSet(iDATASET_DERIVATIVE, "Delta t", dTimes, szNames[iCurve], dDerivative));
             }
         }   //  AddDerivativeDataSets()
 

@@ -349,5 +349,19 @@ namespace PanSystem.Tests
                 Assert.Equal(dDeltaP, dColumn(lpLogLog, 1).Last());
             });
         }
+
+        [Fact]
+        public void RemoveEndEffectLeavesTheLastSmoothingWindowOutOfTheDerivative()
+        {
+            CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            {
+                GRAPH lpLogLog = frmMain.CobjPS.lpAnalysisPlots.Graphs[frmMain.CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0)];
+                double[] dDerivative = lpLogLog.lpDataSets[1].lpPlotData[1].lpDataBuffer[0];
+                CDialogDriver.Run<CFrmDerivatives>(frmMain.mnuAnalysisDerivatives.PerformClick, frm => { Check(frm, "chk_RemoveEndEffect"); Click(frm, "btn_OK"); });
+                double[] dKept = lpLogLog.lpDataSets[1].lpPlotData[1].lpDataBuffer[0];
+                Assert.InRange(dKept.Length, 1, dDerivative.Length - 1);
+                Assert.Equal(dDerivative.Take(dKept.Length), dKept);
+            });
+        }
     }
 }

@@ -316,10 +316,15 @@ namespace PanSysData
 
         /// <summary>
         /// The pressure as the plots show it, after iPseudoPressureType: the pressure itself, or
-        /// its square (1) or its pseudo-pressure (2, see dPseudoPressure).
+        /// its square (1) or its pseudo-pressure (2, see dPseudoPressure); with the p-bar
+        /// correction (bgUsePBar) the pseudo-pressure is normalised at the layer pressure p-bar,
+        /// pbar + (m(p) - m(pbar)) / m'(pbar), so that it is in pressure units.
         /// </summary>
         public double fTransformPressure(double dPressure)
         {
+            double dPBar = Reservoir.lpLayers[iCurrentLayer].RockProp.fLayerPressure;
+            if (iPseudoPressureType == 2 && bgUsePBar && dPBar > dPSEUDO_STEP)
+                return dPBar + (dPseudoPressure(dPressure) - dPseudoPressure(dPBar)) * 2.0 * dPSEUDO_STEP / (dPseudoPressure(dPBar + dPSEUDO_STEP) - dPseudoPressure(dPBar - dPSEUDO_STEP));
             if (iPseudoPressureType == 2)
                 return dPseudoPressure(dPressure);
             return iPseudoPressureType == 1 ? dPressure * dPressure : dPressure;

@@ -363,5 +363,26 @@ namespace PanSystem.Tests
                 Assert.Equal(dDerivative.Take(dKept.Length), dKept);
             });
         }
+
+        [Fact]
+        public void PBarCorrectionNormalisesThePseudoPressureAtTheLayerPressure()
+        {
+            CDialogDriver.WithSample("gas-flow-after-flow.txt", (frmMain, objQuiet) =>
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                CDialogDriver.Run<CFrmPseudoP>(frmMain.mnuAnalysisPressureTransform.PerformClick, frm =>
+                {
+                    Check(frm, "rdb_Pseudo_Pressure");
+                    Check(frm, "chk_Balance_Correction");
+                    Click(frm, "btn_OK");
+                });
+                Assert.True(CobjPS.bgUsePBar);
+                // m(p) in pressure units: p-bar 3000 psia plus m(p) - m(p-bar) over the slope of m at p-bar.
+                double p = CobjPS.lpGetAnalysisTPR().lpColData[1].lpDataBuffer[0].Last();
+                double dSlope = (CobjPS.dPseudoPressure(3005.0) - CobjPS.dPseudoPressure(2995.0)) / 10.0;
+                double dExpected = 3000.0 + (CobjPS.dPseudoPressure(p) - CobjPS.dPseudoPressure(3000.0)) / dSlope;
+                Assert.Equal(dExpected, dColumn(CobjPS.lpAnalysisPlots.Graphs[CobjPS.iFindGraph(PLOTTYPE.CARTESIAN, 0)], 1).Last(), 6);
+            });
+        }
     }
 }

@@ -247,8 +247,7 @@ namespace PanSysData
             // the first period checks only the next one and the last only the previous one.
             if (this.iFP == 0)
             {
-                // With a single flow period, index 1 does not exist, so this lookup throws.
-                if (this.CobjPS.fgT0 >= this.lpAnalysisTPR.lpFlowPeriods[1].fTime)
+                if (this.lpAnalysisTPR.iNoOfFlowPeriods > 1 && this.CobjPS.fgT0 >= this.lpAnalysisTPR.lpFlowPeriods[1].fTime)
                 {
                     this.objPanUtils.bHandleError(101, "ST_MISC_ANALYSIS_ERROR2");
                     return;

@@ -384,5 +384,27 @@ namespace PanSystem.Tests
                 Assert.Equal(dExpected, dColumn(CobjPS.lpAnalysisPlots.Graphs[CobjPS.iFindGraph(PLOTTYPE.CARTESIAN, 0)], 1).Last(), 6);
             });
         }
+
+        [Fact]
+        public void ChangeT0AppliesOnADrawdownOnlyTest()
+        {
+            string szFile = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllLines(szFile, System.IO.File.ReadAllLines(CDialogDriver.szDataFile("oil-drawdown-buildup.txt")).Where(l => !l.EndsWith("\t0")));
+            CQuietPanUtils objQuiet = new CQuietPanUtils();
+            using (CFrmMain frmMain = CDialogDriver.frmOpenSample("oil-drawdown-buildup.txt", objQuiet))
+            {
+                Assert.True(frmMain.bOpenTestData(szFile));
+                Assert.Equal(1, frmMain.CobjPS.lpGetAnalysisTPR().iNoOfFlowPeriods);
+                CDialogDriver.Run<CFrmChangeT0>(frmMain.mnuAnalysisChangeT0.PerformClick, frm =>
+                {
+                    Get<TextBox>(frm, "txt_T0").Text = "0.5";
+                    Click(frm, "btn_OK");
+                });
+                Assert.Empty(objQuiet.lpMessages);
+                Assert.Equal(0.5, frmMain.CobjPS.lpGetAnalysisTPR().lpFlowPeriods[0].fTime);
+                Assert.Equal(0.5, frmMain.CobjPS.lpAnalysisPlots.Graphs[0].fT0);
+            }
+            System.IO.File.Delete(szFile);
+        }
     }
 }

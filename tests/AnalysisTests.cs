@@ -406,5 +406,24 @@ namespace PanSystem.Tests
             }
             System.IO.File.Delete(szFile);
         }
+
+        [Fact]
+        public void SelectingATestPeriodTakesTheTypeCurvePlotAndEveryTitleToIt()
+        {
+            CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                CDialogDriver.Run<CFrmTypeCurve>(frmMain.mnuTypeCurvesSelect.PerformClick, frm => Click(frm, "btnOK"));
+                CDialogDriver.Run<SelectTestPeriod>(frmMain.mnuAnalysisTestPeriod.PerformClick, frm =>
+                {
+                    Get<ComboBox>(frm, "comboBox1").SelectedIndex = 0;
+                    Click(frm, "button1");
+                });
+                GRAPH lpTypeCurve = CobjPS.lpTypeCurveGraph();
+                // The drawdown's delta-p against elapsed time, as on the log-log plot.
+                Assert.Equal(dColumn(CobjPS.lpAnalysisPlots.Graphs[CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0)], 1), dColumn(lpTypeCurve, 1));
+                Assert.All(CobjPS.lpAnalysisPlots.Graphs, g => Assert.Contains("test period 1 (drawdown", g.CobjFrmChildTemplate.Text));
+            });
+        }
     }
 }

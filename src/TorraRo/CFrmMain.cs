@@ -181,13 +181,16 @@ namespace TorraRo
         }   //  RefreshAllPlots()
 
         /// <summary>
-        /// The title of a plot window: the plot's name, the test period and its number of points.
+        /// The title of a plot window: the plot's name, the graph's test period and its type (the
+        /// document's where the graph has no test data) and its number of points.
         /// </summary>
         private string szGraphTitle(GRAPH lpGraph)
         {
             int iPoints = lpGraph.iNoOfDataSets == 0 ? 0 : lpGraph.lpDataSets[0].lpPlotData[0].lpDataBuffer[0].Length;
+            TPR_DATA lpTPR = CobjPS.Reservoir.lpWells[lpGraph.iWellNo].lpTPR[lpGraph.iTPRNo];
+            int iTestType = lpTPR == null ? CobjPS.igTestType : lpTPR.tpTestPeriod[lpGraph.iSelectedTP].iTestType;
             return String.Format(CobjPS.objPanUtils.szLoadString("ST_PLOT_TITLE" + lpGraph.iPlotType, "TorraRo.PanSystem40"),
-                lpGraph.iSelectedTP + 1, CobjPS.objPanUtils.szLoadString("ST_TEST_TYPE" + CobjPS.igTestType, "TorraRo.PanSystem40"), iPoints);
+                lpGraph.iSelectedTP + 1, CobjPS.objPanUtils.szLoadString("ST_TEST_TYPE" + iTestType, "TorraRo.PanSystem40"), iPoints);
         }   //  szGraphTitle()
 
         private void OnUpdatePlot(object sender, EventArgs e)
@@ -227,7 +230,8 @@ namespace TorraRo
         }   //  mnuFileExit_Click()
 
         /// <summary>
-        /// Analysis > Select test period: the chosen period is analysed and the plots rebuilt.
+        /// Analysis > Select test period: the chosen period is analysed and the plots rebuilt, the
+        /// type-curve plot (where there is one) with the chosen period's points and match.
         /// </summary>
         private void mnuAnalysisTestPeriod_Click(object sender, EventArgs e)
         {
@@ -241,6 +245,10 @@ namespace TorraRo
                 CobjPS.SetAnalysisTestPeriod(frmSelect.iSelectedTP - 1);
             }
             CobjPS.ReplotAllAnalysisPlots();
+            int iPlot = CobjPS.iCurrentPlot;
+            if (CobjPS.lpTypeCurveGraph() != null)
+                CobjPS.DrawMainTypeCurvePlot(false);
+            CobjPS.iCurrentPlot = iPlot;
             RefreshAllPlots();
         }   //  mnuAnalysisTestPeriod_Click()
 

@@ -425,5 +425,17 @@ namespace PanSystem.Tests
                 Assert.All(CobjPS.lpAnalysisPlots.Graphs, g => Assert.Contains("test period 1 (drawdown", g.CobjFrmChildTemplate.Text));
             });
         }
+
+        [Fact]
+        public void ProgressWindowShowsItsStatusAndCancelInsideIt()
+        {
+            // As the forecast shows it.
+            using (CFrmProgressBarCtrl frmProgress = new CFrmProgressBarCtrl())
+            {
+                frmProgress.Show();
+                Application.DoEvents();
+                Assert.All(new[] { "label_Status", "button_Cancel" }, szName => Assert.True(frmProgress.ClientRectangle.Contains(Get<Control>(frmProgress, szName).Bounds), szName));
+            }
+        }
     }
 }

@@ -121,7 +121,6 @@ namespace TorraRo
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            this.ClientSize = new System.Drawing.Size(483, 74);
             this.ControlBox = false;
             this.Controls.Add(this.label_Status);
             this.Controls.Add(this.button_Cancel);
@@ -133,6 +132,7 @@ namespace TorraRo
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Progress Bar...";
+            this.ClientSize = new System.Drawing.Size(483, 74);
             this.ResumeLayout(false);
 
         }

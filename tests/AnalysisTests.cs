@@ -314,7 +314,16 @@ namespace PanSystem.Tests
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
                 GRAPH lpLogLog = CobjPS.lpAnalysisPlots.Graphs[CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0)];
                 double dReal = dColumn(lpLogLog, 0).Last();
-                CDialogDriver.Run<CFrmPseudoTime>(frmMain.mnuAnalysisPseudoTime.PerformClick, frm => { Check(frm, "radioButton2"); Click(frm, "btn_Ok"); });
+                bool bRefused = false;
+                CDialogDriver.Run<CFrmPseudoTime>(frmMain.mnuAnalysisPseudoTime.PerformClick, frm =>
+                {
+                    Check(frm, "radioButton2");
+                    Click(frm, "btn_Ok");
+                    bRefused = frm.Visible;
+                    if (bRefused)
+                        frm.Close();
+                });
+                Assert.False(bRefused);
                 Assert.Empty(objQuiet.lpMessages);
                 Assert.Equal(2, CobjPS.iPseudoTime);
                 // Below the layer pressure mu ct is larger: pseudo-time runs slower than real time.

@@ -199,8 +199,9 @@ namespace PanSysData
 
         #region Period data and time functions
         /// <summary>
-        /// The rows of the analysed test period (after its start): elapsed time dDeltaT, the
-        /// transformed pressure, delta-p from the period's start (positive for a drawdown and a
+        /// The rows of the analysed test period (after its start): elapsed time dDeltaT (pseudo-time
+        /// where bUsePseudoTime says so), the transformed pressure less the pressure trend
+        /// (dPressureTrend), delta-p from the period's start (positive for a drawdown and a
         /// buildup alike) and the graph's time function (log10 units; see dTimeFunction).
         /// </summary>
         public void GetPeriodData(GRAPH lpGraph, TPR_DATA lpTPR, out double[] dDeltaT, out double[] dPressure, out double[] dDeltaP, out double[] dTimeFunction)
@@ -212,7 +213,9 @@ namespace PanSysData
             double dRate = lpTPR.lpFlowPeriods[iFP].fRate;
             double dPrevRate = iFP == 0 ? 0.0 : lpTPR.lpFlowPeriods[iFP - 1].fRate;
             double dSign = dPrevRate > dRate ? 1.0 : -1.0;
-            double dP0 = fTransformPressure(lpTPR.lpFlowPeriods[iFP].fPressure);
+            // The pressure trend runs from the period's start (model rate history) or the test's.
+            double dTrendStart = iPressureExtrapUsage == 0 ? dStart : 0.0;
+            double dP0 = fTransformPressure(lpTPR.lpFlowPeriods[iFP].fPressure - dPressureTrend(dStart - dTrendStart));
             lpGraph.fT0 = dStart;
             lpGraph.fP0 = lpTPR.lpFlowPeriods[iFP].fPressure;
             lpGraph.fQ0 = dRate;
@@ -229,10 +232,13 @@ namespace PanSysData
             dPressure = new double[lpRows.Count];
             dDeltaP = new double[lpRows.Count];
             dTimeFunction = new double[lpRows.Count];
+            bool bPseudoTime = bUsePseudoTime();
             for (int i = 0; i < lpRows.Count; i++)
             {
                 dDeltaT[i] = dTime[lpRows[i]] - dStart;
-                dPressure[i] = fTransformPressure(dPress[lpRows[i]]);
+                if (bPseudoTime)
+                    dDeltaT[i] = (i == 0 ? 0.0 : dDeltaT[i - 1]) + dPseudoTimeStep(i == 0 ? dStart : dTime[lpRows[i - 1]], i == 0 ? lpGraph.fP0 : dPress[lpRows[i - 1]], dTime[lpRows[i]], dPress[lpRows[i]]);
+                dPressure[i] = fTransformPressure(dPress[lpRows[i]] - dPressureTrend(dTime[lpRows[i]] - dTrendStart));
                 dDeltaP[i] = dSign * (dPressure[i] - dP0);
                 dTimeFunction[i] = dTimeFunctionValue(lpGraph.iTimeAxis, lpTPR, iFP, dDeltaT[i]);
             }
@@ -241,8 +247,11 @@ namespace PanSysData
         /// <summary>
         /// The time function of iTimeAxis at dDeltaT after the start of flow period iFP, in log10
         /// units: 0 (and 4, 8) log10 of elapsed time; 2 Horner, log10((tp + dt) / dt), with the
-        /// equivalent producing time tp; 1, 3, 10 superposition, the sum over the rate changes
-        /// (q_j - q_j-1) / (q_n - q_n-1) log10(t - t_j).
+        /// equivalent producing time tp; 1, 3, 5, 10 superposition, the sum over the rate changes
+        /// (q_j - q_j-1) / (q_n - q_n-1) log10(t - t_j); 6 Horner's form of the full history, the
+        /// sum over the earlier rates q_j / q_n-1 log10((t - t_j) / (t - t_j+1)); 7, 9 the
+        /// constant-rate history, superposition of the last rate q_n-1 over tp and the change to
+        /// q_n: (q_n-1 log10(tp + dt) + (q_n - q_n-1) log10(dt)) / (q_n - q_n-1).
         /// </summary>
         public double dTimeFunctionValue(int iTimeAxis, TPR_DATA lpTPR, int iFP, double dDeltaT)
         {
@@ -251,8 +260,26 @@ namespace PanSysData
                 case 2:
                     double dTp = dProducingTime(lpTPR, iFP);
                     return dTp > 0.0 ? Math.Log10((dTp + dDeltaT) / dDeltaT) : Math.Log10(dDeltaT);
+                case 6:
+                    double dNow = lpTPR.lpFlowPeriods[iFP].fTime + dDeltaT;
+                    double dLastRate = iFP == 0 ? 0.0 : lpTPR.lpFlowPeriods[iFP - 1].fRate;
+                    if (dLastRate == 0.0)
+                        return Math.Log10(dDeltaT);
+                    double dHorner = 0.0;
+                    for (int j = 0; j < iFP; j++)
+                        dHorner += lpTPR.lpFlowPeriods[j].fRate / dLastRate * Math.Log10((dNow - lpTPR.lpFlowPeriods[j].fTime) / (dNow - lpTPR.lpFlowPeriods[j + 1].fTime));
+                    return dHorner;
+                case 7:
+                case 9:
+                    double dTpConst = dProducingTime(lpTPR, iFP);
+                    double dPrevRate = iFP == 0 ? 0.0 : lpTPR.lpFlowPeriods[iFP - 1].fRate;
+                    double dStep = lpTPR.lpFlowPeriods[iFP].fRate - dPrevRate;
+                    if (dStep == 0.0 || dTpConst <= 0.0)
+                        return Math.Log10(dDeltaT);
+                    return (dPrevRate * Math.Log10(dTpConst + dDeltaT) + dStep * Math.Log10(dDeltaT)) / dStep;
                 case 1:
                 case 3:
+                case 5:
                 case 10:
                     double dTime = lpTPR.lpFlowPeriods[iFP].fTime + dDeltaT;
                     double dLastChange = lpTPR.lpFlowPeriods[iFP].fRate - (iFP == 0 ? 0.0 : lpTPR.lpFlowPeriods[iFP - 1].fRate);
@@ -289,10 +316,15 @@ namespace PanSysData
 
         /// <summary>
         /// The pressure as the plots show it, after iPseudoPressureType: the pressure itself, or
-        /// its square (1) or its pseudo-pressure (2, see dPseudoPressure).
+        /// its square (1) or its pseudo-pressure (2, see dPseudoPressure); with the p-bar
+        /// correction (bgUsePBar) the pseudo-pressure is normalised at the layer pressure p-bar,
+        /// pbar + (m(p) - m(pbar)) / m'(pbar), so that it is in pressure units.
         /// </summary>
         public double fTransformPressure(double dPressure)
         {
+            double dPBar = Reservoir.lpLayers[iCurrentLayer].RockProp.fLayerPressure;
+            if (iPseudoPressureType == 2 && bgUsePBar && dPBar > dPSEUDO_STEP)
+                return dPBar + (dPseudoPressure(dPressure) - dPseudoPressure(dPBar)) * 2.0 * dPSEUDO_STEP / (dPseudoPressure(dPBar + dPSEUDO_STEP) - dPseudoPressure(dPBar - dPSEUDO_STEP));
             if (iPseudoPressureType == 2)
                 return dPseudoPressure(dPressure);
             return iPseudoPressureType == 1 ? dPressure * dPressure : dPressure;
@@ -305,7 +337,9 @@ namespace PanSysData
         /// derivative against the graph's time function (against elapsed time where
         /// bgDeltaTimeDerivative is set), the others against the power of elapsed
         /// time that is a straight line in their flow regime (pseudo-steady state t, linear t^1/2,
-        /// bilinear t^1/4, spherical t^-1/2), each with its smoothing constant.
+        /// bilinear t^1/4, spherical t^-1/2), each with its smoothing constant. Where
+        /// bgRemoveEndEffect is set, the points nearer the data's end than the smoothing window
+        /// (whose right-hand slope is cut short) are left out.
         /// </summary>
         private void AddDerivativeDataSets(List<DATASET> lpDataSets, GRAPH lpGraph, double[] dDeltaT, double[] dDeltaP, double[] dTimeFunction)
         {
@@ -314,8 +348,8 @@ namespace PanSysData
             double[] dLnT = new double[dDeltaT.Length];
             for (int i = 0; i < dDeltaT.Length; i++)
                 dLnT[i] = Math.Log(dDeltaT[i]);
-            // Horner's time function falls as time goes on: the radial derivative takes it negated.
-            double dHornerSign = lpGraph.iTimeAxis == 2 ? -1.0 : 1.0;
+            // Horner's time functions fall as time goes on: the radial derivative takes them negated.
+            double dHornerSign = lpGraph.iTimeAxis == 2 || lpGraph.iTimeAxis == 6 ? -1.0 : 1.0;
             double[] dRadialX = bgDeltaTimeDerivative ? dLnT : dTimeFunction;
             double dRadialScale = bgDeltaTimeDerivative ? 1.0 : Math.Log(10.0) * dHornerSign;
             for (int iCurve = 0; iCurve < 5; iCurve++)
@@ -325,8 +359,15 @@ namespace PanSysData
                 double[] dX = new double[dDeltaT.Length];
                 for (int i = 0; i < dDeltaT.Length; i++)
                     dX[i] = iCurve == 1 ? dRadialX[i] * dRadialScale : Math.Pow(dDeltaT[i], dExponents[iCurve]);
-                double[] dDerivative = dBourdetDerivative(iCurve == 1 ? dX : dLnT, dX, dDeltaP, fSmoothingConsts[iCurve]);
-                lpDataSets.Add(lpCreateDataSet(iDATASET_DERIVATIVE, "Delta t", dDeltaT, szNames[iCurve], dDerivative));
+                double[] dSpacing = iCurve == 1 ? dX : dLnT;
+                double[] dDerivative = dBourdetDerivative(dSpacing, dX, dDeltaP, fSmoothingConsts[iCurve]);
+                double[] dTimes = (double[])dDeltaT.Clone();
+                int iKeep = dTimes.Length;
+                while (bgRemoveEndEffect && iKeep > 0 && dSpacing[dSpacing.Length - 1] - dSpacing[iKeep - 1] < fSmoothingConsts[iCurve])
+                    iKeep--;
+                Array.Resize(ref dTimes, iKeep);
+                Array.Resize(ref dDerivative, iKeep);
+                lpDataSets.Add(lpCreateDataSet(iDATASET_DERIVATIVE, "Delta t", dTimes, szNames[iCurve], dDerivative));
             }
         }   //  AddDerivativeDataSets()
 

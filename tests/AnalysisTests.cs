@@ -284,5 +284,167 @@ namespace WellTestAnalysis.Tests
             Assert.InRange(CobjPS.dPseudoPressure(100.0) / (100.0 * 100.0 / dMuZ), 0.99, 1.01);
             Assert.Equal(2.0, CFrmChangeF.dFFromD(0.002, 1.0, 1000.0 / 1422.0 - 459.67, 1.0), 9);
         }
+
+        [Fact]
+        public void FullHistoryWithHornerGivesHornersFormOfTheRateHistory()
+        {
+            CDialogDriver.WithSample("gas-flow-after-flow.txt", (frmMain, objQuiet) =>
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                CobjPS.iCurrentPlot = CobjPS.iFindGraph(PLOTTYPE.SEMILOG, 0);
+                CDialogDriver.Run<CFrmTimeFunc>(frmMain.mnuAnalysisTimeFunction.PerformClick, frm =>
+                {
+                    Check(frm, "rdb_FullHistory");
+                    Check(frm, "chk_Horner");
+                    Click(frm, "btn_Ok");
+                });
+                Assert.Equal(6, CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot].iTimeAxis);
+                // Rates 1000, 2000, 3000 from 0, 6, 12 h, then 4000 from 18 h.
+                double t = CobjPS.lpGetAnalysisTPR().lpColData[0].lpDataBuffer[0].Last();
+                double dExpected = (1000.0 * Math.Log10(t / (t - 6.0)) + 2000.0 * Math.Log10((t - 6.0) / (t - 12.0)) + 3000.0 * Math.Log10((t - 12.0) / (t - 18.0))) / 3000.0;
+                Assert.Equal(dExpected, dColumn(CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot], 0).Last(), 9);
+            });
+        }
+
+        [Fact]
+        public void PseudoTimeOnTheGasSampleChangesTheTimesAndRealTimeRestoresThem()
+        {
+            CDialogDriver.WithSample("gas-flow-after-flow.txt", (frmMain, objQuiet) =>
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                GRAPH lpLogLog = CobjPS.lpAnalysisPlots.Graphs[CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0)];
+                double dReal = dColumn(lpLogLog, 0).Last();
+                bool bRefused = false;
+                CDialogDriver.Run<CFrmPseudoTime>(frmMain.mnuAnalysisPseudoTime.PerformClick, frm =>
+                {
+                    Check(frm, "radioButton2");
+                    Click(frm, "btn_Ok");
+                    bRefused = frm.Visible;
+                    if (bRefused)
+                        frm.Close();
+                });
+                Assert.False(bRefused);
+                Assert.Empty(objQuiet.lpMessages);
+                Assert.Equal(2, CobjPS.iPseudoTime);
+                // Below the layer pressure mu ct is larger: pseudo-time runs slower than real time.
+                Assert.InRange(dColumn(lpLogLog, 0).Last() / dReal, 0.5, 0.95);
+                CDialogDriver.Run<CFrmPseudoTime>(frmMain.mnuAnalysisPseudoTime.PerformClick, frm => { Check(frm, "radioButton0"); Click(frm, "btn_Ok"); });
+                Assert.Equal(dReal, dColumn(lpLogLog, 0).Last());
+            });
+        }
+
+        [Fact]
+        public void PressureTrendIsKeptAndTakenOffTheBuildupAndNoneRestoresIt()
+        {
+            CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            {
+                GRAPH lpLogLog = frmMain.CobjPS.lpAnalysisPlots.Graphs[frmMain.CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0)];
+                double dDeltaT = dColumn(lpLogLog, 0).Last(), dDeltaP = dColumn(lpLogLog, 1).Last();
+                CDialogDriver.Run<CFrmPressExtrap>(frmMain.mnuAnalysisPressureExtrapolation.PerformClick, frm =>
+                {
+                    Check(frm, "rdb_Linear_Extrapolation");
+                    Get<TextBox>(frm, "txt_Pressure").Text = "10";
+                    Get<TextBox>(frm, "txt_Time").Text = "100";
+                    Click(frm, "btn_OK");
+                });
+                // A rising trend of 10 psi per 100 h from the buildup's start: the buildup's own rise is that much less.
+                Assert.Equal(dDeltaP - 10.0 * dDeltaT / 100.0, dColumn(lpLogLog, 1).Last(), 6);
+                CDialogDriver.Run<CFrmPressExtrap>(frmMain.mnuAnalysisPressureExtrapolation.PerformClick, frm =>
+                {
+                    Assert.Equal("100", Get<TextBox>(frm, "txt_Time").Text);
+                    Check(frm, "rdb_None");
+                    Click(frm, "btn_OK");
+                });
+                Assert.Equal(dDeltaP, dColumn(lpLogLog, 1).Last());
+            });
+        }
+
+        [Fact]
+        public void RemoveEndEffectLeavesTheLastSmoothingWindowOutOfTheDerivative()
+        {
+            CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            {
+                GRAPH lpLogLog = frmMain.CobjPS.lpAnalysisPlots.Graphs[frmMain.CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0)];
+                double[] dDerivative = lpLogLog.lpDataSets[1].lpPlotData[1].lpDataBuffer[0];
+                CDialogDriver.Run<CFrmDerivatives>(frmMain.mnuAnalysisDerivatives.PerformClick, frm => { Check(frm, "chk_RemoveEndEffect"); Click(frm, "btn_OK"); });
+                double[] dKept = lpLogLog.lpDataSets[1].lpPlotData[1].lpDataBuffer[0];
+                Assert.InRange(dKept.Length, 1, dDerivative.Length - 1);
+                Assert.Equal(dDerivative.Take(dKept.Length), dKept);
+            });
+        }
+
+        [Fact]
+        public void PBarCorrectionNormalisesThePseudoPressureAtTheLayerPressure()
+        {
+            CDialogDriver.WithSample("gas-flow-after-flow.txt", (frmMain, objQuiet) =>
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                CDialogDriver.Run<CFrmPseudoP>(frmMain.mnuAnalysisPressureTransform.PerformClick, frm =>
+                {
+                    Check(frm, "rdb_Pseudo_Pressure");
+                    Check(frm, "chk_Balance_Correction");
+                    Click(frm, "btn_OK");
+                });
+                Assert.True(CobjPS.bgUsePBar);
+                // m(p) in pressure units: p-bar 3000 psia plus m(p) - m(p-bar) over the slope of m at p-bar.
+                double p = CobjPS.lpGetAnalysisTPR().lpColData[1].lpDataBuffer[0].Last();
+                double dSlope = (CobjPS.dPseudoPressure(3005.0) - CobjPS.dPseudoPressure(2995.0)) / 10.0;
+                double dExpected = 3000.0 + (CobjPS.dPseudoPressure(p) - CobjPS.dPseudoPressure(3000.0)) / dSlope;
+                Assert.Equal(dExpected, dColumn(CobjPS.lpAnalysisPlots.Graphs[CobjPS.iFindGraph(PLOTTYPE.CARTESIAN, 0)], 1).Last(), 6);
+            });
+        }
+
+        [Fact]
+        public void ChangeT0AppliesOnADrawdownOnlyTest()
+        {
+            string szFile = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllLines(szFile, System.IO.File.ReadAllLines(CDialogDriver.szDataFile("oil-drawdown-buildup.txt")).Where(l => !l.EndsWith("\t0")));
+            CQuietPanUtils objQuiet = new CQuietPanUtils();
+            using (CFrmMain frmMain = CDialogDriver.frmOpenSample("oil-drawdown-buildup.txt", objQuiet))
+            {
+                Assert.True(frmMain.bOpenTestData(szFile));
+                Assert.Equal(1, frmMain.CobjPS.lpGetAnalysisTPR().iNoOfFlowPeriods);
+                CDialogDriver.Run<CFrmChangeT0>(frmMain.mnuAnalysisChangeT0.PerformClick, frm =>
+                {
+                    Get<TextBox>(frm, "txt_T0").Text = "0.5";
+                    Click(frm, "btn_OK");
+                });
+                Assert.Empty(objQuiet.lpMessages);
+                Assert.Equal(0.5, frmMain.CobjPS.lpGetAnalysisTPR().lpFlowPeriods[0].fTime);
+                Assert.Equal(0.5, frmMain.CobjPS.lpAnalysisPlots.Graphs[0].fT0);
+            }
+            System.IO.File.Delete(szFile);
+        }
+
+        [Fact]
+        public void SelectingATestPeriodTakesTheTypeCurvePlotAndEveryTitleToIt()
+        {
+            CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                CDialogDriver.Run<CFrmTypeCurve>(frmMain.mnuTypeCurvesSelect.PerformClick, frm => Click(frm, "btnOK"));
+                CDialogDriver.Run<SelectTestPeriod>(frmMain.mnuAnalysisTestPeriod.PerformClick, frm =>
+                {
+                    Get<ComboBox>(frm, "comboBox1").SelectedIndex = 0;
+                    Click(frm, "button1");
+                });
+                GRAPH lpTypeCurve = CobjPS.lpTypeCurveGraph();
+                // The drawdown's delta-p against elapsed time, as on the log-log plot.
+                Assert.Equal(dColumn(CobjPS.lpAnalysisPlots.Graphs[CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0)], 1), dColumn(lpTypeCurve, 1));
+                Assert.All(CobjPS.lpAnalysisPlots.Graphs, g => Assert.Contains("test period 1 (drawdown", g.CobjFrmChildTemplate.Text));
+            });
+        }
+
+        [Fact]
+        public void ProgressWindowShowsItsStatusAndCancelInsideIt()
+        {
+            // As the forecast shows it.
+            using (CFrmProgressBarCtrl frmProgress = new CFrmProgressBarCtrl())
+            {
+                frmProgress.Show();
+                Application.DoEvents();
+                Assert.All(new[] { "label_Status", "button_Cancel" }, szName => Assert.True(frmProgress.ClientRectangle.Contains(Get<Control>(frmProgress, szName).Bounds), szName));
+            }
+        }
     }
 }

@@ -205,7 +205,9 @@ namespace PanSysData
             // 
             // btn_OK
             // 
-            this.btn_OK.DialogResult = System.Windows.Forms.DialogResult.OK;
+            // No DialogResult of its own: Mono closes a modal form once a button's DialogResult is
+            // set, even where the Click handler resets it; btn_OK_Click sets OK when the names are kept.
+            this.btn_OK.DialogResult = System.Windows.Forms.DialogResult.None;
             resources.ApplyResources(this.btn_OK, "btn_OK");
             this.btn_OK.MaximumSize = new System.Drawing.Size(87, 27);
             this.btn_OK.MinimumSize = new System.Drawing.Size(87, 27);

@@ -200,9 +200,17 @@ namespace PanSystem.Tests
                         Click(frmNames, "btn_OK");
                         Assert.Contains(objQuiet.lpMessages, s => s.Contains("Every column must have a name"));
                         Assert.Equal("Skin", CobjPS.lpTPR.lpColData[1].szDataName);
-                        Assert.Equal(DialogResult.None, frmNames.DialogResult);
-                        Get<TextBox>(frmNames, "txt_Col2").Text = "Mechanical skin";
-                        Click(frmNames, "btn_OK");
+                        // Still open once its message loop runs again: the name is typed anew there.
+                        EventHandler lpIdle = null;
+                        lpIdle = (sender, e) =>
+                        {
+                            Application.Idle -= lpIdle;
+                            if (!frmNames.Visible)
+                                return;
+                            Get<TextBox>(frmNames, "txt_Col2").Text = "Mechanical skin";
+                            Click(frmNames, "btn_OK");
+                        };
+                        Application.Idle += lpIdle;
                     });
                     Assert.Equal("Mechanical skin", vgrid.Columns[1].HeaderText);
                     Click(frm, "btn_OK");

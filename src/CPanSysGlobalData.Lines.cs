@@ -7,8 +7,10 @@ namespace PanSysData
     /// <summary>
     /// Lines and flow regimes: the regimes that give a straight line on the current plot (from
     /// the method table), the least-squares line of a regime fitted to the plot's points, the
-    /// results of its regime (semilog radial flow: k, skin, p*; log-log unit slope: wellbore
-    /// storage), the results confirmed into the layer and well, and the variable-skin table.
+    /// results of its regime (radial flow: k, and on the semilog plot skin and p*; wellbore
+    /// storage; the distance of a sealing fault or constant-pressure boundary, the width of a
+    /// channel, the drainage area of a closed system), the results confirmed into the layer and
+    /// well, and the variable-skin table.
     /// </summary>
     public partial class CPanSysGlobalData
     {
@@ -181,33 +183,97 @@ namespace PanSysData
         }   //  DeleteCurrentLine()
 
         /// <summary>
-        /// Fits lpLine to the graph's points for lpEntry's regime (a log-log line of wellbore
-        /// storage has unit slope; the others are fitted freely) and computes the regime's
-        /// results. False where fewer than two points can be fitted.
+        /// Fits lpLine to the graph's points for lpEntry's regime and computes the regime's
+        /// results. On the log-log plot radial flow, a sealing fault, linear flow between
+        /// parallel sides and pseudo-steady state are read from the radial derivative (flat,
+        /// flat, half and unit slope), wellbore storage (unit slope) and a constant-pressure
+        /// boundary (flat) from delta-p; a constant-pressure boundary is flat on the semilog plot
+        /// too; the others are fitted freely. False where fewer than two points can be fitted.
         /// </summary>
         private bool bFitRegimeLine(GRAPH lpGraph, LINE_ENTRY lpEntry, ref LINE_DATA lpLine)
         {
-            double[] dX, dY;
-            GetLinePoints(lpGraph, out dX, out dY);
             bool bLogLog = lpGraph.iPlotType == PLOTTYPE.LOGLOG;
-            double dFixedSlope = bLogLog && lpEntry.iCalcID == iCALC_STORAGE ? 1.0 : Double.NaN;
+            short iCalc = lpEntry.iCalcID;
+            bool bDerivative = bLogLog && (iCalc == iCALC_PERMEABILITY_SKIN || iCalc == iCALC_FAULT_DISTANCE || iCalc == iCALC_CHANNEL_WIDTH || iCalc == iCALC_DRAINAGE_AREA);
+            double dFixedSlope = Double.NaN;
+            if (bLogLog && (iCalc == iCALC_STORAGE || iCalc == iCALC_DRAINAGE_AREA))
+                dFixedSlope = 1.0;
+            else if (bLogLog && iCalc == iCALC_CHANNEL_WIDTH)
+                dFixedSlope = 0.5;
+            else if (bDerivative || iCalc == iCALC_BOUNDARY_DISTANCE)
+                dFixedSlope = 0.0;
+            // The radial derivative follows the data, and the PSS derivative where it is shown.
+            int iDataSet = bDerivative ? ((wDerivativeMask & 2) == 0 ? lpGraph.iNoOfDataSets : 1 + (wDerivativeMask & 1)) : 0;
+            if (iDataSet >= lpGraph.iNoOfDataSets)
+                return false;
+            double[] dX, dY;
+            GetLinePoints(lpGraph, out dX, out dY, iDataSet);
             if (!bLeastSquares(dX, dY, dFixedSlope, out lpLine.dSlope, out lpLine.dIntercept, out lpLine.dDetCoeff))
                 return false;
             lpLine.iLineType = lpEntry.iLineNo;
             lpLine.iRegimeIndex = lpEntry.iRegimeID;
-            lpLine.iRegimeType = lpEntry.iCalcID;
+            lpLine.iRegimeType = iCalc;
 
             List<int> lpIDs = new List<int>();
             List<double> lpValues = new List<double>();
-            if (lpGraph.iPlotType == PLOTTYPE.SEMILOG && lpEntry.iCalcID == iCALC_PERMEABILITY_SKIN)
+            double dRate, dFVF, dViscosity, dCompress;
+            GetFlowProperties(out dRate, out dFVF, out dViscosity, out dCompress);
+            LAYER lpLayer = Reservoir.lpLayers[iCurrentLayer];
+            double dPerm = fStoredLineResult(CParameterTable.iPERMEABILITY);
+            // On the log-log plot the line's value at one hour; the Cartesian slope in psi/hr.
+            double dLevel = bLogLog ? Math.Pow(10.0, lpLine.dIntercept) : Math.Abs(lpLine.dSlope);
+            if (lpGraph.iPlotType == PLOTTYPE.SEMILOG && iCalc == iCALC_PERMEABILITY_SKIN)
                 SemilogRadialResults(lpGraph, lpLine, lpIDs, lpValues);
-            else if (bLogLog && lpEntry.iCalcID == iCALC_STORAGE)
+            else if (bLogLog && iCalc == iCALC_PERMEABILITY_SKIN)
             {
-                // On the unit-slope line delta-p = 10^b delta-t.
-                double dRate, dFVF, dViscosity, dCompress;
-                GetFlowProperties(out dRate, out dFVF, out dViscosity, out dCompress);
+                // The derivative's level is the semilog slope over ln 10.
+                lpIDs.Add(CParameterTable.iPERMEABILITY);
+                lpValues.Add(dRadialPermeability(Math.Log(10.0) * dLevel));
+            }
+            else if (iCalc == iCALC_STORAGE)
+            {
+                // delta-p = 10^b delta-t on the unit-slope line; dp/dt the Cartesian slope.
                 lpIDs.Add(CParameterTable.iWELLBORE_STORAGE);
-                lpValues.Add(dUnitSlopeStorage(dRate, dFVF, 1.0, Math.Pow(10.0, lpLine.dIntercept)));
+                lpValues.Add(dUnitSlopeStorage(dRate, dFVF, 1.0, dLevel));
+            }
+            else if (iCalc == iCALC_FAULT_DISTANCE)
+            {
+                double dSlope = lpLine.dSlope, dIntercept = lpLine.dIntercept;
+                if (bLogLog)
+                {
+                    // The semilog line of the derivative's level, through delta-p of the points.
+                    double[] dLogT, dLogP;
+                    GetLinePoints(lpGraph, out dLogT, out dLogP, 0);
+                    dSlope = Math.Log(10.0) * dLevel;
+                    dIntercept = 0.0;
+                    for (int i = 0; i < dLogT.Length; i++)
+                        dIntercept += (Math.Pow(10.0, dLogP[i]) - dSlope * dLogT[i]) / dLogT.Length;
+                }
+                lpIDs.Add(CParameterTable.iDISTANCE);
+                lpValues.Add(dFaultDistance(lpGraph, bLogLog ? 0 : lpGraph.iTimeAxis, dSlope, dIntercept));
+            }
+            else if (iCalc == iCALC_CHANNEL_WIDTH)
+            {
+                // Linear flow, delta-p = m sqrt(dt), has the derivative m sqrt(dt) / 2; flow to
+                // both sides w = 8.128 q B / (m h) sqrt(mu / (k phi ct)), to one side (U-shaped) twice that.
+                double dConstant = lpLayer.BoundGeom.iBoundaryType == iBOUNDARY_U_SHAPE ? 16.256 : 8.128;
+                lpIDs.Add(CParameterTable.iDISTANCE);
+                lpValues.Add(dConstant * dRate * dFVF / (2.0 * dLevel * lpLayer.RockProp.fLayerThickness) * Math.Sqrt(dViscosity / (dPerm * lpLayer.RockProp.fAvPorosity * dCompress)));
+            }
+            else if (iCalc == iCALC_DRAINAGE_AREA)
+            {
+                // Pseudo-steady state: dp/dt = 0.2339 q B / (phi ct h A), A in ft^2 (43560 to the acre).
+                lpIDs.Add(CParameterTable.iDRAINAGE_AREA);
+                lpValues.Add(0.2339 * dRate * dFVF / (lpLayer.RockProp.fAvPorosity * dCompress * lpLayer.RockProp.fLayerThickness * dLevel) / 43560.0);
+            }
+            else if (iCalc == iCALC_BOUNDARY_DISTANCE)
+            {
+                // Steady state with the constant-pressure boundary at L:
+                // delta-p = 141.2 q B mu / (k h) [ln(2 L / rw) + S].
+                double dDeltaP = bLogLog ? dLevel : lpLine.dIntercept;
+                double dUnit = 141.2 * dRate * dFVF * dViscosity / (dPerm * lpLayer.RockProp.fLayerThickness);
+                lpIDs.Add(CParameterTable.iDISTANCE);
+                lpValues.Add(0.5 * Reservoir.lpWells[iCurrentWell].fWellboreRadius * Math.Exp(dDeltaP / dUnit - fStoredLineResult(CParameterTable.iSKIN)));
             }
             lpLine.iNumberOfResults = lpIDs.Count;
             lpLine.iResultID = lpIDs.ToArray();
@@ -216,13 +282,14 @@ namespace PanSysData
         }   //  bFitRegimeLine()
 
         /// <summary>
-        /// The points a line is fitted to: the selected points of the graph's data (dataset 0),
-        /// or all of them where none is selected; on the log-log plot as log10 of both.
+        /// The points a line is fitted to: the selected points of the graph's data (their rows
+        /// in dataset iDataSet, 0 the data), or all of them where none is selected; on the
+        /// log-log plot as log10 of both.
         /// </summary>
-        public void GetLinePoints(GRAPH lpGraph, out double[] dX, out double[] dY)
+        public void GetLinePoints(GRAPH lpGraph, out double[] dX, out double[] dY, int iDataSet = 0)
         {
-            double[] dAllX = lpGraph.lpDataSets[0].lpPlotData[0].lpDataBuffer[0];
-            double[] dAllY = lpGraph.lpDataSets[0].lpPlotData[1].lpDataBuffer[0];
+            double[] dAllX = lpGraph.lpDataSets[iDataSet].lpPlotData[0].lpDataBuffer[0];
+            double[] dAllY = lpGraph.lpDataSets[iDataSet].lpPlotData[1].lpDataBuffer[0];
             List<int> lpRows = new List<int>();
             for (int i = 0; lpGraph.lpSelectedPoints != null && i < Math.Min(lpGraph.iNumSelectedPoints, lpGraph.lpSelectedPoints.Length); i++)
                 if (lpGraph.lpSelectedPoints[i].iDataSet == 0 && lpGraph.lpSelectedPoints[i].lPoint < dAllX.Length)
@@ -302,7 +369,7 @@ namespace PanSysData
             LAYER lpLayer = Reservoir.lpLayers[iCurrentLayer];
             double dRate, dFVF, dViscosity, dCompress;
             GetFlowProperties(out dRate, out dFVF, out dViscosity, out dCompress);
-            double dPerm = dSemilogPermeability(lpLine.dSlope, dRate, dFVF, dViscosity, lpLayer.RockProp.fLayerThickness);
+            double dPerm = dRadialPermeability(lpLine.dSlope);
 
             int iFP = lpAnalysisTPR.tpTestPeriod[iAnalysisTP[0]].iStartFlowPeriod;
             double dDeltaP1hr = lpLine.dSlope * dTimeFunctionValue(lpGraph.iTimeAxis, lpAnalysisTPR, iFP, 1.0) + lpLine.dIntercept;
@@ -323,6 +390,58 @@ namespace PanSysData
                 lpValues.Add(iPseudoPressureType == 1 ? Math.Sqrt(dPStar) : dPStar);
             }
         }   //  SemilogRadialResults()
+
+        /// <summary>
+        /// Permeability (md) from the semilog slope m of radial flow (per log cycle, either
+        /// sign): dSemilogPermeability, or on gas pseudo-pressure (psia^2/cp)
+        /// k = 1637 q T / (|m| h) with q in Mscf/d and T the layer's temperature in degrees Rankine.
+        /// </summary>
+        private double dRadialPermeability(double dSlope)
+        {
+            double dRate, dFVF, dViscosity, dCompress;
+            GetFlowProperties(out dRate, out dFVF, out dViscosity, out dCompress);
+            LAYER lpLayer = Reservoir.lpLayers[iCurrentLayer];
+            if (iPseudoPressureType == 2 && Reservoir.iFluidType == (int)Enums.FluidInPlaceType.iFLUIDTYPE_GAS)
+                return 1637.0 * dRate * (lpLayer.RockProp.fLayerTemperature + 459.67) / (Math.Abs(dSlope) * lpLayer.RockProp.fLayerThickness);
+            return dSemilogPermeability(dSlope, dRate, dFVF, dViscosity, lpLayer.RockProp.fLayerThickness);
+        }   //  dRadialPermeability()
+
+        /// <summary>
+        /// Distance (ft) to a sealing fault from its semilog line delta-p = dSlope x + dIntercept
+        /// (x the time function iTimeAxis): the line meets the radial-flow line of the layer's
+        /// permeability and skin (SemilogRadialResults solved for delta-p at one hour) at the
+        /// elapsed time tx, and L = 0.01217 sqrt(k tx / (phi mu ct)).
+        /// </summary>
+        private double dFaultDistance(GRAPH lpGraph, int iTimeAxis, double dSlope, double dIntercept)
+        {
+            TPR_DATA lpAnalysisTPR = lpGetAnalysisTPR();
+            int iFP = lpAnalysisTPR.tpTestPeriod[iAnalysisTP[0]].iStartFlowPeriod;
+            double dRate, dFVF, dViscosity, dCompress;
+            GetFlowProperties(out dRate, out dFVF, out dViscosity, out dCompress);
+            double dPerm = fStoredLineResult(CParameterTable.iPERMEABILITY);
+            double dPorosity = Reservoir.lpLayers[iCurrentLayer].RockProp.fAvPorosity;
+            double dRw = Reservoir.lpWells[iCurrentWell].fWellboreRadius;
+            double dRadialSlope = Math.Sign(dSlope) * dRadialPermeability(1.0) / dPerm;
+            double dSkin = fStoredLineResult(CParameterTable.iSKIN);
+            if (igTestType == iTEST_BUILDUP && lpGraph.fTp > 0.0)
+                dSkin -= 1.151 * Math.Log10((lpGraph.fTp + 1.0) / lpGraph.fTp);
+            double dDeltaP1hr = Math.Abs(dRadialSlope) * (dSkin / 1.151 + Math.Log10(dPerm / (dPorosity * dViscosity * dCompress * dRw * dRw)) - 3.23);
+            double dRadialIntercept = dDeltaP1hr - dRadialSlope * dTimeFunctionValue(iTimeAxis, lpAnalysisTPR, iFP, 1.0);
+            double dCross = (dRadialIntercept - dIntercept) / (dSlope - dRadialSlope);
+            // The elapsed time where the time function is dCross: bisection in log10 time
+            // (-6..7), the time function rising or (Horner) falling with time.
+            double dLow = -6.0, dHigh = 7.0;
+            bool bRising = dTimeFunctionValue(iTimeAxis, lpAnalysisTPR, iFP, 10.0) > dTimeFunctionValue(iTimeAxis, lpAnalysisTPR, iFP, 1.0);
+            for (int i = 0; i < 60; i++)
+            {
+                double dMid = 0.5 * (dLow + dHigh);
+                if ((dTimeFunctionValue(iTimeAxis, lpAnalysisTPR, iFP, Math.Pow(10.0, dMid)) < dCross) == bRising)
+                    dLow = dMid;
+                else
+                    dHigh = dMid;
+            }
+            return 0.01217 * Math.Sqrt(dPerm * Math.Pow(10.0, dLow) / (dPorosity * dViscosity * dCompress));
+        }   //  dFaultDistance()
 
         /// <summary>
         /// The rate change of the analysed flow period (STB/d or Mscf/d) and the fluid's volume

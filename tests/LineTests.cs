@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using PanSysData;
@@ -140,6 +141,8 @@ namespace PanSystem.Tests
                 Assert.Equal(1.0, lpLine.dSlope);
                 Assert.Equal(CPanSysGlobalData.dUnitSlopeStorage(500.0, 1.25, 1.0, Math.Pow(10.0, lpLine.dIntercept)), dResult(lpLine, CParameterTable.iWELLBORE_STORAGE));
 
+                // Radial flow on the log-log plot: k from the derivative's level m / ln 10.
+                CDialogDriver.SelectBox(frmMain, 10.0, 72.0);
                 CDialogDriver.Run<CFrmEditRegime>(frmMain.mnuAnalysisEditRegime.PerformClick, frm =>
                 {
                     Get<RadioButton>(frm, "rdb_RegimeType2").Checked = true;
@@ -147,10 +150,8 @@ namespace PanSystem.Tests
                 });
                 lpLine = CurrentLine(CobjPS);
                 Assert.Equal(1, lpLine.iRegimeIndex);
-                Assert.Equal(0, lpLine.iNumberOfResults);
-                Assert.NotEqual(1.0, lpLine.dSlope);
-                frmMain.mnuAnalysisConfirmResults.PerformClick();
-                Assert.Contains(objQuiet.lpMessages, s => s.Contains("no results"));
+                Assert.Equal(0.0, lpLine.dSlope);
+                Assert.InRange(dResult(lpLine, CParameterTable.iPERMEABILITY), 48.5, 51.5);
 
                 CDialogDriver.Run<CFrmEditRegime>(frmMain.mnuAnalysisEditRegime.PerformClick, frm => Click(frm, "btn_Delete"));
                 Assert.False(CobjPS.bGetCurrentLine(out lpLine));
@@ -163,6 +164,8 @@ namespace PanSystem.Tests
             WithSample(PLOTTYPE.SEMILOG, (frmMain, objQuiet) =>
             {
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                // The layer's table is built, then replaced.
+                Assert.True(CobjPS.bSetValidLines());
                 RULES_TABLE2 Table = new RULES_TABLE2();
                 Table.lpRegimeEntries = Enumerable.Range(0, 10).Select(i => new REGIME_ENTRY { iStringIndex = (short)(1024 + 10 + i), iRegimeID = (short)i }).ToArray();
                 Table.LineTable = new LINE_TABLE[CPanSysGlobalData.iNO_OF_ROWS];
@@ -224,6 +227,93 @@ namespace PanSystem.Tests
                 Assert.Equal("Mechanical skin", CobjPS.lpTPR.lpColData[1].szDataName);
                 Assert.Equal(7, CobjPS.lpTPR.lNoOfDataRows);
             });
+        }
+
+        [Fact]
+        public void CartesianStorageLineGivesTheSamplesStorage()
+        {
+            WithSample(PLOTTYPE.CARTESIAN, (frmMain, objQuiet) =>
+            {
+                CDialogDriver.SelectBox(frmMain, 0.001, 0.003);
+                NewLine(frmMain, 1);
+                Assert.InRange(dResult(CurrentLine(frmMain.CobjPS), CParameterTable.iWELLBORE_STORAGE), 0.0095, 0.0115);
+            });
+        }
+
+        [Fact]
+        public void RadialFlowOnGasPseudoPressureTakesTheGasForm()
+        {
+            CDialogDriver.WithSample("gas-flow-after-flow.txt", (frmMain, objQuiet) =>
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                CDialogDriver.Run<CFrmPseudoP>(frmMain.mnuAnalysisPressureTransform.PerformClick, frm =>
+                {
+                    Get<RadioButton>(frm, "rdb_Pseudo_Pressure").Checked = true;
+                    Click(frm, "btn_OK");
+                });
+                CobjPS.iCurrentPlot = CobjPS.iFindGraph(PLOTTYPE.SEMILOG, 0);
+                NewLine(frmMain, 1);
+                // k = 1637 q T / (|m| h): 1000 Mscf/d, 200 degF, 30 ft.
+                LINE_DATA lpLine = CurrentLine(CobjPS);
+                Assert.Equal(1637.0 * 1000.0 * 659.67 / (Math.Abs(lpLine.dSlope) * 30.0), dResult(lpLine, CParameterTable.iPERMEABILITY), 6);
+            });
+        }
+
+        /// <summary>
+        /// A drawdown at 500 STB/d of the oil sample's well and layer, k 50 md and S 3 stated,
+        /// whose delta-p is that of radial flow and then the late-time line of iBoundary: a
+        /// sealing fault 200 ft away, a channel 400 ft wide, a closed 40 acres, a constant-pressure
+        /// boundary 300 ft away. Returns the file's path.
+        /// </summary>
+        private static string szBoundaryDrawdown(int iBoundary)
+        {
+            double m = 162.6 * 500.0 * 1.25 * 1.2 / (50.0 * 50.0);
+            Func<double, double> dRadial = t => m * (Math.Log10(t) + Math.Log10(50.0 / (0.15 * 1.2 * 1.5e-5 * 0.35 * 0.35)) - 3.23 + 3.0 / 1.151);
+            double dFault = 200.0 * 200.0 * 0.15 * 1.2 * 1.5e-5 / (0.000148 * 50.0);
+            double dLinear = 8.128 * 500.0 * 1.25 / (400.0 * 50.0) * Math.Sqrt(1.2 / (50.0 * 0.15 * 1.5e-5));
+            double dPss = 0.2339 * 500.0 * 1.25 / (0.15 * 1.5e-5 * 50.0 * 40.0 * 43560.0);
+            double dSteady = 141.2 * 500.0 * 1.25 * 1.2 / (50.0 * 50.0) * (Math.Log(2.0 * 300.0 / 0.35) + 3.0);
+            Func<double, double> dDeltaP =
+                iBoundary == CPanSysGlobalData.iBOUNDARY_SINGLE_FAULT ? t => t < dFault ? dRadial(t) : dRadial(dFault) + 2.0 * m * Math.Log10(t / dFault) :
+                iBoundary == CPanSysGlobalData.iBOUNDARY_CHANNEL ? t => t < 50.0 ? dRadial(t) : dRadial(50.0) + dLinear * (Math.Sqrt(t) - Math.Sqrt(50.0)) :
+                iBoundary == CPanSysGlobalData.iBOUNDARY_CLOSED ? t => t < 50.0 ? dRadial(t) : dRadial(50.0) + dPss * (t - 50.0) :
+                (Func<double, double>)(t => Math.Min(dRadial(t), dSteady));
+            string szFile = Path.GetTempFileName();
+            string[] szRows = Enumerable.Range(0, 301).Select(i => Math.Pow(10.0, -2.0 + i / 60.0))
+                .Select(t => String.Format(CultureInfo.InvariantCulture, "{0}\t{1}\t500", t, 5000.0 - dDeltaP(t))).ToArray();
+            File.WriteAllLines(szFile, File.ReadLines(CDialogDriver.szDataFile("oil-drawdown-buildup.txt")).Take(7)
+                .Concat(new[] { "Permeability = 50 md", "Skin = 3", "Time(hr)\tPressure(psia)\tRate(STB/d)", "0\t5000\t500" }).Concat(szRows));
+            return szFile;
+        }
+
+        [Theory]
+        [InlineData(CPanSysGlobalData.iBOUNDARY_SINGLE_FAULT, PLOTTYPE.SEMILOG, 2, CParameterTable.iDISTANCE, 200.0)]
+        [InlineData(CPanSysGlobalData.iBOUNDARY_SINGLE_FAULT, PLOTTYPE.LOGLOG, 3, CParameterTable.iDISTANCE, 200.0)]
+        [InlineData(CPanSysGlobalData.iBOUNDARY_CHANNEL, PLOTTYPE.LOGLOG, 3, CParameterTable.iDISTANCE, 400.0)]
+        [InlineData(CPanSysGlobalData.iBOUNDARY_CLOSED, PLOTTYPE.CARTESIAN, 2, CParameterTable.iDRAINAGE_AREA, 40.0)]
+        [InlineData(CPanSysGlobalData.iBOUNDARY_CLOSED, PLOTTYPE.LOGLOG, 3, CParameterTable.iDRAINAGE_AREA, 40.0)]
+        [InlineData(CPanSysGlobalData.iBOUNDARY_CONSTANT_PRESSURE, PLOTTYPE.SEMILOG, 2, CParameterTable.iDISTANCE, 300.0)]
+        [InlineData(CPanSysGlobalData.iBOUNDARY_CONSTANT_PRESSURE, PLOTTYPE.LOGLOG, 3, CParameterTable.iDISTANCE, 300.0)]
+        public void BoundaryRegimeLineGivesItsBoundary(int iBoundary, int iPlotType, int iButton, int iCode, double dExpected)
+        {
+            string szFile = szBoundaryDrawdown(iBoundary);
+            try
+            {
+                CDialogDriver.WithSample(szFile, (frmMain, objQuiet) =>
+                {
+                    CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                    CobjPS.Reservoir.lpLayers[0].BoundGeom.iBoundaryType = iBoundary;
+                    CobjPS.iCurrentPlot = CobjPS.iFindGraph(iPlotType, 0);
+                    CDialogDriver.SelectBox(frmMain, 200.0, 1000.0);
+                    NewLine(frmMain, iButton);
+                    Assert.InRange(dResult(CurrentLine(CobjPS), iCode) / dExpected, 0.99, 1.01);
+                    Assert.Empty(objQuiet.lpMessages);
+                });
+            }
+            finally
+            {
+                File.Delete(szFile);
+            }
         }
 
         [Fact]

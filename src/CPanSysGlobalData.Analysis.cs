@@ -267,6 +267,12 @@ namespace PanSysData
         }   //  iRulesRow()
 
         /// <summary>
+        /// The model and boundary type AnalysisMethodsList was last built for (-1 before).
+        /// </summary>
+        public int iMethodsModelType = -1;
+        public int iMethodsBoundaryType = -1;
+
+        /// <summary>
         /// Builds AnalysisMethodsList for a model and boundary: lpRegimeEntries, the regimes in
         /// time order (iStringIndex = ePLibStringMax + the ST_REGIME_STRING number, iRegimeID its
         /// position, iRegimeType the bits 1 &lt;&lt; row of the plots where it is a straight line,
@@ -318,6 +324,8 @@ namespace PanSysData
                 Table.TimeMarkTable[iRow] = new TMARK_TABLE { iNoOfTimeMarks = (short)iNoOfIntersects, lpTMarks = lpMarks };
             }
             AnalysisMethodsList = Table;
+            iMethodsModelType = iModelType;
+            iMethodsBoundaryType = iBoundaryType;
             return true;
         }   //  bCreateAnalysisMethodList()
         #endregion

@@ -66,15 +66,16 @@ namespace PanSysData
         /// <summary>
         /// Sets lpLTable, iNoValid and iValidLines to the regimes that give a straight line on the
         /// current plot, building the method table of the current layer's model and boundary first
-        /// where there is none. False where the plot has no such regime.
+        /// where there is none or it was built for another model or boundary. False where the
+        /// plot has no such regime.
         /// </summary>
         public bool bSetValidLines()
         {
             if (iCurrentPlot < 0)
                 return false;
-            if (AnalysisMethodsList.lpRegimeEntries == null)
+            LAYER lpLayer = Reservoir.lpLayers[iCurrentLayer];
+            if (AnalysisMethodsList.lpRegimeEntries == null || lpLayer.ResModel.iModelType != iMethodsModelType || lpLayer.BoundGeom.iBoundaryType != iMethodsBoundaryType)
             {
-                LAYER lpLayer = Reservoir.lpLayers[iCurrentLayer];
                 if (!bCreateAnalysisMethodList(lpLayer.ResModel.iModelType, lpLayer.BoundGeom.iBoundaryType))
                     return false;
             }

@@ -317,6 +317,24 @@ namespace PanSystem.Tests
         }
 
         [Fact]
+        public void NewLineOffersTheBoundaryModelsRegimeAndCancelKeepsTheGeometry()
+        {
+            WithSample(PLOTTYPE.SEMILOG, (frmMain, objQuiet) =>
+            {
+                NewLine(frmMain, 1);
+                Func<int, ToolStripItem> mnuGeometry = i => frmMain.mnuModelBoundary.DropDownItems.Cast<ToolStripItem>().First(m => (int)m.Tag == i);
+                CDialogDriver.Run<CFrmGenBound1>(mnuGeometry(1).PerformClick, frm => Click(frm, "btn_Ok"));
+                CDialogDriver.Run<CFrmLineDefMultiple>(frmMain.mnuAnalysisNewLine.PerformClick, frm =>
+                {
+                    Assert.Equal("Single sealing fault", Get<RadioButton>(frm, "rdb_LineType2").Text);
+                    Click(frm, "btn_Cancel");
+                });
+                CDialogDriver.Run<CFrmGenBound2>(mnuGeometry(2).PerformClick, frm => Click(frm, "btn_Cancel"));
+                Assert.Equal(1, frmMain.CobjPS.Reservoir.lpLayers[0].BoundGeom.iBoundaryType);
+            });
+        }
+
+        [Fact]
         public void DrawdownLineAndSelectedPointsFollowTheRules()
         {
             CPanSysGlobalData CobjPS = new CPanSysGlobalData(new CQuietPanUtils());

@@ -72,13 +72,15 @@ namespace TorraRo
 
         /// <summary>
         /// Model > Boundary model: the dialog of the layer's geometry (a geometry sub-item sets it
-        /// first); OK stores the chosen model in the current interpretation.
+        /// first); OK stores the chosen model in the current interpretation, Cancel gives the layer
+        /// back the geometry it had.
         /// </summary>
         private void mnuModelBoundary_Click(object sender, EventArgs e)
         {
             if (CobjPS.iCurrentPlot < 0)
                 return;
             int iGeometry = (int)((ToolStripItem)sender).Tag;
+            int iPrevGeometry = CobjPS.Reservoir.lpLayers[CobjPS.iCurrentLayer].BoundGeom.iBoundaryType;
             if (iGeometry >= 0)
                 CobjPS.Reservoir.lpLayers[CobjPS.iCurrentLayer].BoundGeom.iBoundaryType = iGeometry;
             int iInterp = CobjPS.igCurrentInterpretation[CobjPS.iCurrentLayer];
@@ -102,7 +104,10 @@ namespace TorraRo
             using (frmBound)
             {
                 if (frmBound.ShowDialog(this) != DialogResult.OK)
+                {
+                    CobjPS.Reservoir.lpLayers[CobjPS.iCurrentLayer].BoundGeom.iBoundaryType = iPrevGeometry;
                     return;
+                }
             }
             CobjPS.gInterpretation[CobjPS.iCurrentLayer][iInterp].iGenBoundType = CobjPS.iGenBoundType;
             CobjPS.bgDataToSave = true;

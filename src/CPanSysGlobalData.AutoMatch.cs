@@ -351,13 +351,16 @@ namespace PanSysData
         /// <summary>
         /// Applies a box from dT1 to dT2 (elapsed time) on the current plot to its selected points
         /// (GRAPH.lpSelectedPoints, lPoint the row of the analysed period, bWeight the weight
-        /// type), as iBoxSelectType, iBoxWeightType and iRequiredNumberOfBoxPts say.
+        /// type), as iBoxSelectType, iBoxWeightType and iRequiredNumberOfBoxPts say. False, the
+        /// selection unchanged, where the box holds no points of the data.
         /// </summary>
-        public void ApplyBoxSelection(double dT1, double dT2)
+        public bool ApplyBoxSelection(double dT1, double dT2)
         {
             GRAPH lpGraph = lpAnalysisPlots.Graphs[iCurrentPlot];
             TPR_DATA lpTPR = null;
             GetTPRForSelection(ref lpTPR);
+            if (lpUsableRows(0, dT1, dT2).Count == 0)
+                return false;
             double[] dT = dAutoDeltaT;
             System.Collections.Generic.List<SELPOINT> lpKept = new System.Collections.Generic.List<SELPOINT>();
             for (int i = 0; i < lpGraph.iNumSelectedPoints; i++)
@@ -380,6 +383,7 @@ namespace PanSysData
             }
             lpGraph.lpSelectedPoints = lpKept.ToArray();
             lpGraph.iNumSelectedPoints = lpKept.Count;
+            return true;
         }   //  ApplyBoxSelection()
 
         /// <summary>

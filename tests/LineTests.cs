@@ -335,6 +335,19 @@ namespace PanSystem.Tests
         }
 
         [Fact]
+        public void ABoxWithoutPointsSaysSoAndKeepsTheSelection()
+        {
+            WithSample(PLOTTYPE.SEMILOG, (frmMain, objQuiet) =>
+            {
+                GRAPH lpGraph = frmMain.CobjPS.lpAnalysisPlots.Graphs[frmMain.CobjPS.iCurrentPlot];
+                int iSelected = lpGraph.iNumSelectedPoints;
+                CDialogDriver.SelectBox(frmMain, 50.0, 50.5);
+                Assert.Contains(objQuiet.lpMessages, s => s.Contains("holds no points"));
+                Assert.Equal(iSelected, lpGraph.iNumSelectedPoints);
+            });
+        }
+
+        [Fact]
         public void DrawdownLineAndSelectedPointsFollowTheRules()
         {
             CPanSysGlobalData CobjPS = new CPanSysGlobalData(new CQuietPanUtils());

@@ -233,7 +233,8 @@ namespace TorraRo
             if (!CobjPS.bPromptforReservoirVariable(CParameterTable.iBOX_START_TIME, ref dStart) ||
                 !CobjPS.bPromptforReservoirVariable(CParameterTable.iBOX_END_TIME, ref dEnd))
                 return;
-            CobjPS.ApplyBoxSelection(Math.Min(dStart, dEnd), Math.Max(dStart, dEnd));
+            if (!CobjPS.ApplyBoxSelection(Math.Min(dStart, dEnd), Math.Max(dStart, dEnd)))
+                CobjPS.objPanUtils.bHandleError(IPanUtils.iERROR_MSG, "ST_LINE_ERROR5");
             RefreshAllPlots();
         }   //  mnuAnalysisBoxSelection_Click()
         #endregion

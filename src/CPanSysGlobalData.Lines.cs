@@ -566,7 +566,7 @@ namespace PanSysData
 
         /// <summary>
         /// Stores the rows of lpTPR with a positive time, in time order, as the variable-skin table
-        /// of the current layer and well.
+        /// of the current layer and well; variable skin is in use where it has any.
         /// </summary>
         public void StoreSkinTableTPR()
         {
@@ -583,6 +583,7 @@ namespace PanSysData
             for (int i = 0; i < lpRows.Count; i++)
                 for (int iCol = 0; iCol < 4; iCol++)
                     dTable[iCol][i] = lpTPR.lpColData[iCol].lpDataBuffer[0][lpRows[i]];
+            bgUseVariableSkin = lpRows.Count > 0;
             bgDataToSave = true;
         }   //  StoreSkinTableTPR()
 

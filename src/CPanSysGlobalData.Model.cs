@@ -62,7 +62,9 @@ namespace PanSysData
         /// OilPVT.fOilFVF) where lpModel leaves it at zero. GEN_MODEL_DATA has no viscosity,
         /// compressibility or wellbore radius: they come from the layer's OilPVT.fOilViscosity (cp),
         /// OilPVT.fSystemCompress (total compressibility ct, 1/psi) and the well's fWellboreRadius
-        /// (ft). dNonDarcySkin is not used.
+        /// (ft). dNonDarcySkin is not used. With variable skin (bgUseVariableSkin) the skin and
+        /// storage at each time are those in force then by the layer's skin table of the current
+        /// well (SkinTable[iCurrentWell]: the last row whose time is not after it).
         ///
         /// Gas is left out: for a gas or gas-condensate reservoir (Reservoir.iFluidType 1 or 2,
         /// rates in Mscf/d and pseudo-pressures needed) nothing is generated and false is
@@ -118,6 +120,18 @@ namespace PanSysData
             for (int i = 0; i < iNoOfPoints; i++)
             {
                 double dT = dTimes[i];
+                if (bgUseVariableSkin)
+                {
+                    // The skin and storage of the skin table's last row not after dT; lpModel's
+                    // before its first row, and its storage where the row gives none.
+                    SKINTABLE lpTable = lpLayer.SkinTable[iCurrentWell];
+                    int iRow = -1;
+                    while (iRow + 1 < lpTable.iNoInTable && lpTable.lpTime[iRow + 1] <= dT)
+                        iRow++;
+                    dSkin = iRow < 0 ? lpModel.dSkin : lpTable.lpDarcySkin[iRow];
+                    double dStorage = iRow >= 0 && lpTable.lpWellboreStorage[iRow] > 0.0 ? lpTable.lpWellboreStorage[iRow] : lpModel.dWellboreStorage;
+                    dCD = dCD_CONSTANT * dStorage / (dPorosity * dCt * dThickness * dRw * dRw);
+                }
                 double dDrop = 0.0;
                 double dSandfaceRate = 0.0;
                 double dPrevRate = 0.0;

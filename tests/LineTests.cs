@@ -348,6 +348,35 @@ namespace PanSystem.Tests
         }
 
         [Fact]
+        public void VariableSkinChangesTheGeneratedBuildupAfterTheTablesStepOnly()
+        {
+            WithSample(PLOTTYPE.SEMILOG, (frmMain, objQuiet) =>
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                CFrmMatch1 frmMatch = QuickMatchTests.frmOpenQuickMatch(frmMain);
+                QuickMatchTests.Calculate(frmMain, frmMatch, "50");
+                GEN_DATA lpConstant = (GEN_DATA)CobjPS.lpOtherGenerateSet;
+                // Skin 3 from the start, 0 from 100 h on.
+                CDialogDriver.Run<CFrmSkinTable>(frmMain.mnuAnalysisSkinTable.PerformClick, frm =>
+                {
+                    VirtualGrid vgrid = frm.Controls.Find("pnl_SkinTable_Grid", true)[0].Controls.OfType<VirtualGrid>().Single();
+                    vgrid[0, 0].Value = 0.001; vgrid[1, 0].Value = 3.0;
+                    vgrid[0, 1].Value = 100.0; vgrid[1, 1].Value = 0.0;
+                    Click(frm, "btn_OK");
+                });
+                Assert.True(CobjPS.bgUseVariableSkin);
+                QuickMatchTests.Calculate(frmMain, frmMatch, "50");
+                GEN_DATA lpVariable = (GEN_DATA)CobjPS.lpOtherGenerateSet;
+                for (int i = 0; i < lpConstant.iNoOfPoints; i++)
+                {
+                    double dChange = Math.Abs(lpVariable.dPressure[i] - lpConstant.dPressure[i]);
+                    Assert.True(lpConstant.dTime[i] < 100.0 ? dChange == 0.0 : dChange > 1e-3, lpConstant.dTime[i] + " h: " + dChange);
+                }
+                Get<Button>(frmMatch, "btn_Cancel").PerformClick();
+            });
+        }
+
+        [Fact]
         public void DrawdownLineAndSelectedPointsFollowTheRules()
         {
             CPanSysGlobalData CobjPS = new CPanSysGlobalData(new CQuietPanUtils());

@@ -25,7 +25,7 @@ namespace PanSystem.Tests
         /// <summary>
         /// Opens the modeless quick match and waits until it is filled.
         /// </summary>
-        private static CFrmMatch1 frmOpenQuickMatch(CFrmMain frmMain)
+        internal static CFrmMatch1 frmOpenQuickMatch(CFrmMain frmMain)
         {
             frmMain.mnuModelQuickMatch.PerformClick();
             CFrmMatch1 frm = null;
@@ -36,7 +36,7 @@ namespace PanSystem.Tests
         /// <summary>
         /// Sets k, S, C and clicks Calculate; waits for the progress window's worker to finish.
         /// </summary>
-        private static void Calculate(CFrmMain frmMain, CFrmMatch1 frm, string szK)
+        internal static void Calculate(CFrmMain frmMain, CFrmMatch1 frm, string szK)
         {
             frm.txt_1.Text = szK;
             frm.txt_2.Text = "3";

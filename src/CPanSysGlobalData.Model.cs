@@ -41,10 +41,12 @@ namespace PanSysData
         private static readonly double[] lpGaussWeights = lpGetGaussWeights(27);
 
         /// <summary>
-        /// Fills a GEN_DATA with the response of the layer's default model (homogeneous,
-        /// infinite-acting radial flow of one well with wellbore storage and skin) to the rate
-        /// history of lpTPR, at the times dTimes. Boundaries and the other reservoir models are
-        /// not modelled: the layer's ResModel and BoundGeom are not read.
+        /// Fills a GEN_DATA with the response of the layer's default model (homogeneous radial
+        /// flow of one well with wellbore storage and skin) to the rate history of lpTPR, at the
+        /// times dTimes, inside the layer's boundary (BoundGeom.iBoundaryType, its model
+        /// lpModel.iGenBoundType and the distances of dBoundaryDistances; see bGetBoundary;
+        /// geometry 0 infinite-acting). The other reservoir models are not modelled: the layer's
+        /// ResModel is not read. A negative skin acts as the effective wellbore radius rw e^-S.
         ///
         /// Flow periods: lpTPR.lpFlowPeriods[j].fTime is the START time of period j in hours, on
         /// the same clock as the TPR's data (CFrmChangeT0 moves T0 of the analysed period by writing
@@ -79,7 +81,8 @@ namespace PanSysData
         /// <param name="dTimes">The times to compute at (hours, the TPR's clock).</param>
         /// <param name="lpLayer">The layer modelled.</param>
         /// <param name="lpWell">The well modelled.</param>
-        /// <returns>False for a gas reservoir, missing data or a parameter that is not positive.</returns>
+        /// <returns>False for a gas reservoir, missing data, a parameter that is not positive or a
+        /// boundary that bGetBoundary refuses.</returns>
         public bool bGenerateModelResponse(ref GEN_DATA lpGen, GEN_MODEL_DATA lpModel, TPR_DATA lpTPR,
             double[] dTimes, LAYER lpLayer, WELL lpWell)
         {
@@ -100,6 +103,9 @@ namespace PanSysData
 
             if (dThickness <= 0.0 || dPorosity <= 0.0 || dFVF <= 0.0 || dViscosity <= 0.0 ||
                 dCt <= 0.0 || dRw <= 0.0 || dPerm <= 0.0 || lpModel.dWellboreStorage < 0.0)
+                return false;
+            CBoundary lpBound;
+            if (!bGetBoundary(lpModel, lpLayer, dRw, out lpBound))
                 return false;
 
             // tD per hour, psi per (STB/d of rate change and unit pD), and CD.
@@ -137,8 +143,8 @@ namespace PanSysData
                     if (dTD <= 0.0 || dRateChange == 0.0)
                         continue;
 
-                    dDrop += dRateChange * dPwdHomogeneous(dTD, dCD, dSkin);
-                    dSandfaceRate += dRateChange * dSandfaceRateHomogeneous(dTD, dCD, dSkin);
+                    dDrop += dRateChange * dPwdHomogeneous(dTD, dCD, dSkin, lpBound);
+                    dSandfaceRate += dRateChange * dSandfaceRateHomogeneous(dTD, dCD, dSkin, lpBound);
                 }
 
                 lpPressure[i] = lpModel.dPi - dPressureFactor * dDrop;
@@ -161,36 +167,288 @@ namespace PanSysData
         }   //  bGenerateModelResponse()
 
         /// <summary>
+        /// The side types of each modelled boundary model, by BoundGeom.iBoundaryType * 100 +
+        /// iGenBoundType (the boundary dialog's choice): a letter per side L1.. (S sealing, C
+        /// constant pressure). Single boundary L1; parallel boundaries L1 and L2 on either side;
+        /// U shape L1 and L2 the parallel sides, L3 the closed end; rectangle L1 and L3 opposite,
+        /// L2 and L4 opposite; circle L1 its radius. Leaky sides and the geometries 12, 15, 16
+        /// and 17 are not here (README).
+        /// </summary>
+        private static readonly System.Collections.Generic.Dictionary<int, string> lpBoundarySides = new System.Collections.Generic.Dictionary<int, string> {
+            { 100, "S" }, { 101, "C" }, { 200, "SS" }, { 209, "SC" }, { 210, "CC" },
+            { 800, "SSS" }, { 804, "SSS" }, { 821, "SSC" }, { 822, "CCS" }, { 829, "CCC" },
+            { 1000, "SSSS" }, { 1007, "SSSS" }, { 1008, "SSSC" }, { 1018, "SSCC" }, { 1029, "CCCC" },
+            { 1100, "S" }, { 1135, "C" } };
+
+        /// <summary>
+        /// The distances L1..L4 (ft) of the model: lpModel's dL1..dL4, each taken from the layer
+        /// (BoundGeom.fL1..fL4) where lpModel leaves it at zero.
+        /// </summary>
+        public static double[] dBoundaryDistances(GEN_MODEL_DATA lpModel, LAYER lpLayer)
+        {
+            BOUND_GEOM lpGeom = lpLayer.BoundGeom;
+            return new double[] { lpModel.dL1 > 0.0 ? lpModel.dL1 : lpGeom.fL1, lpModel.dL2 > 0.0 ? lpModel.dL2 : lpGeom.fL2,
+                lpModel.dL3 > 0.0 ? lpModel.dL3 : lpGeom.fL3, lpModel.dL4 > 0.0 ? lpModel.dL4 : lpGeom.fL4 };
+        }   //  dBoundaryDistances()
+
+        /// <summary>
+        /// The layer's boundary for the kernel: null (infinite-acting) for geometry 0, else its
+        /// sides from lpBoundarySides for lpModel.iGenBoundType and the distances of
+        /// dBoundaryDistances over dRw. False where that boundary model is not modelled or a
+        /// distance does not lie beyond the (effective, rw e^-S for S &lt; 0) wellbore radius.
+        /// </summary>
+        public static bool bGetBoundary(GEN_MODEL_DATA lpModel, LAYER lpLayer, double dRw, out CBoundary lpBound)
+        {
+            lpBound = null;
+            int iGeometry = lpLayer.BoundGeom.iBoundaryType;
+            if (iGeometry == iBOUNDARY_INFINITE)
+                return true;
+            string szSides;
+            if (!lpBoundarySides.TryGetValue(iGeometry * 100 + lpModel.iGenBoundType, out szSides))
+                return false;
+            double[] dL = dBoundaryDistances(lpModel, lpLayer);
+            lpBound = new CBoundary { iGeometry = iGeometry };
+            for (int i = 0; i < szSides.Length; i++)
+            {
+                if (!(dL[i] > dRw * Math.Exp(-Math.Min(lpModel.dSkin, 0.0))))
+                    return false;
+                lpBound.dLD[i] = dL[i] / dRw;
+                lpBound.dSign[i] = szSides[i] == 'S' ? 1.0 : -1.0;
+            }
+            return true;
+        }   //  bGetBoundary()
+
+        /// <summary>
         /// Dimensionless wellbore pressure pwD(tD) of a well at constant surface rate in a
         /// homogeneous infinite-acting reservoir with dimensionless wellbore storage dCD and skin
         /// dSkin: the Stehfest inversion of
         /// pwD(s) = [K0(sqrt s) + S sqrt(s) K1(sqrt s)] / ( s { sqrt(s) K1(sqrt s) + CD s [K0(sqrt s) + S sqrt(s) K1(sqrt s)] } ).
+        /// A negative skin is taken as the effective wellbore radius rwa = rw e^-S (see dWellboreLaplace).
         /// </summary>
         public static double dPwdHomogeneous(double dTD, double dCD, double dSkin)
         {
-            return dStehfestInvert(dTD, s =>
-            {
-                double dX = Math.Sqrt(s);
-                // Dividing through by K1 leaves the ratio K0/K1, which the scaled functions give
-                // without underflow at large s.
-                double dNum = dBesselK0Scaled(dX) / dBesselK1Scaled(dX) + dSkin * dX;
-                return dNum / (s * (dX + dCD * s * dNum));
-            });
+            return dPwdHomogeneous(dTD, dCD, dSkin, null);
+        }   //  dPwdHomogeneous()
+
+        /// <summary>
+        /// pwD(tD) of the same well inside the boundary lpBound (null: infinite-acting): K0/K1
+        /// of the infinite reservoir becomes dBoundedRatio's.
+        /// </summary>
+        public static double dPwdHomogeneous(double dTD, double dCD, double dSkin, CBoundary lpBound)
+        {
+            return dWellboreLaplace(dTD, dCD, dSkin, lpBound, false);
         }   //  dPwdHomogeneous()
 
         /// <summary>
         /// Dimensionless sandface rate qsD(tD) = 1 - CD dpwD/dtD of the same well (1 without
         /// storage): the Stehfest inversion of sqrt(s) K1 / ( s { sqrt(s) K1 + CD s [K0 + S sqrt(s) K1] } ).
         /// </summary>
-        private static double dSandfaceRateHomogeneous(double dTD, double dCD, double dSkin)
+        private static double dSandfaceRateHomogeneous(double dTD, double dCD, double dSkin, CBoundary lpBound = null)
         {
+            return dWellboreLaplace(dTD, dCD, dSkin, lpBound, true);
+        }   //  dSandfaceRateHomogeneous()
+
+        /// <summary>
+        /// The Stehfest inversion of pwD(s) (bRate false) or qsD(s) (bRate true) above. A
+        /// negative skin would give the Laplace function a pole (K0/K1 + S sqrt(s) changes sign at
+        /// large s); it is modelled instead by the effective wellbore radius rwa = rw e^-S:
+        /// tD and CD scale by (rw/rwa)^2 = e^2S, the boundary distances over rw by e^S, and the
+        /// kernel runs with S = 0. This gives the same late-time pwD (ln and skin terms) and a
+        /// finite response for every skin.
+        /// </summary>
+        private static double dWellboreLaplace(double dTD, double dCD, double dSkin, CBoundary lpBound, bool bRate)
+        {
+            double dScale = 1.0;
+            if (dSkin < 0.0)
+            {
+                dScale = Math.Exp(dSkin);
+                dTD *= dScale * dScale;
+                dCD *= dScale * dScale;
+                dSkin = 0.0;
+            }
             return dStehfestInvert(dTD, s =>
             {
                 double dX = Math.Sqrt(s);
-                double dNum = dBesselK0Scaled(dX) / dBesselK1Scaled(dX) + dSkin * dX;
-                return dX / (s * (dX + dCD * s * dNum));
+                // Dividing through by K1 leaves the ratio K0/K1, which the scaled functions give
+                // without underflow at large s.
+                double dNum = dBoundedRatio(dX, lpBound, dScale) + dSkin * dX;
+                return (bRate ? dX : dNum) / (s * (dX + dCD * s * dNum));
             });
-        }   //  dSandfaceRateHomogeneous()
+        }   //  dWellboreLaplace()
+
+        /// <summary>
+        /// K0(x)/K1(x) at x = sqrt(s) for the infinite reservoir (lpBound null), else
+        /// R(s) = s^(3/2) pwD(s) of the well (rD = 1, no skin, no storage) inside lpBound, with its
+        /// distances over rw times dScale (rw/rwa for a negative skin). Straight sides: the image
+        /// wells, K0/K1 plus the sum of +-K0(x d)/K1(x) over the images at their distances d
+        /// (dImageSum; + behind a sealing side, - behind one at constant pressure). Circle of
+        /// radius reD (well at its centre), with a = reD x:
+        /// sealing R = [K1(a) I0(x) + I1(a) K0(x)] / [I1(a) K1(x) - K1(a) I1(x)],
+        /// constant pressure R = [K0(x) I0(a) - I0(x) K0(a)] / [K1(x) I0(a) + I1(x) K0(a)],
+        /// both divided through by their first denominator term so that the scaled functions
+        /// leave only exp(-2 (a - x)).
+        /// </summary>
+        private static double dBoundedRatio(double dX, CBoundary lpBound, double dScale)
+        {
+            double dK1 = dBesselK1Scaled(dX);
+            double dRatio = dBesselK0Scaled(dX) / dK1;
+            if (lpBound == null)
+                return dRatio;
+            double[] dL = new double[4];
+            for (int i = 0; i < 4; i++)
+                dL[i] = lpBound.dLD[i] * dScale;
+            double[] dS = lpBound.dSign;
+            switch (lpBound.iGeometry)
+            {
+                case iBOUNDARY_CIRCLE:
+                    double dA = dL[0] * dX;
+                    double dE = Math.Exp(-2.0 * (dA - dX));
+                    double dI0 = dBesselIScaled(0, dX), dI1 = dBesselIScaled(1, dX);
+                    if (dS[0] > 0.0)
+                    {
+                        double dF = dE * dBesselK1Scaled(dA) / (dBesselIScaled(1, dA) * dK1);
+                        return (dRatio + dF * dI0) / (1.0 - dF * dI1);
+                    }
+                    double dG = dE * dBesselK0Scaled(dA) / (dBesselIScaled(0, dA) * dK1);
+                    return (dRatio - dG * dI0) / (1.0 + dG * dI1);
+                case iBOUNDARY_SINGLE_FAULT:
+                    return dRatio + dImageSum(dX, lpImageFamilies(1, dL[0], dS[0], 0.0, 0.0), lpImageFamilies(0, 0.0, 0.0, 0.0, 0.0)) / dK1;
+                case iBOUNDARY_CHANNEL:
+                    return dRatio + dImageSum(dX, lpImageFamilies(2, dL[0], dS[0], dL[1], dS[1]), lpImageFamilies(0, 0.0, 0.0, 0.0, 0.0)) / dK1;
+                case iBOUNDARY_U_SHAPE:
+                    return dRatio + dImageSum(dX, lpImageFamilies(2, dL[0], dS[0], dL[1], dS[1]), lpImageFamilies(1, dL[2], dS[2], 0.0, 0.0)) / dK1;
+                default:        // iBOUNDARY_CLOSED: L1 and L3 opposite, L2 and L4 opposite
+                    return dRatio + dImageSum(dX, lpImageFamilies(2, dL[0], dS[0], dL[2], dS[2]), lpImageFamilies(2, dL[1], dS[1], dL[3], dS[3])) / dK1;
+            }
+        }   //  dBoundedRatio()
+
+        /// <summary>
+        /// Beyond this x (d - 1) an image's exp(x) K0(x d) is below 1e-19 and left out.
+        /// </summary>
+        private const double dIMAGE_CUTOFF = 45.0;
+
+        /// <summary>
+        /// The images of the well along one axis for iNoOfSides straight sides across it (the
+        /// first at dL1 with dS1 = +1 sealing, -1 constant pressure; the second on the other
+        /// side at dL2): families {period, offset, sign}, the images at offset + period m for
+        /// every integer m (one image where the period is 0), the well itself at offset 0 of the
+        /// first. No side: the well; one side: the well and its mirror at 2 L1; two sides: the
+        /// lattice of period 2 (L1 + L2), or 4 (L1 + L2) with alternating signs where the two
+        /// sides differ.
+        /// </summary>
+        private static System.Collections.Generic.List<double[]> lpImageFamilies(int iNoOfSides, double dL1, double dS1, double dL2, double dS2)
+        {
+            System.Collections.Generic.List<double[]> lpFamilies = new System.Collections.Generic.List<double[]>();
+            double dW = dL1 + dL2;
+            if (iNoOfSides == 0)
+                lpFamilies.Add(new[] { 0.0, 0.0, 1.0 });
+            else if (iNoOfSides == 1)
+            {
+                lpFamilies.Add(new[] { 0.0, 0.0, 1.0 });
+                lpFamilies.Add(new[] { 0.0, 2.0 * dL1, dS1 });
+            }
+            else if (dS1 * dS2 > 0.0)
+            {
+                lpFamilies.Add(new[] { 2.0 * dW, 0.0, 1.0 });
+                lpFamilies.Add(new[] { 2.0 * dW, 2.0 * dL1, dS1 });
+            }
+            else
+            {
+                lpFamilies.Add(new[] { 4.0 * dW, 0.0, 1.0 });
+                lpFamilies.Add(new[] { 4.0 * dW, 2.0 * dW, -1.0 });
+                lpFamilies.Add(new[] { 4.0 * dW, 2.0 * dL1, dS1 });
+                lpFamilies.Add(new[] { 4.0 * dW, 2.0 * dL1 - 2.0 * dW, -dS1 });
+            }
+            return lpFamilies;
+        }   //  lpImageFamilies()
+
+        /// <summary>
+        /// exp(x) times the sum of sign K0(x d) over the images (X, Y) of the families lpX across x
+        /// and lpY across y, d = sqrt(X^2 + Y^2), the well (0, 0) left out. Row by row (one Y):
+        /// a family of period P along the row is summed image by image, or where that takes fewer
+        /// terms (rows off the well's, |Y| &gt; 0) by its Poisson sum
+        /// (pi / P) [exp(-|Y| x) / x + 2 sum over k &gt;= 1 of exp(-|Y| w) / w cos(omega c)],
+        /// omega = 2 pi k / P, w = sqrt(x^2 + omega^2), c the family's offset.
+        /// </summary>
+        private static double dImageSum(double dX, System.Collections.Generic.List<double[]> lpX, System.Collections.Generic.List<double[]> lpY)
+        {
+            double dReach = dIMAGE_CUTOFF / dX + 1.0;
+            double dSum = 0.0;
+            foreach (double[] lpRows in lpY)
+            {
+                double dQ = lpRows[0];
+                long nFirst = dQ > 0.0 ? (long)Math.Ceiling((-dReach - lpRows[1]) / dQ) : 0;
+                long nLast = dQ > 0.0 ? (long)Math.Floor((dReach - lpRows[1]) / dQ) : 0;
+                for (long n = nFirst; n <= nLast; n++)
+                {
+                    double dY = Math.Abs(lpRows[1] + dQ * n);
+                    foreach (double[] lpImages in lpX)
+                    {
+                        double dP = lpImages[0], dC = lpImages[1];
+                        double dRow = 0.0;
+                        if (dP > 0.0 && dY > 0.0 && dIMAGE_CUTOFF * dP / (2.0 * Math.PI * dY) < 2.0 * dReach / dP)
+                        {
+                            double dW = dX;
+                            dRow = Math.Exp(-dY * dX + dX) / dX;
+                            for (int k = 1; dY * dW - dX < dIMAGE_CUTOFF; k++)
+                            {
+                                double dOmega = 2.0 * Math.PI * k / dP;
+                                dW = Math.Sqrt(dX * dX + dOmega * dOmega);
+                                dRow += 2.0 * Math.Exp(-dY * dW + dX) / dW * Math.Cos(dOmega * dC);
+                            }
+                            dRow *= Math.PI / dP;
+                        }
+                        else
+                        {
+                            long mFirst = dP > 0.0 ? (long)Math.Ceiling((-dReach - dC) / dP) : 0;
+                            long mLast = dP > 0.0 ? (long)Math.Floor((dReach - dC) / dP) : 0;
+                            for (long m = mFirst; m <= mLast; m++)
+                            {
+                                double dXm = dC + dP * m;
+                                double dD = Math.Sqrt(dXm * dXm + dY * dY);
+                                if (dD > 0.0 && dX * (dD - 1.0) < dIMAGE_CUTOFF)
+                                    dRow += dBesselK0Scaled(dX * dD) * Math.Exp(-dX * (dD - 1.0));
+                            }
+                        }
+                        dSum += lpRows[2] * lpImages[2] * dRow;
+                    }
+                }
+            }
+            return dSum;
+        }   //  dImageSum()
+
+        /// <summary>
+        /// exp(-x) I0(x) (iOrder 0) or exp(-x) I1(x) (iOrder 1) for dX &gt;= 0: up to 30 by the
+        /// ascending series sum of (x/2)^(2k+n) / (k! (k+n)!) (all terms positive); above by the
+        /// asymptotic expansion 1/sqrt(2 pi x) sum of t_k, t_0 = 1,
+        /// t_k = -t_k-1 (4n^2 - (2k-1)^2) / (8 k x), while its terms fall.
+        /// </summary>
+        private static double dBesselIScaled(int iOrder, double dX)
+        {
+            if (dX <= 30.0)
+            {
+                double dY = dX * dX / 4.0;
+                double dTerm = iOrder == 0 ? 1.0 : dX / 2.0;
+                double dSum = dTerm;
+                for (int k = 1; k < 200 && dTerm > 1.0e-17 * dSum; k++)
+                {
+                    dTerm *= dY / ((double)k * (k + iOrder));
+                    dSum += dTerm;
+                }
+                return dSum * Math.Exp(-dX);
+            }
+            double dMu = 4.0 * iOrder * iOrder;
+            double dT = 1.0, dTotal = 1.0;
+            for (int k = 1; k < 100; k++)
+            {
+                double dNext = -dT * (dMu - (2.0 * k - 1.0) * (2.0 * k - 1.0)) / (8.0 * k * dX);
+                if (Math.Abs(dNext) >= Math.Abs(dT) || Math.Abs(dNext) < 1.0e-17)
+                    break;
+                dT = dNext;
+                dTotal += dT;
+            }
+            return dTotal / Math.Sqrt(2.0 * Math.PI * dX);
+        }   //  dBesselIScaled()
 
         /// <summary>
         /// Dimensionless pressure pD(rD, tD) of a line source (no storage, no skin) at the
@@ -363,4 +621,18 @@ namespace PanSysData
         }   //  dFactorial()
         #endregion
     }   //  CPanSysGlobalData
+
+    /// <summary>
+    /// A layer's boundary as the forward model's kernel takes it (bGetBoundary makes it):
+    /// the geometry (BOUND_GEOM.iBoundaryType: 1 single boundary, 2 parallel boundaries, 8 U
+    /// shape, 10 rectangle, 11 circle) and, for each side L1..L4, its distance from the well
+    /// over the wellbore radius (for the circle L1 is its radius) and +1 for a sealing side,
+    /// -1 for one at constant pressure.
+    /// </summary>
+    public class CBoundary
+    {
+        public int iGeometry;
+        public double[] dLD = new double[4];
+        public double[] dSign = new double[4];
+    }   //  CBoundary
 }   //  namespace PanSysData

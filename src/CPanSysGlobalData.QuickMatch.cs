@@ -118,35 +118,83 @@ namespace PanSysData
         }   //  QuickMatchLoadDialog()
 
         /// <summary>
-        /// The rows of the default model: name and unit in lbl_n, the layer's or well's value in
-        /// txt_n.
+        /// The rows of the default model and of the boundary distances: name and unit in lbl_n
+        /// (a distance named by its side, "Distance L1" ..), the layer's or well's value in txt_n.
         /// </summary>
         private void FillQuickMatchRows(CFrmMatch1 frm)
         {
-            iGen = iQuickMatchCodes.Length;
+            int[] iCodes = iGetQuickMatchCodes();
+            iGen = iCodes.Length;
             double[] dValues = dGetModelValues();
             for (int i = 0; i < iGen; i++)
             {
                 sTitleData Title;
-                CParameterTable.bGetTitle(iQuickMatchCodes[i], out Title);
+                CParameterTable.bGetTitle(iCodes[i], out Title);
+                if (i >= iQuickMatchCodes.Length)
+                    Title.szName += " L" + (i - iQuickMatchCodes.Length + 1);
                 frm.Controls.Find("lbl_" + (i + 1), true)[0].Text = String.IsNullOrEmpty(Title.szUnit) ? Title.szName : Title.szName + " (" + Title.szUnit + ")";
-                objPanUtils.DisplayParameterValues(iQuickMatchCodes[i], (TextBox)frm.Controls.Find("txt_" + (i + 1), true)[0], null, dValues[i]);
+                objPanUtils.DisplayParameterValues(iCodes[i], (TextBox)frm.Controls.Find("txt_" + (i + 1), true)[0], null, dValues[i]);
             }
         }   //  FillQuickMatchRows()
 
         /// <summary>
-        /// k, S, C and pi of the current layer and well (internal units).
+        /// k, S, C and pi of the current layer and well, then the layer's boundary distances
+        /// BoundGeom.fL1..fL4 (internal units).
         /// </summary>
         private double[] dGetModelValues()
         {
             LAYER lpLayer = Reservoir.lpLayers[iCurrentLayer];
             return new double[] { lpLayer.RockProp.fRadialPerm, lpLayer.Completion.fDarcySkin[0],
-                Reservoir.lpWells[iCurrentWell].fWellboreStorage, lpLayer.RockProp.fLayerPressure };
+                Reservoir.lpWells[iCurrentWell].fWellboreStorage, lpLayer.RockProp.fLayerPressure,
+                lpLayer.BoundGeom.fL1, lpLayer.BoundGeom.fL2, lpLayer.BoundGeom.fL3, lpLayer.BoundGeom.fL4 };
         }   //  dGetModelValues()
 
         /// <summary>
-        /// Reads and checks the dialog's rows and time range into lpModel; a value out of range is
-        /// reported and gives false.
+        /// The parameters of the match dialog's rows for the current layer: those of the default
+        /// model (iQuickMatchCodes), then a distance (iDISTANCE) for each side L1.. of the layer's
+        /// geometry (lpBoundaryDistanceCounts; for a circle L1 is its radius).
+        /// </summary>
+        public int[] iGetQuickMatchCodes()
+        {
+            int iSides;
+            lpBoundaryDistanceCounts.TryGetValue(Reservoir.lpLayers[iCurrentLayer].BoundGeom.iBoundaryType, out iSides);
+            int[] iCodes = new int[iQuickMatchCodes.Length + iSides];
+            iQuickMatchCodes.CopyTo(iCodes, 0);
+            for (int i = iQuickMatchCodes.Length; i < iCodes.Length; i++)
+                iCodes[i] = CParameterTable.iDISTANCE;
+            return iCodes;
+        }   //  iGetQuickMatchCodes()
+
+        /// <summary>
+        /// Reads the distance rows (after the default model's) into dL (L1..L4, the layer's
+        /// BoundGeom.fL1..fL4 where the geometry has no row), checked against the parameter
+        /// range and, with the message ST_BOUNDARY_DISTANCE, beyond the wellbore radius (the
+        /// effective one, rw e^-S, for the skin dSkin &lt; 0). False where a value is refused.
+        /// </summary>
+        private bool bReadBoundaryDistances(CFrmMatch1 frm, double dSkin, double[] dL)
+        {
+            double[] dLayer = dGetModelValues();
+            Array.Copy(dLayer, iQuickMatchCodes.Length, dL, 0, 4);
+            int iNoOfRows = iGetQuickMatchCodes().Length - iQuickMatchCodes.Length;
+            for (int i = 0; i < iNoOfRows; i++)
+                objPanUtils.ReadParameterValues(CParameterTable.iDISTANCE, frm.Controls.Find("txt_" + (iQuickMatchCodes.Length + i + 1), true)[0], ref dL[i]);
+            if (objPanUtils.bScreenValidate(dL, new[] { CParameterTable.iDISTANCE, CParameterTable.iDISTANCE, CParameterTable.iDISTANCE, CParameterTable.iDISTANCE }, iNoOfRows) != 0)
+                return false;
+            for (int i = 0; i < iNoOfRows; i++)
+            {
+                if (!(dL[i] > Reservoir.lpWells[iCurrentWell].fWellboreRadius * Math.Exp(-Math.Min(dSkin, 0.0))))
+                {
+                    objPanUtils.bHandleError(IPanUtils.iERROR_MSG, "ST_BOUNDARY_DISTANCE");
+                    return false;
+                }
+            }
+            return true;
+        }   //  bReadBoundaryDistances()
+
+        /// <summary>
+        /// Reads and checks the dialog's rows and time range into lpModel (the boundary distances
+        /// in dL1..dL4, the boundary model and the layer's side types with them); a value out of
+        /// range is reported and gives false.
         /// </summary>
         private bool bReadQuickMatchParameters(CFrmMatch1 frm, ref GEN_MODEL_DATA lpModel)
         {
@@ -162,6 +210,9 @@ namespace PanSysData
             iCodes[4] = iCodes[5] = CParameterTable.iELAPSED_TIME;
             if (objPanUtils.bScreenValidate(dValues, iCodes, dValues.Length) != 0)
                 return false;
+            double[] dL = new double[4];
+            if (!bReadBoundaryDistances(frm, dValues[1], dL))
+                return false;
 
             lpModel.InitializeModelData();
             lpModel.dPermeability = dValues[0];
@@ -172,11 +223,15 @@ namespace PanSysData
             lpModel.dEndTime = dValues[5];
             lpModel.iGenBoundType = iGenBoundType;
             lpModel.iBoundaryType = Reservoir.lpLayers[iCurrentLayer].BoundGeom.iBoundaryType;
+            lpModel.dL1 = dL[0]; lpModel.dL2 = dL[1]; lpModel.dL3 = dL[2]; lpModel.dL4 = dL[3];
+            BOUND_GEOM lpGeom = Reservoir.lpLayers[iCurrentLayer].BoundGeom;
+            lpModel.iL1Type = lpGeom.iL1Type; lpModel.iL2Type = lpGeom.iL2Type; lpModel.iL3Type = lpGeom.iL3Type; lpModel.iL4Type = lpGeom.iL4Type;
             return true;
         }   //  bReadQuickMatchParameters()
 
         /// <summary>
-        /// Calculate: reads the parameters, runs the forward model behind the progress window
+        /// Calculate: reads the parameters (a boundary model the forward model does not model is
+        /// reported, ST_BOUNDARY_NOT_MODELLED), runs the forward model behind the progress window
         /// and shows the response on the current well's analysis plots. Unless "Replace previous"
         /// is ticked, the match shown before stays as a quick-match trace.
         /// </summary>
@@ -184,6 +239,12 @@ namespace PanSysData
         {
             if (!bReadQuickMatchParameters(frm, ref lpCurrentGenerateParameters))
                 return;
+            CBoundary lpBound;
+            if (!bGetBoundary(lpCurrentGenerateParameters, Reservoir.lpLayers[iCurrentLayer], Reservoir.lpWells[iCurrentWell].fWellboreRadius, out lpBound))
+            {
+                objPanUtils.bHandleError(IPanUtils.iERROR_MSG, "ST_BOUNDARY_NOT_MODELLED");
+                return;
+            }
             bgAbortQuickMatch = false;
             iBELRENORunQMModelNumber = -1;
             GEN_DATA lpPrevious = (GEN_DATA)lpOtherGenerateSet;
@@ -278,9 +339,9 @@ namespace PanSysData
         }   //  ShowStep()
 
         /// <summary>
-        /// OK: checks the parameters and commits them to the layer, the well, the current
-        /// interpretation and the current graph. False (nothing committed) for a value out of
-        /// range.
+        /// OK: checks the parameters and commits them to the layer (the distances to its BoundGeom
+        /// fL1..fL4), the well, the current interpretation and the current graph. False (nothing
+        /// committed) for a value out of range.
         /// </summary>
         public bool HandleOkClick(CFrmMatch1 frm)
         {
@@ -291,6 +352,8 @@ namespace PanSysData
             Reservoir.lpLayers[iCurrentLayer].Completion.fDarcySkin[0] = lpModel.dSkin;
             Reservoir.lpLayers[iCurrentLayer].RockProp.fLayerPressure = lpModel.dPi;
             Reservoir.lpWells[iCurrentWell].fWellboreStorage = lpModel.dWellboreStorage;
+            ref BOUND_GEOM lpGeom = ref Reservoir.lpLayers[iCurrentLayer].BoundGeom;
+            lpGeom.fL1 = lpModel.dL1; lpGeom.fL2 = lpModel.dL2; lpGeom.fL3 = lpModel.dL3; lpGeom.fL4 = lpModel.dL4;
             int iInterp = igCurrentInterpretation[iCurrentLayer];
             gInterpretation[iCurrentLayer][iInterp].fWellboreStorage = lpModel.dWellboreStorage;
             gInterpretation[iCurrentLayer][iInterp].iGenBoundType = iGenBoundType;
@@ -624,6 +687,14 @@ namespace PanSysData
             { 1, new[] { 0, 1, 24 } }, { 2, new[] { 0, 3, 9, 10, 30 } }, { 8, new[] { 0, 4, 21, 22, 29 } },
             { 10, new[] { 0, 7, 8, 17, 18, 19, 29 } }, { 11, new[] { 0, 35 } }, { 12, new[] { 0, 29, 37 } },
             { 15, new[] { 0, 29, 37 } }, { 16, new[] { 0, 20, 29, 37 } }, { 17, new[] { 0, 29, 37 } } };
+
+        /// <summary>
+        /// The number of boundary distances (sides L1..) of each geometry with a boundary dialog:
+        /// single 1, parallel 2, U shape 3, rectangle 4, circle 1 (its radius); 12 two and 15,
+        /// 16, 17 three, as their dialogs' side labels (lbl_LL, lbl_LLL) show.
+        /// </summary>
+        public static readonly Dictionary<int, int> lpBoundaryDistanceCounts = new Dictionary<int, int> {
+            { 1, 1 }, { 2, 2 }, { 8, 3 }, { 10, 4 }, { 11, 1 }, { 12, 2 }, { 15, 3 }, { 16, 3 }, { 17, 3 } };
 
         /// <summary>
         /// The boundary model a boundary dialog starts with: the current iGenBoundType where the

@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Windows.Forms;
 using PanSysData;
 using TorraRo;
 using Xunit;
@@ -26,7 +28,142 @@ namespace PanSystem.Tests
             }
             return -0.57721566490153286 - Math.Log(dX) + dSum;
         }   //  dE1()
+
+        /// <summary>
+        /// The oil sample with its drawdown analysed and the layer's geometry iGeometry with the
+        /// boundary model szModel (the rdb_ suffix) chosen in its dialog (Model > Boundary model);
+        /// then a quick match of k 50, skin szSkin, C 0.01 and the distances szDistances (the
+        /// rows after pi) is calculated and taken with OK. lpCheck gets the window and the
+        /// generated log-log delta p and derivative with their delta t.
+        /// </summary>
+        private static void QuickMatchWithBoundary(int iGeometry, string szModel, string szSkin, string[] szDistances,
+            Action<CFrmMain, double[], double[], double[]> lpCheck)
+        {
+            CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                CDialogDriver.Run<SelectTestPeriod>(frmMain.mnuAnalysisTestPeriod.PerformClick, frm =>
+                {
+                    CDialogDriver.Find<ComboBox>(frm, "comboBox1").SelectedIndex = 0;
+                    CDialogDriver.Find<Button>(frm, "button1").PerformClick();
+                });
+                if (iGeometry != 0)
+                    CDialogDriver.RunChain(frmMain.mnuModelBoundary.DropDownItems.Cast<ToolStripItem>().First(m => (int)m.Tag == iGeometry).PerformClick, frm =>
+                    {
+                        CDialogDriver.Find<RadioButton>(frm, "rdb_" + szModel).Checked = true;
+                        CDialogDriver.Find<Button>(frm, "btn_Ok").PerformClick();
+                    });
+                CFrmMatch1 frmMatch = QuickMatchTests.frmOpenQuickMatch(frmMain);
+                string[] szValues = new[] { "50", szSkin, "0.01", "5000" }.Concat(szDistances).ToArray();
+                for (int i = 0; i < szValues.Length; i++)
+                    CDialogDriver.Find<TextBox>(frmMatch, "txt_" + (i + 1)).Text = szValues[i];
+                CDialogDriver.Find<Button>(frmMatch, "btn_Calculate").PerformClick();
+                QuickMatchTests.WaitFor(() => CobjPS.bgGenerateCalculateDone && !Application.OpenForms.OfType<CFrmGenProg>().Any());
+                CDialogDriver.Find<Button>(frmMatch, "btn_Ok").PerformClick();
+                Assert.Empty(objQuiet.lpMessages);
+                DATASET[] lpSets = QuickMatchTests.lpGenerated(CobjPS.lpAnalysisPlots.Graphs[CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0)]);
+                lpCheck(frmMain, lpSets[0].lpPlotData[0].lpDataBuffer[0], QuickMatchTests.dY(lpSets[0]), QuickMatchTests.dY(lpSets[1]));
+            });
+        }   //  QuickMatchWithBoundary()
+
+        /// <summary>
+        /// The sample's model pressure drop of the quick match just taken (the graph's
+        /// parameters, the layer and well) after dHours of drawdown at 500 STB/d.
+        /// </summary>
+        private static double dDrawdown(CPanSysGlobalData CobjPS, double dHours)
+        {
+            TPR_DATA lpTPR = new TPR_DATA { lpFlowPeriods = new FLOW_PERIOD[1], iNoOfFlowPeriods = 1 };
+            lpTPR.lpFlowPeriods[0].fRate = 500.0;
+            GEN_DATA lpGen = new GEN_DATA();
+            Assert.True(CobjPS.bGenerateModelResponse(ref lpGen, CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot].lpGenerateParameters,
+                lpTPR, new[] { dHours }, CobjPS.Reservoir.lpLayers[0], CobjPS.Reservoir.lpWells[0]));
+            return 5000.0 - lpGen.dPressure[0];
+        }   //  dDrawdown()
+
+        /// <summary>
+        /// d ln(y) / d ln(t) between the points at 10 h and 40 h (the derivative's smoothing
+        /// window still inside the drawdown).
+        /// </summary>
+        private static double dLateLogSlope(double[] dT, double[] dY)
+        {
+            int i = Array.FindIndex(dT, t => t >= 10.0), j = Array.FindIndex(dT, t => t >= 40.0);
+            return Math.Log(dY[j] / dY[i]) / Math.Log(dT[j] / dT[i]);
+        }   //  dLateLogSlope()
+
+        /// <summary>
+        /// The derivative over delta t (the depletion rate dp/dt in pseudo-steady state) at 40 h.
+        /// </summary>
+        private static double dRateAt40Hours(double[] dT, double[] dDerivative)
+        {
+            int j = Array.FindIndex(dT, t => t >= 40.0);
+            return dDerivative[j] / dT[j];
+        }   //  dRateAt40Hours()
         #endregion
+
+        [Fact]
+        public void SealingFaultAt200FtDoublesTheLateSemilogSlope()
+        {
+            QuickMatchWithBoundary(1, "0", "3", new[] { "200" }, (frmMain, dT, dDeltaP, dDerivative) =>
+            {
+                // Radial flow's derivative is m / ln 10 = 21.2 psi; at 72 h the image well has
+                // nearly doubled it.
+                Assert.InRange(dDerivative.Last(), 38.0, 42.0);
+                Assert.Equal(200.0, frmMain.CobjPS.Reservoir.lpLayers[0].BoundGeom.fL1);
+                double dSlope = (dDrawdown(frmMain.CobjPS, 3000.0) - dDrawdown(frmMain.CobjPS, 1000.0)) / Math.Log10(3.0);
+                Assert.InRange(dSlope, 96.6, 98.6);
+            });
+        }
+
+        [Fact]
+        public void ConstantPressureSidesMakeThePressureStabilise()
+        {
+            // Steady state 141.2 q B mu / (k h) (ln (d / rw) + S) = 42.36 psi (ln d / 0.35 + 3):
+            // a side at 200 ft (image at d = 400 ft) and a circle of radius 400 ft (d = re).
+            foreach (int iGeometry in new[] { 1, 11 })
+                QuickMatchWithBoundary(iGeometry, iGeometry == 1 ? "1" : "35", "3", new[] { iGeometry == 1 ? "200" : "400" }, (frmMain, dT, dDeltaP, dDerivative) =>
+                {
+                    Assert.InRange(dDeltaP.Last(), 42.36 * (Math.Log(400.0 / 0.35) + 3.0) - 3.0, 42.36 * (Math.Log(400.0 / 0.35) + 3.0));
+                    // The derivative falls below a fifth of radial flow's 21.2 psi.
+                    Assert.True(dDerivative[dDerivative.Length - 5] < 4.0, "derivative " + dDerivative[dDerivative.Length - 5]);
+                });
+        }
+
+        [Fact]
+        public void ClosedRectangleAndCircleGiveTheLateUnitSlopeOfPseudoSteadyState()
+        {
+            // Depletion dp/dt = 0.2339 q B / (phi ct h A): 8.13 psi/h for 400 ft by 400 ft, 4.60
+            // psi/h for a circle of radius 300 ft; the derivative t dp/dt.
+            QuickMatchWithBoundary(10, "0", "3", new[] { "200", "200", "200", "200" }, (frmMain, dT, dDeltaP, dDerivative) =>
+            {
+                Assert.InRange(dLateLogSlope(dT, dDerivative), 0.97, 1.03);
+                Assert.Equal(8.13, dRateAt40Hours(dT, dDerivative), 1);
+            });
+            QuickMatchWithBoundary(11, "0", "3", new[] { "300" }, (frmMain, dT, dDeltaP, dDerivative) =>
+            {
+                Assert.InRange(dLateLogSlope(dT, dDerivative), 0.97, 1.03);
+                Assert.Equal(4.60, dRateAt40Hours(dT, dDerivative), 1);
+            });
+        }
+
+        [Fact]
+        public void NegativeSkinActsAsTheEffectiveWellboreRadius()
+        {
+            // S = -2 instead of 3 lowers the radial-flow drawdown by 5 x 42.36 psi.
+            double dDropS3 = 0.0;
+            foreach (string szSkin in new[] { "3", "-2" })
+                QuickMatchWithBoundary(0, "", szSkin, new string[0], (frmMain, dT, dDeltaP, dDerivative) =>
+                {
+                    // At 0.001 h storage alone bounds the drop (q B t / 24 C = 2.6 psi), it rises
+                    // throughout, radial flow last.
+                    Assert.InRange(dDeltaP[0], 2.0, 2.61);
+                    Assert.All(dDeltaP.Zip(dDeltaP.Skip(1), (a, b) => b - a), d => Assert.True(d > 0.0));
+                    Assert.Equal(21.2, dDerivative.Last(), 0);
+                    if (szSkin == "3")
+                        dDropS3 = dDeltaP.Last();
+                    else
+                        Assert.Equal(dDropS3 - 5.0 * 42.36, dDeltaP.Last(), 0);
+                });
+        }
 
         [Fact]
         public void BesselFunctionsMatchTabulatedValues()

@@ -54,7 +54,7 @@ namespace TorraRo
             CobjPS.iGenBoundType = lpInterp.iGenBoundType;
             CobjPS.bgGenerateCalculateDone = false;
             CobjPS.mdiContainerRecBounds = this.Bounds;
-            CFrmMatch1 frmMatch = new CFrmMatch1(CobjPS, CPanSysGlobalData.iQuickMatchCodes.Length);
+            CFrmMatch1 frmMatch = new CFrmMatch1(CobjPS, CobjPS.iGetQuickMatchCodes().Length);
             frmMatch.Location = new System.Drawing.Point(this.Right - frmMatch.Width - 20, this.Top + 60);
             frmMatch.Show(this);
         }   //  mnuModelQuickMatch_Click()

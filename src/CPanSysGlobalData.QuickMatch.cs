@@ -709,6 +709,38 @@ namespace PanSysData
         }   //  SetupDefaultGenModel()
 
         /// <summary>
+        /// The boundary's parameters (DoBoundaryParamEvent): asks the distance of each side L1..
+        /// of geometry iBoundaryType in turn (the parameter prompt, from the layer's BoundGeom
+        /// fL1..), and stores them in the layer once all are entered. False where the geometry has
+        /// no sides or a prompt is cancelled (nothing stored).
+        /// </summary>
+        public bool bEditBoundaryDistances(IWin32Window objOwner, int iBoundaryType)
+        {
+            int iSides;
+            if (!lpBoundaryDistanceCounts.TryGetValue(iBoundaryType, out iSides))
+                return false;
+            double[] dL = new double[4];
+            Array.Copy(dGetModelValues(), iQuickMatchCodes.Length, dL, 0, 4);
+            for (int i = 0; i < iSides; i++)
+            {
+                using (CFrmGetParam1 frmGetParam = new CFrmGetParam1(this))
+                {
+                    frmGetParam.iParameterCode = CParameterTable.iDISTANCE;
+                    frmGetParam.dValue = dL[i];
+                    string szPrompt = "Distance L" + (i + 1);
+                    frmGetParam.Shown += (s, e) => frmGetParam.Controls.Find("lbl_Prompt", true)[0].Text = szPrompt;
+                    if (frmGetParam.ShowDialog(objOwner) != DialogResult.OK || !frmGetParam.bValidated)
+                        return false;
+                    dL[i] = frmGetParam.dValue;
+                }
+            }
+            ref BOUND_GEOM lpGeom = ref Reservoir.lpLayers[iCurrentLayer].BoundGeom;
+            lpGeom.fL1 = dL[0]; lpGeom.fL2 = dL[1]; lpGeom.fL3 = dL[2]; lpGeom.fL4 = dL[3];
+            bgDataToSave = true;
+            return true;
+        }   //  bEditBoundaryDistances()
+
+        /// <summary>
         /// Cancel of a boundary dialog on the production forecast plot: the generated set goes
         /// back to its backup and the plot is redrawn.
         /// </summary>

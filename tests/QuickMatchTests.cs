@@ -272,5 +272,54 @@ namespace PanSystem.Tests
             CobjPS.DoSkinTable(0, 1, false, new INTERPRETATION());
             Assert.Equal(4.5, CobjPS.Reservoir.lpLayers[0].Completion.fDarcySkin[0]);
         }
+
+        [Fact]
+        public void BoundaryDistancesAreAskedByParametersShownAsRowsCheckedAndKept()
+        {
+            CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                Func<int, ToolStripItem> mnuGeometry = iGeometry => frmMain.mnuModelBoundary.DropDownItems.Cast<ToolStripItem>().First(m => (int)m.Tag == iGeometry);
+                Action<Form, string> lpDistance = (frm, szValue) =>
+                {
+                    CDialogDriver.Find<TextBox>(frm, "txt_ModelParamValue").Text = szValue;
+                    CDialogDriver.Find<Button>(frm, "btn_OK").PerformClick();
+                };
+                // Three boundaries, one side may be open (16): Parameters... asks L1, L2, L3 and
+                // keeps them in the layer; the dialog closes with its model.
+                CDialogDriver.RunChain(mnuGeometry(16).PerformClick,
+                    frm => CDialogDriver.Find<Button>(frm, "btn_BoundParams").PerformClick(),
+                    frm => { Assert.Equal("Distance L1", CDialogDriver.Find<Label>(frm, "lbl_Prompt").Text); lpDistance(frm, "150"); },
+                    frm => lpDistance(frm, "250"),
+                    frm => lpDistance(frm, "350"));
+                BOUND_GEOM lpGeom = CobjPS.Reservoir.lpLayers[0].BoundGeom;
+                Assert.Equal(new[] { 150.0, 250.0, 350.0 }, new[] { lpGeom.fL1, lpGeom.fL2, lpGeom.fL3 });
+
+                // The quick match shows them as rows; this geometry is not modelled.
+                CFrmMatch1 frmMatch = frmOpenQuickMatch(frmMain);
+                Assert.Equal("Distance L3 (ft)", frmMatch.lbl_7.Text);
+                Assert.Equal("350", frmMatch.txt_7.Text);
+                Assert.False(frmMatch.txt_8.Visible);
+                frmMatch.txt_1.Text = "50";
+                CDialogDriver.Find<Button>(frmMatch, "btn_Calculate").PerformClick();
+                Assert.Equal(objQuiet.szLoadString("ST_BOUNDARY_NOT_MODELLED", "TorraRo.PanSystem40"), objQuiet.lpMessages.Single());
+                CDialogDriver.Find<Button>(frmMatch, "btn_Cancel").PerformClick();
+
+                // Single boundary: one row; a distance inside the wellbore (rw 0.35 ft) is refused,
+                // one beyond it kept on OK.
+                CDialogDriver.RunChain(mnuGeometry(1).PerformClick, frm => CDialogDriver.Find<Button>(frm, "btn_Ok").PerformClick());
+                frmMatch = frmOpenQuickMatch(frmMain);
+                Assert.False(frmMatch.txt_6.Visible);
+                frmMatch.txt_1.Text = "50";
+                frmMatch.txt_5.Text = "0.2";
+                CDialogDriver.Find<Button>(frmMatch, "btn_Ok").PerformClick();
+                Assert.Equal(objQuiet.szLoadString("ST_BOUNDARY_DISTANCE", "TorraRo.PanSystem40"), objQuiet.lpMessages.Last());
+                Assert.Equal(150.0, CobjPS.Reservoir.lpLayers[0].BoundGeom.fL1);
+                frmMatch.txt_5.Text = "120";
+                CDialogDriver.Find<Button>(frmMatch, "btn_Ok").PerformClick();
+                Assert.Equal(120.0, CobjPS.Reservoir.lpLayers[0].BoundGeom.fL1);
+                Assert.Equal(120.0, CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot].lpGenerateParameters.dL1);
+            });
+        }
     }
 }

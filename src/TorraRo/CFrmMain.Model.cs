@@ -29,8 +29,10 @@ namespace TorraRo
             mnuModelEditMatches = new ToolStripMenuItem("&Edit matches...", null, mnuModelEditMatches_Click);
             mnuModelBoundary = new ToolStripMenuItem("&Boundary model");
             mnuModelBoundary.DropDownItems.Add(new ToolStripMenuItem("Of the layer's &geometry...", null, mnuModelBoundary_Click) { Tag = -1 });
+            // 12 and 15 to 17 as far as their dialogs tell: the number of sides (lbl_LL, lbl_LLL),
+            // 16's open side and which of them set their sides through "Parameters..." (README).
             string[] szGeometries = { "Single boundary", "Parallel boundaries", "U-shaped boundaries", "Rectangle", "Circle",
-                "Geometry 12", "Geometry 15", "Geometry 16", "Geometry 17" };
+                "Two boundaries, set in the parameters", "Three boundaries (15)", "Three boundaries, one side may be open", "Three boundaries (17)" };
             int iItem = 0;
             foreach (int iGeometry in CPanSysGlobalData.lpGenBoundIds.Keys)
                 mnuModelBoundary.DropDownItems.Add(new ToolStripMenuItem(szGeometries[iItem++] + "...", null, mnuModelBoundary_Click) { Tag = iGeometry });
@@ -39,6 +41,8 @@ namespace TorraRo
             mnuModelPressureOverlayP0 = new ToolStripMenuItem("Pressure overlay with &reference pressures...", null, mnuModelPressureOverlay_Click);
             mnuModel.DropDownItems.AddRange(new ToolStripItem[] { mnuModelQuickMatch, mnuModelEditMatches, mnuModelBoundary,
                 mnuModelLayerPressure, mnuModelPressureOverlay, mnuModelPressureOverlayP0 });
+            PanSystemEvent.DoBoundaryParamEvent += OnBoundaryParam;
+            this.Disposed += (s, e) => PanSystemEvent.DoBoundaryParamEvent -= OnBoundaryParam;
         }   //  AddModelItems()
 
         /// <summary>
@@ -128,5 +132,15 @@ namespace TorraRo
             using (Form frmOverlay = sender == mnuModelPressureOverlayP0 ? (Form)new CFrmPressureOvl_P0(CobjPS) : new CFrmPressureOvl(CobjPS))
                 frmOverlay.ShowDialog(this);
         }   //  mnuModelPressureOverlay_Click()
+
+        /// <summary>
+        /// "Parameters..." of a boundary dialog (DoBoundaryParamEvent, e.iBound the layer's
+        /// geometry): the boundary's parameters, its side distances, asked and stored in the
+        /// layer; e.retVal true once they are.
+        /// </summary>
+        private void OnBoundaryParam(object sender, BoundaryParamEventArgs e)
+        {
+            e.retVal = CobjPS.bEditBoundaryDistances(sender as IWin32Window ?? this, e.iBound);
+        }   //  OnBoundaryParam()
     }   //  CFrmMain
 }   //  namespace TorraRo

@@ -13,10 +13,12 @@ namespace PanSysData
         /// </summary>
         private void LoadDialog()
         {
+            int[] iCodes = CobjPS.iGetAutoParamCodes();
             for (int i = 0; i < NumberOfParams && i < dgvConf.Rows.Count; i++)
             {
                 sTitleData Title;
-                CParameterTable.bGetTitle(CPanSysGlobalData.lpAutoParamCodes[i], out Title);
+                CParameterTable.bGetTitle(iCodes[i], out Title);
+                Title.szName = CPanSysGlobalData.szParameterRowName(iCodes[i], i, CPanSysGlobalData.iAUTO_NO_OF_PARAMS);
                 object objTitle = Title;
                 double dEstimate = CobjPS.lpAuto.dParameters[i];
                 double dHalf = CobjPS.dAutoConfidenceInterval(i);

@@ -93,20 +93,48 @@ namespace PanSysData
         }   //  NewAutoData()
 
         /// <summary>
-        /// The current values of the auto match parameters, from the current well and layer.
+        /// The current values of the auto match parameters, from the current well and layer, then
+        /// the layer's boundary distances BoundGeom.fL1..fL4.
         /// </summary>
         public double[] dGetAutoModelValues()
         {
             WELL lpWell = Reservoir.lpWells[iCurrentWell];
             LAYER lpLayer = Reservoir.lpLayers[iCurrentLayer];
             return new double[] { lpWell.fWellboreStorage, lpLayer.RockProp.fRadialPerm,
-                lpLayer.Completion.fDarcySkin == null ? 0.0 : lpLayer.Completion.fDarcySkin[0], lpLayer.RockProp.fLayerPressure };
+                lpLayer.Completion.fDarcySkin == null ? 0.0 : lpLayer.Completion.fDarcySkin[0], lpLayer.RockProp.fLayerPressure,
+                lpLayer.BoundGeom.fL1, lpLayer.BoundGeom.fL2, lpLayer.BoundGeom.fL3, lpLayer.BoundGeom.fL4 };
         }   //  dGetAutoModelValues()
+
+        /// <summary>
+        /// The auto match's parameter rows for the current layer: lpAutoParamCodes, then a
+        /// distance (iDISTANCE) for each side L1.. of the layer's geometry, as the quick match's.
+        /// </summary>
+        public int[] iGetAutoParamCodes()
+        {
+            int[] iRows = iGetQuickMatchCodes();
+            int[] iCodes = new int[iRows.Length];
+            lpAutoParamCodes.CopyTo(iCodes, 0);
+            Array.Copy(iRows, iQuickMatchCodes.Length, iCodes, iAUTO_NO_OF_PARAMS, iRows.Length - iQuickMatchCodes.Length);
+            return iCodes;
+        }   //  iGetAutoParamCodes()
+
+        /// <summary>
+        /// The boundary of the auto match's model: the current interpretation's boundary model
+        /// and the distances dParams[iAUTO_NO_OF_PARAMS..] (the layer's for sides without a row).
+        /// </summary>
+        private void SetAutoBoundary(ref GEN_MODEL_DATA lpModel, double[] dParams)
+        {
+            lpModel.iGenBoundType = gInterpretation[iCurrentLayer][igCurrentInterpretation[iCurrentLayer]].iGenBoundType;
+            double[] dL = new double[4];
+            Array.Copy(dParams, iAUTO_NO_OF_PARAMS, dL, 0, iGetAutoParamCodes().Length - iAUTO_NO_OF_PARAMS);
+            lpModel.dL1 = dL[0]; lpModel.dL2 = dL[1]; lpModel.dL3 = dL[2]; lpModel.dL4 = dL[3];
+        }   //  SetAutoBoundary()
 
         /// <summary>
         /// Fills CFrmAUTO: each parameter's name, start value (the current model; permeability 10 md
         /// where none is set), Variable tick and bounds (those of the last auto match, or defaults:
-        /// storage and permeability ticked where set, skin ticked), the method, iterations,
+        /// storage and permeability ticked where set, skin ticked, a boundary distance fixed
+        /// between half and twice its value), the method, iterations,
         /// quality and the pressure/derivative weighting (trackbar 0..100 % derivative).
         /// </summary>
         public void AutoMatchLoadDialog(CFrmAUTO frmAuto)
@@ -114,11 +142,12 @@ namespace PanSysData
             double[] dValues = dGetAutoModelValues();
             if (dValues[1] <= 0.0)
                 dValues[1] = 10.0;
-            if (lpAuto.iNoOfParameters != iAUTO_NO_OF_PARAMS)
+            int[] iCodes = iGetAutoParamCodes();
+            if (lpAuto.iNoOfParameters != iCodes.Length)
             {
-                double[] dLower = { 0.0, 0.01, -7.0, 0.5 * dValues[3] };
-                double[] dUpper = { 1.0, 1.0e5, 100.0, 2.0 * dValues[3] };
-                for (int i = 0; i < iAUTO_NO_OF_PARAMS; i++)
+                double[] dLower = { 0.0, 0.01, -7.0, 0.5 * dValues[3], 0.5 * dValues[4], 0.5 * dValues[5], 0.5 * dValues[6], 0.5 * dValues[7] };
+                double[] dUpper = { 1.0, 1.0e5, 100.0, 2.0 * dValues[3], 2.0 * dValues[4], 2.0 * dValues[5], 2.0 * dValues[6], 2.0 * dValues[7] };
+                for (int i = 0; i < iCodes.Length; i++)
                 {
                     lpAuto.dLowerLimit[i] = dLower[i];
                     lpAuto.dUpperLimit[i] = dUpper[i];
@@ -126,16 +155,14 @@ namespace PanSysData
                 }
                 lpAuto.iMaxNoOfIterations = 50;
             }
-            for (int i = 0; i < iAUTO_NO_OF_PARAMS; i++)
+            for (int i = 0; i < iCodes.Length; i++)
             {
                 int iRow = i + 1;
-                sTitleData Title;
-                CParameterTable.bGetTitle(lpAutoParamCodes[i], out Title);
-                FindControl<Label>(frmAuto, "lbl_" + iRow).Text = Title.szName;
+                FindControl<Label>(frmAuto, "lbl_" + iRow).Text = szParameterRowName(iCodes[i], i, iAUTO_NO_OF_PARAMS);
                 Label lblUnit = FindControl<Label>(frmAuto, "lbl_Unit" + iRow);
-                objPanUtils.DisplayParameterValues(lpAutoParamCodes[i], FindControl<TextBox>(frmAuto, "txt_Start" + iRow), lblUnit, dValues[i]);
-                objPanUtils.DisplayParameterValues(lpAutoParamCodes[i], FindControl<TextBox>(frmAuto, "txt_Lower" + iRow), null, lpAuto.dLowerLimit[i]);
-                objPanUtils.DisplayParameterValues(lpAutoParamCodes[i], FindControl<TextBox>(frmAuto, "txt_Upper" + iRow), null, lpAuto.dUpperLimit[i]);
+                objPanUtils.DisplayParameterValues(iCodes[i], FindControl<TextBox>(frmAuto, "txt_Start" + iRow), lblUnit, dValues[i]);
+                objPanUtils.DisplayParameterValues(iCodes[i], FindControl<TextBox>(frmAuto, "txt_Lower" + iRow), null, lpAuto.dLowerLimit[i]);
+                objPanUtils.DisplayParameterValues(iCodes[i], FindControl<TextBox>(frmAuto, "txt_Upper" + iRow), null, lpAuto.dUpperLimit[i]);
                 FindControl<CheckBox>(frmAuto, "chk_Variable" + iRow).Checked = lpAuto.iVariable[i] != 0;
             }
             FindControl<RadioButton>(frmAuto, iAutoMethod == 0 ? "rdb_Adaptive" : "rdb_Levenberg").Checked = true;
@@ -158,21 +185,23 @@ namespace PanSysData
         /// </summary>
         public void HandleAutoMatchOKButton(CFrmAUTO frmAuto)
         {
-            double[] dStart = new double[iAUTO_NO_OF_PARAMS];
-            double[] dLower = new double[iAUTO_NO_OF_PARAMS];
-            double[] dUpper = new double[iAUTO_NO_OF_PARAMS];
-            int[] iVariable = new int[iAUTO_NO_OF_PARAMS];
+            int[] iCodes = iGetAutoParamCodes();
+            int iNoOfParams = iCodes.Length;
+            double[] dStart = new double[iNoOfParams];
+            double[] dLower = new double[iNoOfParams];
+            double[] dUpper = new double[iNoOfParams];
+            int[] iVariable = new int[iNoOfParams];
             int iNoOfVariable = 0;
-            for (int i = 0; i < iAUTO_NO_OF_PARAMS; i++)
+            for (int i = 0; i < iNoOfParams; i++)
             {
                 int iRow = i + 1;
-                objPanUtils.ReadParameterValues(lpAutoParamCodes[i], FindControl<TextBox>(frmAuto, "txt_Start" + iRow), ref dStart[i]);
+                objPanUtils.ReadParameterValues(iCodes[i], FindControl<TextBox>(frmAuto, "txt_Start" + iRow), ref dStart[i]);
                 if (!FindControl<CheckBox>(frmAuto, "chk_Variable" + iRow).Checked)
                     continue;
                 iVariable[i] = 1;
                 iNoOfVariable++;
-                bool bRead = objPanUtils.ReadParameterValues(lpAutoParamCodes[i], FindControl<TextBox>(frmAuto, "txt_Lower" + iRow), ref dLower[i]);
-                bRead &= objPanUtils.ReadParameterValues(lpAutoParamCodes[i], FindControl<TextBox>(frmAuto, "txt_Upper" + iRow), ref dUpper[i]);
+                bool bRead = objPanUtils.ReadParameterValues(iCodes[i], FindControl<TextBox>(frmAuto, "txt_Lower" + iRow), ref dLower[i]);
+                bRead &= objPanUtils.ReadParameterValues(iCodes[i], FindControl<TextBox>(frmAuto, "txt_Upper" + iRow), ref dUpper[i]);
                 if (!bRead || !(dLower[i] < dUpper[i]) || dStart[i] < dLower[i] || dStart[i] > dUpper[i])
                 {
                     objPanUtils.bHandleError(101, "ST_AUTO_ERROR1");
@@ -180,7 +209,7 @@ namespace PanSysData
                     return;
                 }
             }
-            if (objPanUtils.bScreenValidate(dStart, lpAutoParamCodes, iAUTO_NO_OF_PARAMS) != 0)
+            if (objPanUtils.bScreenValidate(dStart, iCodes, iNoOfParams) != 0)
                 return;
             if (iNoOfVariable == 0)
             {
@@ -194,8 +223,8 @@ namespace PanSysData
                 return;
             }
 
-            lpAuto.iNoOfParameters = iAUTO_NO_OF_PARAMS;
-            for (int i = 0; i < iAUTO_NO_OF_PARAMS; i++)
+            lpAuto.iNoOfParameters = iNoOfParams;
+            for (int i = 0; i < iNoOfParams; i++)
             {
                 lpAuto.dParameters[i] = dStart[i];
                 lpAuto.iVariable[i] = iVariable[i];
@@ -442,6 +471,7 @@ namespace PanSysData
             lpModel.dPermeability = dParams[1];
             lpModel.dSkin = dParams[2];
             lpModel.dPi = dParams[3];
+            SetAutoBoundary(ref lpModel, dParams);
             double[] dTimes = new double[dAutoDeltaT.Length + 1];
             dTimes[0] = dAutoT0;
             for (int i = 0; i < dAutoDeltaT.Length; i++)
@@ -797,14 +827,13 @@ namespace PanSysData
             if (iStep >= 0)
                 CreateUnnormParameters(lpAuto.dParameters, dReal, lpAuto.iNoOfParameters, lpAuto.dUpperLimit, lpAuto.dLowerLimit, lpAuto.iVariable, lpAuto.iNoOfVariable);
             double dChi = lpAuto.dChiSquared;
+            int[] iCodes = iGetAutoParamCodes();
             MethodInvoker lpShow = delegate
             {
                 for (int i = 0; i < lpAuto.iNoOfParameters; i++)
                 {
-                    sTitleData Title;
-                    CParameterTable.bGetTitle(lpAutoParamCodes[i], out Title);
-                    FindControl<Label>(frmDispAuto, "lbl_" + (i + 1)).Text = Title.szName;
-                    objPanUtils.DisplayParameterValuesLbl(lpAutoParamCodes[i], FindControl<Label>(frmDispAuto, "lbl_Value" + (i + 1)), FindControl<Label>(frmDispAuto, "lbl_Unit" + (i + 1)), dReal[i]);
+                    FindControl<Label>(frmDispAuto, "lbl_" + (i + 1)).Text = szParameterRowName(iCodes[i], i, iAUTO_NO_OF_PARAMS);
+                    objPanUtils.DisplayParameterValuesLbl(iCodes[i], FindControl<Label>(frmDispAuto, "lbl_Value" + (i + 1)), FindControl<Label>(frmDispAuto, "lbl_Unit" + (i + 1)), dReal[i]);
                 }
                 FindControl<Label>(frmDispAuto, "lbl_MatchValue").Text = dChi.ToString("G6");
                 if (iStep >= 0)
@@ -862,7 +891,8 @@ namespace PanSysData
 
         /// <summary>
         /// Takes the auto match's estimates into the current well and layer (wellbore storage,
-        /// permeability, skin, initial pressure) and shows the model with them on the plots.
+        /// permeability, skin, initial pressure, boundary distances) and shows the model with them
+        /// on the plots.
         /// </summary>
         public void AcceptAutoMatch()
         {
@@ -874,6 +904,10 @@ namespace PanSysData
                 lpLayer.Completion.InitializeCompletion();
             lpLayer.Completion.fDarcySkin[0] = lpAuto.dParameters[2];
             lpLayer.RockProp.fLayerPressure = lpAuto.dParameters[3];
+            GEN_MODEL_DATA lpModel = new GEN_MODEL_DATA();
+            SetAutoBoundary(ref lpModel, lpAuto.dParameters);
+            double[] dL = dBoundaryDistances(lpModel, lpLayer);
+            lpLayer.BoundGeom.fL1 = dL[0]; lpLayer.BoundGeom.fL2 = dL[1]; lpLayer.BoundGeom.fL3 = dL[2]; lpLayer.BoundGeom.fL4 = dL[3];
             int iInterp = igCurrentInterpretation[iCurrentLayer];
             gInterpretation[iCurrentLayer][iInterp].fWellboreStorage = lpWell.fWellboreStorage;
             gInterpretation[iCurrentLayer][iInterp].lpLayer = lpLayer;
@@ -900,6 +934,7 @@ namespace PanSysData
             lpModel.dPermeability = lpAuto.dParameters[1];
             lpModel.dSkin = lpAuto.dParameters[2];
             lpModel.dPi = lpAuto.dParameters[3];
+            SetAutoBoundary(ref lpModel, lpAuto.dParameters);
             GEN_DATA lpGen = new GEN_DATA();
             lpGen.InitializeGenerateData();
             if (!bGenerateModelResponse(ref lpGen, lpModel, lpAutoTPR, dTimes, Reservoir.lpLayers[iCurrentLayer], Reservoir.lpWells[iCurrentWell]))

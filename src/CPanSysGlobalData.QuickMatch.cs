@@ -130,8 +130,7 @@ namespace PanSysData
             {
                 sTitleData Title;
                 CParameterTable.bGetTitle(iCodes[i], out Title);
-                if (i >= iQuickMatchCodes.Length)
-                    Title.szName += " L" + (i - iQuickMatchCodes.Length + 1);
+                Title.szName = szParameterRowName(iCodes[i], i, iQuickMatchCodes.Length);
                 frm.Controls.Find("lbl_" + (i + 1), true)[0].Text = String.IsNullOrEmpty(Title.szUnit) ? Title.szName : Title.szName + " (" + Title.szUnit + ")";
                 objPanUtils.DisplayParameterValues(iCodes[i], (TextBox)frm.Controls.Find("txt_" + (i + 1), true)[0], null, dValues[i]);
             }
@@ -164,6 +163,18 @@ namespace PanSysData
                 iCodes[i] = CParameterTable.iDISTANCE;
             return iCodes;
         }   //  iGetQuickMatchCodes()
+
+        /// <summary>
+        /// The name of row iRow (0-based) of parameter iCode in a list whose rows from iFirst on
+        /// are the boundary distances: the parameter's name, the distances named by their side
+        /// ("Distance L1" ..).
+        /// </summary>
+        public static string szParameterRowName(int iCode, int iRow, int iFirst)
+        {
+            sTitleData Title;
+            CParameterTable.bGetTitle(iCode, out Title);
+            return iRow < iFirst ? Title.szName : Title.szName + " L" + (iRow - iFirst + 1);
+        }   //  szParameterRowName()
 
         /// <summary>
         /// Reads the distance rows (after the default model's) into dL (L1..L4, the layer's

@@ -321,5 +321,57 @@ namespace PanSystem.Tests
                 Assert.Equal(120.0, CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot].lpGenerateParameters.dL1);
             });
         }
+
+        [Fact]
+        public void AutoMatchFindsTheFaultDistanceInItsDistanceRow()
+        {
+            CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                // The sample remade with a sealing fault at 150 ft (Single boundary, its default).
+                CDialogDriver.RunChain(frmMain.mnuModelBoundary.DropDownItems.Cast<ToolStripItem>().First(m => (int)m.Tag == 1).PerformClick,
+                    frm => CDialogDriver.Find<Button>(frm, "btn_Ok").PerformClick());
+                TPR_DATA lpTPR = CobjPS.lpGetAnalysisTPR();
+                GEN_DATA lpGen = new GEN_DATA();
+                GEN_MODEL_DATA lpModel = new GEN_MODEL_DATA { dPermeability = 50.0, dSkin = 3.0, dWellboreStorage = 0.01, dPi = 5000.0, dL1 = 150.0 };
+                Assert.True(CobjPS.bGenerateModelResponse(ref lpGen, lpModel, lpTPR, lpTPR.lpColData[0].lpDataBuffer[0], CobjPS.Reservoir.lpLayers[0], CobjPS.Reservoir.lpWells[0]));
+                lpGen.dPressure.CopyTo(lpTPR.lpColData[lpTPR.iPressureColumn].lpDataBuffer[0], 0);
+                Assert.True(CobjPS.bGenerateModelResponse(ref lpGen, lpModel, lpTPR, lpTPR.lpFlowPeriods.Select(f => f.fTime).ToArray(), CobjPS.Reservoir.lpLayers[0], CobjPS.Reservoir.lpWells[0]));
+                for (int j = 0; j < lpTPR.iNoOfFlowPeriods; j++)
+                    lpTPR.lpFlowPeriods[j].fPressure = lpGen.dPressure[j];
+                CobjPS.ReplotAllAnalysisPlots();
+                CobjPS.iCurrentPlot = CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0);
+
+                // k, S, C, pi fixed at the sample's; the distance row L1 varies from 250 ft.
+                CDialogDriver.RunChain(frmMain.mnuModelAutoMatch.PerformClick,
+                    frm =>
+                    {
+                        Assert.Equal("Distance L1", CDialogDriver.Find<Label>(frm, "lbl_5").Text);
+                        string[] szStart = { "0.01", "50", "3", "5000", "250" };
+                        for (int i = 0; i < 5; i++)
+                        {
+                            CDialogDriver.Find<TextBox>(frm, "txt_Start" + (i + 1)).Text = szStart[i];
+                            CDialogDriver.Find<CheckBox>(frm, "chk_Variable" + (i + 1)).Checked = i == 4;
+                        }
+                        CDialogDriver.Find<TextBox>(frm, "txt_Lower5").Text = "100";
+                        CDialogDriver.Find<TextBox>(frm, "txt_Upper5").Text = "400";
+                        CDialogDriver.Find<Button>(frm, "btn_OK").PerformClick();
+                    },
+                    frm => CDialogDriver.Find<Button>(frm, "btn_OK").PerformClick(),
+                    frm =>
+                    {
+                        CDialogDriver.Find<TextBox>(frm, "txt_MaximumPoints").Text = "60";
+                        CDialogDriver.Find<Button>(frm, "btn_OK").PerformClick();
+                    },
+                    frm =>
+                    {
+                        CFrmDISPAUTO frmDisp = (CFrmDISPAUTO)frm;
+                        WaitFor(() => frmDisp.StatusThread != null && !frmDisp.StatusThread.IsAlive && CDialogDriver.Find<Button>(frm, "btn_Ok").Enabled);
+                        CDialogDriver.Find<Button>(frm, "btn_Ok").PerformClick();
+                    });
+                Assert.InRange(CobjPS.Reservoir.lpLayers[0].BoundGeom.fL1, 148.5, 151.5);
+                Assert.Equal(50.0, CobjPS.Reservoir.lpLayers[0].RockProp.fRadialPerm);
+            });
+        }
     }
 }

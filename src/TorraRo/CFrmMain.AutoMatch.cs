@@ -30,7 +30,7 @@ namespace TorraRo
                 CobjPS.objPanUtils.bHandleError(101, "ST_AUTO_ERROR5");
                 return;
             }
-            int iNoOfParams = CPanSysGlobalData.iAUTO_NO_OF_PARAMS;
+            int iNoOfParams = CobjPS.iGetAutoParamCodes().Length;
             using (CFrmAUTO frmAuto = new CFrmAUTO(CobjPS, iNoOfParams))
                 if (frmAuto.ShowDialog(this) != DialogResult.OK)
                     return;

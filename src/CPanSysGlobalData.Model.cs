@@ -187,8 +187,8 @@ namespace PanSysData
         public static double[] dBoundaryDistances(GEN_MODEL_DATA lpModel, LAYER lpLayer)
         {
             BOUND_GEOM lpGeom = lpLayer.BoundGeom;
-            return new double[] { lpModel.dL1 > 0.0 ? lpModel.dL1 : lpGeom.fL1, lpModel.dL2 > 0.0 ? lpModel.dL2 : lpGeom.fL2,
-                lpModel.dL3 > 0.0 ? lpModel.dL3 : lpGeom.fL3, lpModel.dL4 > 0.0 ? lpModel.dL4 : lpGeom.fL4 };
+            return new double[] { lpModel.dL1 != 0.0 ? lpModel.dL1 : lpGeom.fL1, lpModel.dL2 != 0.0 ? lpModel.dL2 : lpGeom.fL2,
+                lpModel.dL3 != 0.0 ? lpModel.dL3 : lpGeom.fL3, lpModel.dL4 != 0.0 ? lpModel.dL4 : lpGeom.fL4 };
         }   //  dBoundaryDistances()
 
         /// <summary>
@@ -311,16 +311,31 @@ namespace PanSysData
                     }
                     double dG = dE * dBesselK0Scaled(dA) / (dBesselIScaled(0, dA) * dK1);
                     return (dRatio - dG * dI0) / (1.0 + dG * dI1);
-                case iBOUNDARY_SINGLE_FAULT:
-                    return dRatio + dImageSum(dX, lpImageFamilies(1, dL[0], dS[0], 0.0, 0.0), lpImageFamilies(0, 0.0, 0.0, 0.0, 0.0)) / dK1;
-                case iBOUNDARY_CHANNEL:
-                    return dRatio + dImageSum(dX, lpImageFamilies(2, dL[0], dS[0], dL[1], dS[1]), lpImageFamilies(0, 0.0, 0.0, 0.0, 0.0)) / dK1;
-                case iBOUNDARY_U_SHAPE:
-                    return dRatio + dImageSum(dX, lpImageFamilies(2, dL[0], dS[0], dL[1], dS[1]), lpImageFamilies(1, dL[2], dS[2], 0.0, 0.0)) / dK1;
-                default:        // iBOUNDARY_CLOSED: L1 and L3 opposite, L2 and L4 opposite
-                    return dRatio + dImageSum(dX, lpImageFamilies(2, dL[0], dS[0], dL[2], dS[2]), lpImageFamilies(2, dL[1], dS[1], dL[3], dS[3])) / dK1;
+                default:
+                    return dRatio + dStraightImageSum(dX, lpBound.iGeometry, dL, dS, 0.0, 0.0) / dK1;
             }
         }   //  dBoundedRatio()
+
+        /// <summary>
+        /// dImageSum for the straight sides of geometry iGeometry (distances dL over rw from the
+        /// source well, signs dS), seen from a point at the offset source - point (dXD, dYD) over
+        /// rw: single boundary L1 towards -x; parallel L1 towards -x, L2 towards +x; U shape
+        /// those and L3 towards -y; rectangle L1 -x, L2 -y, L3 +x, L4 +y.
+        /// </summary>
+        private static double dStraightImageSum(double dX, int iGeometry, double[] dL, double[] dS, double dXD, double dYD)
+        {
+            switch (iGeometry)
+            {
+                case iBOUNDARY_SINGLE_FAULT:
+                    return dImageSum(dX, lpImageFamilies(1, dL[0], dS[0], 0.0, 0.0, dXD), lpImageFamilies(0, 0.0, 0.0, 0.0, 0.0, dYD));
+                case iBOUNDARY_CHANNEL:
+                    return dImageSum(dX, lpImageFamilies(2, dL[0], dS[0], dL[1], dS[1], dXD), lpImageFamilies(0, 0.0, 0.0, 0.0, 0.0, dYD));
+                case iBOUNDARY_U_SHAPE:
+                    return dImageSum(dX, lpImageFamilies(2, dL[0], dS[0], dL[1], dS[1], dXD), lpImageFamilies(1, dL[2], dS[2], 0.0, 0.0, dYD));
+                default:        // iBOUNDARY_CLOSED
+                    return dImageSum(dX, lpImageFamilies(2, dL[0], dS[0], dL[2], dS[2], dXD), lpImageFamilies(2, dL[1], dS[1], dL[3], dS[3], dYD));
+            }
+        }   //  dStraightImageSum()
 
         /// <summary>
         /// Beyond this x (d - 1) an image's exp(x) K0(x d) is below 1e-19 and left out.
@@ -328,43 +343,43 @@ namespace PanSysData
         private const double dIMAGE_CUTOFF = 45.0;
 
         /// <summary>
-        /// The images of the well along one axis for iNoOfSides straight sides across it (the
-        /// first at dL1 with dS1 = +1 sealing, -1 constant pressure; the second on the other
-        /// side at dL2): families {period, offset, sign}, the images at offset + period m for
-        /// every integer m (one image where the period is 0), the well itself at offset 0 of the
-        /// first. No side: the well; one side: the well and its mirror at 2 L1; two sides: the
-        /// lattice of period 2 (L1 + L2), or 4 (L1 + L2) with alternating signs where the two
-        /// sides differ.
+        /// The source well and its images along one axis for iNoOfSides straight sides across it
+        /// (the first at dL1 towards -, with dS1 = +1 sealing, -1 constant pressure; the second at
+        /// dL2 towards +), as offsets from a point that lies dOffset behind the source: families
+        /// {period, offset, sign}, the images at offset + period m for every integer m (one image
+        /// where the period is 0), the source itself at offset dOffset of the first. No side: the
+        /// source; one side: the source and its mirror 2 L1 towards -; two sides: the lattice of
+        /// period 2 (L1 + L2), or 4 (L1 + L2) with alternating signs where the two sides differ.
         /// </summary>
-        private static System.Collections.Generic.List<double[]> lpImageFamilies(int iNoOfSides, double dL1, double dS1, double dL2, double dS2)
+        private static System.Collections.Generic.List<double[]> lpImageFamilies(int iNoOfSides, double dL1, double dS1, double dL2, double dS2, double dOffset)
         {
             System.Collections.Generic.List<double[]> lpFamilies = new System.Collections.Generic.List<double[]>();
             double dW = dL1 + dL2;
             if (iNoOfSides == 0)
-                lpFamilies.Add(new[] { 0.0, 0.0, 1.0 });
+                lpFamilies.Add(new[] { 0.0, dOffset, 1.0 });
             else if (iNoOfSides == 1)
             {
-                lpFamilies.Add(new[] { 0.0, 0.0, 1.0 });
-                lpFamilies.Add(new[] { 0.0, 2.0 * dL1, dS1 });
+                lpFamilies.Add(new[] { 0.0, dOffset, 1.0 });
+                lpFamilies.Add(new[] { 0.0, dOffset - 2.0 * dL1, dS1 });
             }
             else if (dS1 * dS2 > 0.0)
             {
-                lpFamilies.Add(new[] { 2.0 * dW, 0.0, 1.0 });
-                lpFamilies.Add(new[] { 2.0 * dW, 2.0 * dL1, dS1 });
+                lpFamilies.Add(new[] { 2.0 * dW, dOffset, 1.0 });
+                lpFamilies.Add(new[] { 2.0 * dW, dOffset - 2.0 * dL1, dS1 });
             }
             else
             {
-                lpFamilies.Add(new[] { 4.0 * dW, 0.0, 1.0 });
-                lpFamilies.Add(new[] { 4.0 * dW, 2.0 * dW, -1.0 });
-                lpFamilies.Add(new[] { 4.0 * dW, 2.0 * dL1, dS1 });
-                lpFamilies.Add(new[] { 4.0 * dW, 2.0 * dL1 - 2.0 * dW, -dS1 });
+                lpFamilies.Add(new[] { 4.0 * dW, dOffset, 1.0 });
+                lpFamilies.Add(new[] { 4.0 * dW, dOffset + 2.0 * dW, -1.0 });
+                lpFamilies.Add(new[] { 4.0 * dW, dOffset - 2.0 * dL1, dS1 });
+                lpFamilies.Add(new[] { 4.0 * dW, dOffset - 2.0 * dL1 + 2.0 * dW, -dS1 });
             }
             return lpFamilies;
         }   //  lpImageFamilies()
 
         /// <summary>
         /// exp(x) times the sum of sign K0(x d) over the images (X, Y) of the families lpX across x
-        /// and lpY across y, d = sqrt(X^2 + Y^2), the well (0, 0) left out. Row by row (one Y):
+        /// and lpY across y, d = sqrt(X^2 + Y^2), an image at (0, 0) (the well itself) left out. Row by row (one Y):
         /// a family of period P along the row is summed image by image, or where that takes fewer
         /// terms (rows off the well's, |Y| &gt; 0) by its Poisson sum
         /// (pi / P) [exp(-|Y| x) / x + 2 sum over k &gt;= 1 of exp(-|Y| w) / w cos(omega c)],
@@ -459,6 +474,22 @@ namespace PanSysData
         public static double dPdLineSource(double dRD, double dTD)
         {
             return dStehfestInvert(dTD, s => dBesselK0(dRD * Math.Sqrt(s)) / s);
+        }   //  dPdLineSource()
+
+        /// <summary>
+        /// pD of the line source at a point inside the straight sides of lpBound (null: the
+        /// infinite reservoir, dPdLineSource(dRD, dTD)), the source lying (dXD, dYD) over rw from
+        /// the point: the source's K0 and its images' (dStraightImageSum) over s.
+        /// </summary>
+        public static double dPdLineSource(double dRD, double dTD, CBoundary lpBound, double dXD, double dYD)
+        {
+            if (lpBound == null)
+                return dPdLineSource(dRD, dTD);
+            return dStehfestInvert(dTD, s =>
+            {
+                double dX = Math.Sqrt(s);
+                return dStraightImageSum(dX, lpBound.iGeometry, lpBound.dLD, lpBound.dSign, dXD, dYD) * Math.Exp(-dX) / s;
+            });
         }   //  dPdLineSource()
 
         /// <summary>

@@ -75,6 +75,11 @@ namespace PanSysData
         private TPR_DATA[] lpOutTPR = new TPR_DATA[5];
         private TPR_DATA[] lpInTPR = new TPR_DATA[5];
         /// <summary>
+        /// Per row: the boundary of the simulation's boundary layer (lpComplex.iImageWellLayer)
+        /// seen from its well (bSetUpComplexBoundary; null: infinite-acting).
+        /// </summary>
+        private CBoundary[] lpComplexBounds = new CBoundary[5];
+        /// <summary>
         /// The observation points in use (X or Y not 0), as indices of ObservationWells.
         /// </summary>
         private List<int> lpObsPoints = new List<int>();
@@ -133,7 +138,8 @@ namespace PanSysData
                     continue;
                 lblLayer.Text = szComplexLayerName(l);
                 cmbBoundary.Items.Add(szComplexLayerName(l));
-                // The forward model holds one solution: radial homogeneous, infinite acting.
+                // The forward model holds one solution: radial homogeneous (its boundary is the
+                // boundary layer's).
                 cmbModel.Items.Clear();
                 cmbModel.Items.Add(objPanUtils.szLoadString("ST_VERTICAL_MODEL0", "TorraRo.PanSystem40"));
                 cmbModel.SelectedIndex = 0;
@@ -374,8 +380,9 @@ namespace PanSysData
         /// rate column (a new rate holds from its row's time), the output TPR and its times, which
         /// of them are computed (every iSpeed-th row, the first and last, and the rows around every
         /// rate change; the others are interpolated linearly in time), and iNoTimes, the count of
-        /// points computed; start pressures not given are the layers' pressures. False, after a message, for a gas reservoir, a parameter that is not
-        /// positive, or a well with no room for a new output TPR.
+        /// points computed; start pressures not given are the layers' pressures; the boundary of
+        /// the boundary layer seen from each well (bSetUpComplexBoundary). False, after a message, for a gas reservoir, a parameter that is not
+        /// positive, a well with no room for a new output TPR or a boundary not modelled.
         /// </summary>
         public bool bSetUpComplexSimulation()
         {
@@ -477,8 +484,51 @@ namespace PanSysData
                 int iCount = Array.FindAll(lpComputed[j], b => b).Length;
                 lpSim.iNoTimes += (j == 0 ? 1 + lpSim.iNoObsWells : 1) * iCount;
             }
-            return true;
+            return bSetUpComplexBoundary();
         }   //  bSetUpComplexSimulation()
+
+        /// <summary>
+        /// The boundary of the boundary layer lpComplex.iImageWellLayer (its interpretation's
+        /// boundary model and its distances L1.. from the principal well, the sides as
+        /// dStraightImageSum lays them) seen from each row's well: the distances shifted by the
+        /// well's offset from the principal well (a side towards -x: L + (x - x0); towards +x:
+        /// L - (x - x0); likewise in y). A circle holds the principal well alone at its centre (no
+        /// other well, no observation point). False, after ST_BOUNDARY_NOT_MODELLED, for a boundary
+        /// the forward model does not model or a well not inside it.
+        /// </summary>
+        private bool bSetUpComplexBoundary()
+        {
+            int iLayer = Math.Min(lpComplex.iImageWellLayer, Reservoir.iNoOfLayers - 1);
+            LAYER lpLayer = Reservoir.lpLayers[iLayer];
+            GEN_MODEL_DATA lpModel = new GEN_MODEL_DATA();
+            lpModel.iGenBoundType = gInterpretation[iLayer][igCurrentInterpretation[iLayer]].iGenBoundType;
+            double[] dL = dBoundaryDistances(lpModel, lpLayer);
+            // Per side: +1 towards +x, -1 towards -x, +2 towards +y, -2 towards -y.
+            int[] iSides = lpLayer.BoundGeom.iBoundaryType == iBOUNDARY_CLOSED ? new[] { -1, -2, 1, 2 } : new[] { -1, 1, -2, 0 };
+            WELL lpPrincipal = Reservoir.lpWells[lpSim.iPrincipalWell];
+            int iNoOfPoints = lpSim.iNoObsWells;
+            bool bValid = true;
+            for (int j = 0; j < lpSim.iNoWells; j++)
+            {
+                lpComplexBounds[j] = null;
+                if (lpInTPR[j] == null)
+                    continue;
+                iNoOfPoints++;
+                WELL lpWell = Reservoir.lpWells[iComplexWells[j]];
+                double[] dShift = { 0.0, lpWell.fXOffset - lpPrincipal.fXOffset, lpWell.fYOffset - lpPrincipal.fYOffset };
+                double[] dSide = new double[4];
+                for (int i = 0; i < 4; i++)
+                    dSide[i] = dL[i] + (iSides[i] < 0 ? 1.0 : -1.0) * dShift[Math.Abs(iSides[i])];
+                lpModel.dL1 = dSide[0]; lpModel.dL2 = dSide[1]; lpModel.dL3 = dSide[2]; lpModel.dL4 = dSide[3];
+                bValid &= bGetBoundary(lpModel, lpLayer, lpWell.fWellboreRadius, out lpComplexBounds[j]);
+            }
+            if (!bValid || (lpLayer.BoundGeom.iBoundaryType == iBOUNDARY_CIRCLE && iNoOfPoints > 1))
+            {
+                objPanUtils.bHandleError(101, "ST_BOUNDARY_NOT_MODELLED");
+                return false;
+            }
+            return true;
+        }   //  bSetUpComplexBoundary()
 
         /// <summary>
         /// The elapsed-time column of a TPR (its first column of time type, else its first).
@@ -600,7 +650,8 @@ namespace PanSysData
         /// p_l = p_start,l - sum over wells w and their rate changes c of
         /// 141.2 B mu f dq_c / (k h) * G(0.0002637 k (t - t_c) / (phi mu ct rw_w^2)),
         /// G the well's own pwD(tD, CD, S) (CD = 0.8936 f C / (phi ct h rw^2)) or the line source
-        /// pD(r / rw_w, tD) at the distance r to another well (rD at least 1); at the row's own
+        /// pD(r / rw_w, tD) at the distance r to another well (rD at least 1), both inside the
+        /// boundary layer's boundary seen from well w (lpComplexBounds); at the row's own
         /// well, outside the PanFlow mode, an initial wellbore pressure pw0 (not 0) adds the
         /// wellbore's recovery -(p_start,l - pw0)(1 - qsD(tD)). The point's pressure is the kh-weighted
         /// mean of the layers'.
@@ -628,11 +679,12 @@ namespace PanSysData
                     for (int c = 0; c < lpChangeTimes[w].Length && lpChangeTimes[w][c] < dT; c++)
                     {
                         double dTD = dTimeFactor * (dT - lpChangeTimes[w][c]);
-                        double dG = w == iRow ? dPwdHomogeneous(dTD, dCD, lpSim.fSkin[w, l]) : dPdLineSource(dRD, dTD);
+                        double dG = w == iRow ? dPwdHomogeneous(dTD, dCD, lpSim.fSkin[w, l], lpComplexBounds[w]) :
+                            dPdLineSource(dRD, dTD, lpComplexBounds[w], (lpWell.fXOffset - dX) / dRw, (lpWell.fYOffset - dY) / dRw);
                         dLayerP -= dPressureFactor * dShare * lpRateChanges[w][c] * dG;
                     }
                     if (w == iRow && !bgPanFlow && lpWell.fWellborePressure > 0.0)
-                        dLayerP -= (lpSim.fLayerPressure[l] - lpWell.fWellborePressure) * (1.0 - dSandfaceRateHomogeneous(dTimeFactor * dT, dCD, lpSim.fSkin[w, l]));
+                        dLayerP -= (lpSim.fLayerPressure[l] - lpWell.fWellborePressure) * (1.0 - dSandfaceRateHomogeneous(dTimeFactor * dT, dCD, lpSim.fSkin[w, l], lpComplexBounds[w]));
                 }
                 dPressure += dShare * dLayerP;
             }

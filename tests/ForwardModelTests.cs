@@ -166,6 +166,39 @@ namespace PanSystem.Tests
         }
 
         [Fact]
+        public void SimulationTakesTheBoundaryOfItsBoundaryLayer()
+        {
+            QuickMatchWithBoundary(1, "0", "3", new[] { "200" }, (frmMain, dT, dDeltaP, dDerivative) =>
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                // An observation point on the fault, 200 ft towards -x (the side of L1).
+                CDialogDriver.Run<CFrmCompPreg>(() => CDialogDriver.Run<CFrmComplex>(frmMain.mnuSimulationMultiWell.PerformClick, frm =>
+                {
+                    CDialogDriver.Run<CFrmObsWells>(CDialogDriver.Find<Button>(frm, "btn_ObservationPoints").PerformClick, frmObs =>
+                    {
+                        CDialogDriver.Find<TextBox>(frmObs, "txt_XDistance1").Text = "-200";
+                        CDialogDriver.Find<TextBox>(frmObs, "txt_YDistance1").Text = "0";
+                        CDialogDriver.Find<Button>(frmObs, "btn_OK").PerformClick();
+                    });
+                    CDialogDriver.Find<Button>(frm, "btn_OK").PerformClick();
+                }), frmProgress =>
+                {
+                    QuickMatchTests.WaitFor(() => !CDialogDriver.Find<Button>(frmProgress, "btn_Stop").Enabled);
+                    CDialogDriver.Find<Button>(frmProgress, "btn_OK").PerformClick();
+                });
+                TPR_DATA lpTPR = CobjPS.lpGetAnalysisTPR();
+                double[] dTimes = lpTPR.lpColData[0].lpDataBuffer[0];
+                Func<string, double[]> dColumn = szName => lpTPR.lpColData.Single(c => c.szDataName == szName).lpDataBuffer[0];
+                int iShutIn = Array.IndexOf(dTimes, 72.0);
+                // The well as the quick match's model with the fault; the point on the fault sees
+                // the well and its image, each 200 ft away.
+                Assert.Equal(5000.0 - dDrawdown(CobjPS, 72.0), dColumn("SIM PRESSURE")[iShutIn], 2);
+                double dPD = 2.0 * CPanSysGlobalData.dPdLineSource(200.0 / 0.35, 0.0002637 * 50.0 / (0.15 * 1.2 * 1.5e-5 * 0.35 * 0.35) * 72.0);
+                Assert.Equal(5000.0 - 141.2 * 500.0 * 1.25 * 1.2 / (50.0 * 50.0) * dPD, dColumn("OBS1 PRESSURE")[iShutIn], 2);
+            });
+        }
+
+        [Fact]
         public void BesselFunctionsMatchTabulatedValues()
         {
             Assert.Equal(0.42102443824070834, CPanSysGlobalData.dBesselK0(1.0), 12);

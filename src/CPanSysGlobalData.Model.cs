@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using TorraRo;
 
 namespace PanSysData
@@ -171,10 +172,10 @@ namespace PanSysData
         /// iGenBoundType (the boundary dialog's choice): a letter per side L1.. (S sealing, C
         /// constant pressure). Single boundary L1; parallel boundaries L1 and L2 on either side;
         /// U shape L1 and L2 the parallel sides, L3 the closed end; rectangle L1 and L3 opposite,
-        /// L2 and L4 opposite; circle L1 its radius. Leaky sides and the geometries 12, 15, 16
-        /// and 17 are not here (README).
+        /// L2 and L4 opposite; circle L1 its radius. Leaky sides, the parallel boundaries' mixed
+        /// model 30 and the geometries 12, 15, 16 and 17 are not here (README).
         /// </summary>
-        private static readonly System.Collections.Generic.Dictionary<int, string> lpBoundarySides = new System.Collections.Generic.Dictionary<int, string> {
+        private static readonly Dictionary<int, string> lpBoundarySides = new Dictionary<int, string> {
             { 100, "S" }, { 101, "C" }, { 200, "SS" }, { 209, "SC" }, { 210, "CC" },
             { 800, "SSS" }, { 804, "SSS" }, { 821, "SSC" }, { 822, "CCS" }, { 829, "CCC" },
             { 1000, "SSSS" }, { 1007, "SSSS" }, { 1008, "SSSC" }, { 1018, "SSCC" }, { 1029, "CCCC" },
@@ -351,9 +352,9 @@ namespace PanSysData
         /// source; one side: the source and its mirror 2 L1 towards -; two sides: the lattice of
         /// period 2 (L1 + L2), or 4 (L1 + L2) with alternating signs where the two sides differ.
         /// </summary>
-        private static System.Collections.Generic.List<double[]> lpImageFamilies(int iNoOfSides, double dL1, double dS1, double dL2, double dS2, double dOffset)
+        private static List<double[]> lpImageFamilies(int iNoOfSides, double dL1, double dS1, double dL2, double dS2, double dOffset)
         {
-            System.Collections.Generic.List<double[]> lpFamilies = new System.Collections.Generic.List<double[]>();
+            List<double[]> lpFamilies = new List<double[]>();
             double dW = dL1 + dL2;
             if (iNoOfSides == 0)
                 lpFamilies.Add(new[] { 0.0, dOffset, 1.0 });
@@ -385,7 +386,7 @@ namespace PanSysData
         /// (pi / P) [exp(-|Y| x) / x + 2 sum over k &gt;= 1 of exp(-|Y| w) / w cos(omega c)],
         /// omega = 2 pi k / P, w = sqrt(x^2 + omega^2), c the family's offset.
         /// </summary>
-        private static double dImageSum(double dX, System.Collections.Generic.List<double[]> lpX, System.Collections.Generic.List<double[]> lpY)
+        private static double dImageSum(double dX, List<double[]> lpX, List<double[]> lpY)
         {
             double dReach = dIMAGE_CUTOFF / dX + 1.0;
             double dSum = 0.0;

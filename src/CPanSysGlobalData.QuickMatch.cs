@@ -184,8 +184,7 @@ namespace PanSysData
         /// </summary>
         private bool bReadBoundaryDistances(CFrmMatch1 frm, double dSkin, double[] dL)
         {
-            double[] dLayer = dGetModelValues();
-            Array.Copy(dLayer, iQuickMatchCodes.Length, dL, 0, 4);
+            Array.Copy(dGetModelValues(), iQuickMatchCodes.Length, dL, 0, 4);
             int iNoOfRows = iGetQuickMatchCodes().Length - iQuickMatchCodes.Length;
             for (int i = 0; i < iNoOfRows; i++)
                 objPanUtils.ReadParameterValues(CParameterTable.iDISTANCE, frm.Controls.Find("txt_" + (iQuickMatchCodes.Length + i + 1), true)[0], ref dL[i]);
@@ -738,7 +737,7 @@ namespace PanSysData
                 {
                     frmGetParam.iParameterCode = CParameterTable.iDISTANCE;
                     frmGetParam.dValue = dL[i];
-                    string szPrompt = "Distance L" + (i + 1);
+                    string szPrompt = szParameterRowName(CParameterTable.iDISTANCE, i, 0);
                     frmGetParam.Shown += (s, e) => frmGetParam.Controls.Find("lbl_Prompt", true)[0].Text = szPrompt;
                     if (frmGetParam.ShowDialog(objOwner) != DialogResult.OK || !frmGetParam.bValidated)
                         return false;

@@ -520,6 +520,10 @@ namespace PanSysData
                 for (int i = 0; i < 4; i++)
                     dSide[i] = dL[i] + (iSides[i] < 0 ? 1.0 : -1.0) * dShift[Math.Abs(iSides[i])];
                 lpModel.dL1 = dSide[0]; lpModel.dL2 = dSide[1]; lpModel.dL3 = dSide[2]; lpModel.dL4 = dSide[3];
+                // The sides must lie beyond the effective wellbore radius of the well's lowest skin.
+                lpModel.dSkin = 0.0;
+                for (int l = 0; l < lpSim.iNoLayers; l++)
+                    lpModel.dSkin = Math.Min(lpModel.dSkin, lpSim.fSkin[j, l]);
                 bValid &= bGetBoundary(lpModel, lpLayer, lpWell.fWellboreRadius, out lpComplexBounds[j]);
             }
             if (!bValid || (lpLayer.BoundGeom.iBoundaryType == iBOUNDARY_CIRCLE && iNoOfPoints > 1))

@@ -56,7 +56,8 @@ namespace PanSysData
         /// The parameters of the model auto match varies, in dialog row order: wellbore storage,
         /// permeability, skin, initial pressure (GEN_MODEL_DATA dWellboreStorage, dPermeability,
         /// dSkin, dPi; the well's fWellboreStorage, the layer's RockProp.fRadialPerm,
-        /// Completion.fDarcySkin[0], RockProp.fLayerPressure).
+        /// Completion.fDarcySkin[0], RockProp.fLayerPressure); the boundary distances follow them
+        /// (iGetAutoParamCodes).
         /// </summary>
         public static readonly int[] lpAutoParamCodes = { CParameterTable.iWELLBORE_STORAGE, CParameterTable.iPERMEABILITY, CParameterTable.iSKIN, CParameterTable.iLAYER_PRESSURE };
         public const int iAUTO_NO_OF_PARAMS = 4;

@@ -117,12 +117,17 @@ namespace PanSystem.Tests
         [Fact]
         public void ConstantPressureSidesMakeThePressureStabilise()
         {
-            // Steady state 141.2 q B mu / (k h) (ln (d / rw) + S) = 42.36 psi (ln d / 0.35 + 3):
-            // a side at 200 ft (image at d = 400 ft) and a circle of radius 400 ft (d = re).
-            foreach (int iGeometry in new[] { 1, 11 })
-                QuickMatchWithBoundary(iGeometry, iGeometry == 1 ? "1" : "35", "3", new[] { iGeometry == 1 ? "200" : "400" }, (frmMain, dT, dDeltaP, dDerivative) =>
+            // Steady state 42.36 psi (pD + S): ln (d / rw) for a side at 200 ft (image at d = 400
+            // ft) and a circle of radius d = 400 ft; between a sealing and a constant-pressure
+            // side 200 ft away each, the strip of twice the width with both sides at constant
+            // pressure: ln (2 w / (pi rw) sin (pi a / w)) + ln (1 / sin (pi / 4)), w = 800 ft, a = 200 ft.
+            double dRadial = Math.Log(400.0 / 0.35);
+            double dStrip = Math.Log(1600.0 / (Math.PI * 0.35) * Math.Sin(Math.PI / 4.0)) + Math.Log(Math.Sqrt(2.0));
+            foreach (var lpCase in new[] { (1, "1", new[] { "200" }, dRadial), (11, "35", new[] { "400" }, dRadial), (2, "9", new[] { "200", "200" }, dStrip) })
+                QuickMatchWithBoundary(lpCase.Item1, lpCase.Item2, "3", lpCase.Item3, (frmMain, dT, dDeltaP, dDerivative) =>
                 {
-                    Assert.InRange(dDeltaP.Last(), 42.36 * (Math.Log(400.0 / 0.35) + 3.0) - 3.0, 42.36 * (Math.Log(400.0 / 0.35) + 3.0));
+                    double dSteady = 42.36 * (lpCase.Item4 + 3.0);
+                    Assert.InRange(dDeltaP.Last(), dSteady - 3.0, dSteady + 0.1);
                     // The derivative falls below a fifth of radial flow's 21.2 psi.
                     Assert.True(dDerivative[dDerivative.Length - 5] < 4.0, "derivative " + dDerivative[dDerivative.Length - 5]);
                 });

@@ -193,6 +193,21 @@ namespace PanSysData
         }   //  dBoundaryDistances()
 
         /// <summary>
+        /// The type of each side L1..L4 (0 sealing, 1 constant pressure) of the boundary model
+        /// iGenBoundType of the geometry lpGeom.iBoundaryType: from lpBoundarySides, else (a model
+        /// that takes its sides from the parameters, or one not modelled) lpGeom.iL1Type..iL4Type.
+        /// </summary>
+        public static int[] iBoundarySideTypes(BOUND_GEOM lpGeom, int iGenBoundType)
+        {
+            int[] iTypes = { lpGeom.iL1Type, lpGeom.iL2Type, lpGeom.iL3Type, lpGeom.iL4Type };
+            string szSides;
+            if (lpBoundarySides.TryGetValue(lpGeom.iBoundaryType * 100 + iGenBoundType, out szSides))
+                for (int i = 0; i < szSides.Length; i++)
+                    iTypes[i] = szSides[i] == 'S' ? 0 : 1;
+            return iTypes;
+        }   //  iBoundarySideTypes()
+
+        /// <summary>
         /// The layer's boundary for the kernel: null (infinite-acting) for geometry 0, else its
         /// sides from lpBoundarySides for lpModel.iGenBoundType and the distances of
         /// dBoundaryDistances over dRw. False where that boundary model is not modelled or a
@@ -208,13 +223,14 @@ namespace PanSysData
             if (!lpBoundarySides.TryGetValue(iGeometry * 100 + lpModel.iGenBoundType, out szSides))
                 return false;
             double[] dL = dBoundaryDistances(lpModel, lpLayer);
+            int[] iTypes = iBoundarySideTypes(lpLayer.BoundGeom, lpModel.iGenBoundType);
             lpBound = new CBoundary { iGeometry = iGeometry };
             for (int i = 0; i < szSides.Length; i++)
             {
                 if (!(dL[i] > dRw * Math.Exp(-Math.Min(lpModel.dSkin, 0.0))))
                     return false;
                 lpBound.dLD[i] = dL[i] / dRw;
-                lpBound.dSign[i] = szSides[i] == 'S' ? 1.0 : -1.0;
+                lpBound.dSign[i] = iTypes[i] == 0 ? 1.0 : -1.0;
             }
             return true;
         }   //  bGetBoundary()

@@ -203,8 +203,8 @@ namespace PanSysData
 
         /// <summary>
         /// Reads and checks the dialog's rows and time range into lpModel (the boundary distances
-        /// in dL1..dL4, the boundary model and the layer's side types with them); a value out of
-        /// range is reported and gives false.
+        /// in dL1..dL4, the boundary model and its side types, iBoundarySideTypes, with them); a
+        /// value out of range is reported and gives false.
         /// </summary>
         private bool bReadQuickMatchParameters(CFrmMatch1 frm, ref GEN_MODEL_DATA lpModel)
         {
@@ -234,8 +234,8 @@ namespace PanSysData
             lpModel.iGenBoundType = iGenBoundType;
             lpModel.iBoundaryType = Reservoir.lpLayers[iCurrentLayer].BoundGeom.iBoundaryType;
             lpModel.dL1 = dL[0]; lpModel.dL2 = dL[1]; lpModel.dL3 = dL[2]; lpModel.dL4 = dL[3];
-            BOUND_GEOM lpGeom = Reservoir.lpLayers[iCurrentLayer].BoundGeom;
-            lpModel.iL1Type = lpGeom.iL1Type; lpModel.iL2Type = lpGeom.iL2Type; lpModel.iL3Type = lpGeom.iL3Type; lpModel.iL4Type = lpGeom.iL4Type;
+            int[] iTypes = iBoundarySideTypes(Reservoir.lpLayers[iCurrentLayer].BoundGeom, iGenBoundType);
+            lpModel.iL1Type = iTypes[0]; lpModel.iL2Type = iTypes[1]; lpModel.iL3Type = iTypes[2]; lpModel.iL4Type = iTypes[3];
             return true;
         }   //  bReadQuickMatchParameters()
 
@@ -349,9 +349,9 @@ namespace PanSysData
         }   //  ShowStep()
 
         /// <summary>
-        /// OK: checks the parameters and commits them to the layer (the distances to its BoundGeom
-        /// fL1..fL4), the well, the current interpretation and the current graph. False (nothing
-        /// committed) for a value out of range.
+        /// OK: checks the parameters and commits them to the layer (the distances and side types
+        /// to its BoundGeom fL1..fL4, iL1Type..iL4Type), the well, the current interpretation and
+        /// the current graph. False (nothing committed) for a value out of range.
         /// </summary>
         public bool HandleOkClick(CFrmMatch1 frm)
         {
@@ -364,6 +364,7 @@ namespace PanSysData
             Reservoir.lpWells[iCurrentWell].fWellboreStorage = lpModel.dWellboreStorage;
             ref BOUND_GEOM lpGeom = ref Reservoir.lpLayers[iCurrentLayer].BoundGeom;
             lpGeom.fL1 = lpModel.dL1; lpGeom.fL2 = lpModel.dL2; lpGeom.fL3 = lpModel.dL3; lpGeom.fL4 = lpModel.dL4;
+            lpGeom.iL1Type = lpModel.iL1Type; lpGeom.iL2Type = lpModel.iL2Type; lpGeom.iL3Type = lpModel.iL3Type; lpGeom.iL4Type = lpModel.iL4Type;
             int iInterp = igCurrentInterpretation[iCurrentLayer];
             gInterpretation[iCurrentLayer][iInterp].fWellboreStorage = lpModel.dWellboreStorage;
             gInterpretation[iCurrentLayer][iInterp].iGenBoundType = iGenBoundType;

@@ -130,6 +130,9 @@ namespace PanSystem.Tests
                     Assert.InRange(dDeltaP.Last(), dSteady - 3.0, dSteady + 0.1);
                     // The derivative falls below a fifth of radial flow's 21.2 psi.
                     Assert.True(dDerivative[dDerivative.Length - 5] < 4.0, "derivative " + dDerivative[dDerivative.Length - 5]);
+                    // OK kept the last side's type: constant pressure.
+                    BOUND_GEOM lpGeom = frmMain.CobjPS.Reservoir.lpLayers[0].BoundGeom;
+                    Assert.Equal(1, lpCase.Item3.Length == 1 ? lpGeom.iL1Type : lpGeom.iL2Type);
                 });
         }
 

@@ -9,7 +9,9 @@ namespace PanSystem.Tests
 {
     /// <summary>
     /// The forward model on known answers: Bessel values, the line source against the exponential
-    /// integral, wellbore storage's unit slope, the semilog slope and a superposed buildup.
+    /// integral, wellbore storage's unit slope, the semilog slope and a superposed buildup; through
+    /// the menus, the boundary models (sealing and constant-pressure sides, closed systems), a
+    /// negative skin and the simulation's boundary.
     /// </summary>
     public class ForwardModelTests
     {

@@ -12,7 +12,7 @@ namespace WellTestAnalysis.Tests
         /// <summary>
         /// Runs the message loop until bDone holds (at most about 20 s).
         /// </summary>
-        private static void WaitFor(Func<bool> bDone)
+        internal static void WaitFor(Func<bool> bDone)
         {
             for (int i = 0; i < 2000 && !bDone(); i++)
             {
@@ -46,12 +46,12 @@ namespace WellTestAnalysis.Tests
             WaitFor(() => frmMain.CobjPS.bgGenerateCalculateDone && !Application.OpenForms.OfType<CFrmGenProg>().Any());
         }
 
-        private static DATASET[] lpGenerated(GRAPH lpGraph, int iTrace = 0)
+        internal static DATASET[] lpGenerated(GRAPH lpGraph, int iTrace = 0)
         {
             return lpGraph.lpDataSets.Where(d => (d.iFlags & CPanSysGlobalData.iDATASET_GENERATED) != 0 && d.iReserved == iTrace).ToArray();
         }
 
-        private static double[] dY(DATASET lpSet)
+        internal static double[] dY(DATASET lpSet)
         {
             return lpSet.lpPlotData[1].lpDataBuffer[0];
         }
@@ -271,6 +271,107 @@ namespace WellTestAnalysis.Tests
             lpTable.lpDarcySkin[0] = 4.5;
             CobjPS.DoSkinTable(0, 1, false, new INTERPRETATION());
             Assert.Equal(4.5, CobjPS.Reservoir.lpLayers[0].Completion.fDarcySkin[0]);
+        }
+
+        [Fact]
+        public void BoundaryDistancesAreAskedByParametersShownAsRowsCheckedAndKept()
+        {
+            CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                Func<int, ToolStripItem> mnuGeometry = iGeometry => frmMain.mnuModelBoundary.DropDownItems.Cast<ToolStripItem>().First(m => (int)m.Tag == iGeometry);
+                Action<Form, string> lpDistance = (frm, szValue) =>
+                {
+                    CDialogDriver.Find<TextBox>(frm, "txt_ModelParamValue").Text = szValue;
+                    CDialogDriver.Find<Button>(frm, "btn_OK").PerformClick();
+                };
+                // Three boundaries, one side may be open (16): Parameters... asks L1, L2, L3 and
+                // keeps them in the layer; the dialog closes with its model.
+                CDialogDriver.RunChain(mnuGeometry(16).PerformClick,
+                    frm => CDialogDriver.Find<Button>(frm, "btn_BoundParams").PerformClick(),
+                    frm => { Assert.Equal("Distance L1", CDialogDriver.Find<Label>(frm, "lbl_Prompt").Text); lpDistance(frm, "150"); },
+                    frm => lpDistance(frm, "250"),
+                    frm => lpDistance(frm, "350"));
+                BOUND_GEOM lpGeom = CobjPS.Reservoir.lpLayers[0].BoundGeom;
+                Assert.Equal(new[] { 150.0, 250.0, 350.0 }, new[] { lpGeom.fL1, lpGeom.fL2, lpGeom.fL3 });
+
+                // The quick match shows them as rows; this geometry is not modelled.
+                CFrmMatch1 frmMatch = frmOpenQuickMatch(frmMain);
+                Assert.Equal("Distance L3 (ft)", frmMatch.lbl_7.Text);
+                Assert.Equal("350", frmMatch.txt_7.Text);
+                Assert.False(frmMatch.txt_8.Visible);
+                frmMatch.txt_1.Text = "50";
+                CDialogDriver.Find<Button>(frmMatch, "btn_Calculate").PerformClick();
+                Assert.Equal(objQuiet.szLoadString("ST_BOUNDARY_NOT_MODELLED", "TorraRo.PanSystem40"), objQuiet.lpMessages.Single());
+                CDialogDriver.Find<Button>(frmMatch, "btn_Cancel").PerformClick();
+
+                // Single boundary: one row; a distance inside the wellbore (rw 0.35 ft) is refused,
+                // one beyond it kept on OK.
+                CDialogDriver.RunChain(mnuGeometry(1).PerformClick, frm => CDialogDriver.Find<Button>(frm, "btn_Ok").PerformClick());
+                frmMatch = frmOpenQuickMatch(frmMain);
+                Assert.False(frmMatch.txt_6.Visible);
+                frmMatch.txt_1.Text = "50";
+                frmMatch.txt_5.Text = "0.2";
+                CDialogDriver.Find<Button>(frmMatch, "btn_Ok").PerformClick();
+                Assert.Equal(objQuiet.szLoadString("ST_BOUNDARY_DISTANCE", "TorraRo.PanSystem40"), objQuiet.lpMessages.Last());
+                Assert.Equal(150.0, CobjPS.Reservoir.lpLayers[0].BoundGeom.fL1);
+                frmMatch.txt_5.Text = "120";
+                CDialogDriver.Find<Button>(frmMatch, "btn_Ok").PerformClick();
+                Assert.Equal(120.0, CobjPS.Reservoir.lpLayers[0].BoundGeom.fL1);
+                Assert.Equal(120.0, CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot].lpGenerateParameters.dL1);
+            });
+        }
+
+        [Fact]
+        public void AutoMatchFindsTheFaultDistanceInItsDistanceRow()
+        {
+            CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                // The sample remade with a sealing fault at 150 ft (Single boundary, its default).
+                CDialogDriver.RunChain(frmMain.mnuModelBoundary.DropDownItems.Cast<ToolStripItem>().First(m => (int)m.Tag == 1).PerformClick,
+                    frm => CDialogDriver.Find<Button>(frm, "btn_Ok").PerformClick());
+                TPR_DATA lpTPR = CobjPS.lpGetAnalysisTPR();
+                GEN_DATA lpGen = new GEN_DATA();
+                GEN_MODEL_DATA lpModel = new GEN_MODEL_DATA { dPermeability = 50.0, dSkin = 3.0, dWellboreStorage = 0.01, dPi = 5000.0, dL1 = 150.0 };
+                Assert.True(CobjPS.bGenerateModelResponse(ref lpGen, lpModel, lpTPR, lpTPR.lpColData[0].lpDataBuffer[0], CobjPS.Reservoir.lpLayers[0], CobjPS.Reservoir.lpWells[0]));
+                lpGen.dPressure.CopyTo(lpTPR.lpColData[lpTPR.iPressureColumn].lpDataBuffer[0], 0);
+                Assert.True(CobjPS.bGenerateModelResponse(ref lpGen, lpModel, lpTPR, lpTPR.lpFlowPeriods.Select(f => f.fTime).ToArray(), CobjPS.Reservoir.lpLayers[0], CobjPS.Reservoir.lpWells[0]));
+                for (int j = 0; j < lpTPR.iNoOfFlowPeriods; j++)
+                    lpTPR.lpFlowPeriods[j].fPressure = lpGen.dPressure[j];
+                CobjPS.ReplotAllAnalysisPlots();
+                CobjPS.iCurrentPlot = CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0);
+
+                // k, S, C, pi fixed at the sample's; the distance row L1 varies from 250 ft.
+                CDialogDriver.RunChain(frmMain.mnuModelAutoMatch.PerformClick,
+                    frm =>
+                    {
+                        Assert.Equal("Distance L1", CDialogDriver.Find<Label>(frm, "lbl_5").Text);
+                        string[] szStart = { "0.01", "50", "3", "5000", "250" };
+                        for (int i = 0; i < 5; i++)
+                        {
+                            CDialogDriver.Find<TextBox>(frm, "txt_Start" + (i + 1)).Text = szStart[i];
+                            CDialogDriver.Find<CheckBox>(frm, "chk_Variable" + (i + 1)).Checked = i == 4;
+                        }
+                        CDialogDriver.Find<TextBox>(frm, "txt_Lower5").Text = "100";
+                        CDialogDriver.Find<TextBox>(frm, "txt_Upper5").Text = "400";
+                        CDialogDriver.Find<Button>(frm, "btn_OK").PerformClick();
+                    },
+                    frm => CDialogDriver.Find<Button>(frm, "btn_OK").PerformClick(),
+                    frm =>
+                    {
+                        CDialogDriver.Find<TextBox>(frm, "txt_MaximumPoints").Text = "60";
+                        CDialogDriver.Find<Button>(frm, "btn_OK").PerformClick();
+                    },
+                    frm =>
+                    {
+                        CFrmDISPAUTO frmDisp = (CFrmDISPAUTO)frm;
+                        WaitFor(() => frmDisp.StatusThread != null && !frmDisp.StatusThread.IsAlive && CDialogDriver.Find<Button>(frm, "btn_Ok").Enabled);
+                        CDialogDriver.Find<Button>(frm, "btn_Ok").PerformClick();
+                    });
+                Assert.InRange(CobjPS.Reservoir.lpLayers[0].BoundGeom.fL1, 148.5, 151.5);
+                Assert.Equal(50.0, CobjPS.Reservoir.lpLayers[0].RockProp.fRadialPerm);
+            });
         }
     }
 }

@@ -489,12 +489,14 @@ namespace PanSysData
 
         #region Normalisation
         /// <summary>
-        /// True where parameter i is normalised on a log scale: the adaptive method with the
-        /// parameter transform, and a positive lower bound.
+        /// True where parameter i is normalised on a log scale: a positive lower bound, and
+        /// Levenberg-Marquardt (whose fixed finite-difference step would otherwise be a fixed
+        /// fraction of a range such as 0.01-1e5 md) or the adaptive method with the parameter
+        /// transform.
         /// </summary>
         private bool bLogNormalised(int i, double[] dLower)
         {
-            return lpAuto.iAutoMethod == 0 && lpAutoInput.bTransform && dLower[i] > 0.0;
+            return (lpAuto.iAutoMethod != 0 || lpAutoInput.bTransform) && dLower[i] > 0.0;
         }   //  bLogNormalised()
 
         /// <summary>

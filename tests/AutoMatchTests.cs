@@ -263,5 +263,75 @@ namespace PanSystem.Tests
             Assert.Equal(lpGraph.iNumSelectedPoints, CobjPS.lpAuto.iNoOfPoints);
             Assert.True(CobjPS.lpAuto.dTime[0] > 2.0 && CobjPS.lpAuto.dTime[CobjPS.lpAuto.iNoOfPoints - 1] <= 10.0);
         }
+
+        /// <summary>
+        /// The oil sample's file remade with the forward model for k 10 md, S 8, C 0.005 bbl/psi
+        /// and q 300 STB/d (the rest as the sample); its path.
+        /// </summary>
+        private static string szMakeK10File()
+        {
+            CPanSysGlobalData CobjPS = new CPanSysGlobalData(new CQuietPanUtils());
+            string szError, szSample = CDialogDriver.szDataFile("oil-drawdown-buildup.txt");
+            Assert.True(CobjPS.bLoadTestData(szSample, out szError));
+            TPR_DATA lpTPR = CobjPS.lpGetAnalysisTPR();
+            lpTPR.lpFlowPeriods[0].fRate = 300.0;
+            GEN_MODEL_DATA lpModel = new GEN_MODEL_DATA();
+            lpModel.InitializeModelData();
+            lpModel.dPermeability = 10.0;
+            lpModel.dSkin = 8.0;
+            lpModel.dWellboreStorage = 0.005;
+            lpModel.dPi = 5000.0;
+            GEN_DATA lpGen = new GEN_DATA();
+            Assert.True(CobjPS.bGenerateModelResponse(ref lpGen, lpModel, lpTPR, lpTPR.lpColData[0].lpDataBuffer[0], CobjPS.Reservoir.lpLayers[0], CobjPS.Reservoir.lpWells[0]));
+            string[] szLines = System.IO.File.ReadAllLines(szSample);
+            int iHeader = Array.FindIndex(szLines, s => s.StartsWith("Time"));
+            for (int i = 0; i < lpGen.iNoOfPoints; i++)
+            {
+                string[] szFields = szLines[iHeader + 1 + i].Split('\t');
+                szLines[iHeader + 1 + i] = String.Join("\t", szFields[0], lpGen.dPressure[i].ToString("F4", System.Globalization.CultureInfo.InvariantCulture),
+                    (lpGen.dPressure[i] - 3.0).ToString("F4", System.Globalization.CultureInfo.InvariantCulture), szFields[3] == "0" ? "0" : "300");
+            }
+            string szFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "k10-s8-c0.005.txt");
+            System.IO.File.WriteAllLines(szFile, szLines);
+            return szFile;
+        }
+
+        [Fact]
+        public void DefaultMethodFindsTenMillidarcyFromTwenty()
+        {
+            using (CFrmMain frmMain = CDialogDriver.frmOpenSample("oil-drawdown-buildup.txt", new CQuietPanUtils()))
+            {
+                Assert.True(frmMain.bOpenTestData(szMakeK10File()));
+                Drive(frmMain.mnuModelAutoMatch.PerformClick, new Dictionary<Type, Action<Form>>
+                {
+                    [typeof(CFrmAUTO)] = frm =>
+                    {
+                        Find<TextBox>(frm, "txt_Start1").Text = "0.005";
+                        Find<TextBox>(frm, "txt_Start2").Text = "20";
+                        Find<TextBox>(frm, "txt_Start3").Text = "0";
+                        Find<CheckBox>(frm, "chk_Variable1").Checked = true;
+                        Find<CheckBox>(frm, "chk_Variable2").Checked = true;
+                        Find<CheckBox>(frm, "chk_Variable3").Checked = true;
+                        Find<CheckBox>(frm, "chk_Variable4").Checked = false;
+                        Assert.True(Find<RadioButton>(frm, "rdb_Levenberg").Checked);
+                        Find<Button>(frm, "btn_OK").PerformClick();
+                    },
+                    [typeof(CFrmAutoPoints)] = frm => Find<Button>(frm, "btn_OK").PerformClick(),
+                    [typeof(CFrmAutoSelect)] = frm => Find<Button>(frm, "btn_OK").PerformClick(),
+                    [typeof(CFrmDISPAUTO)] = frm =>
+                    {
+                        CFrmDISPAUTO frmDisp = (CFrmDISPAUTO)frm;
+                        while (frmDisp.StatusThread == null || frmDisp.StatusThread.IsAlive || !Find<Button>(frm, "btn_Ok").Enabled)
+                        {
+                            Application.DoEvents();
+                            Thread.Sleep(5);
+                        }
+                        Find<Button>(frm, "btn_Ok").PerformClick();
+                    },
+                });
+                Assert.InRange(frmMain.CobjPS.Reservoir.lpLayers[0].RockProp.fRadialPerm, 9.7, 10.3);
+                Assert.InRange(frmMain.CobjPS.Reservoir.lpLayers[0].Completion.fDarcySkin[0], 7.7, 8.3);
+            }
+        }
     }
 }

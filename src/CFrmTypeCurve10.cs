@@ -212,7 +212,9 @@ namespace PanSysData
             objPanSys.fOffsetX = objPanSys.fCalculateTypeCurveOffset(objPanSys.iMethod, objPanSys.iStage, dLastArea, 92);
             objPanSys.fTotalY = 0.0;
             objPanSys.fTotalX = 0.0;
-            objPanSys.iStageStatus[objPanSys.iStage] = 3;
+            // The wellbore-storage family's time is tD/CD, which the area does not give: there
+            // only the pressure match is forced and the time match is fitted.
+            objPanSys.iStageStatus[objPanSys.iStage] = objPanSys.iGetMatchType(objPanSys.iModel, objPanSys.iMethod, objPanSys.iStage) == CPanSysGlobalData.iMATCH_WBS ? CPanSysGlobalData.iSTAGE_Y_FORCED : 3;
             objPanSys.CreateTypeCurves(objPanSys.lpAnalysisPlots.Graphs[objPanSys.iCurrentPlot], objPanSys.lpTCFamilyTPR, true, 0);
             objPanSys.SearchForClosestCurve();
 

@@ -146,20 +146,23 @@ namespace PanSystem.Tests
         }
 
         [Fact]
-        public void ForcingPermeabilityAndAreaSetsBothOffsetsAndCancelRestores()
+        public void ForcingPermeabilityAndAreaGivesTheStatedStorageAndSkinAndCancelRestores()
         {
             CFrmMain frmMain = frmSelected();
             CPanSysGlobalData CobjPS = frmMain.CobjPS;
             CDialogDriver.Run<CFrmTypeCurve10>(frmMain.mnuTypeCurvesForceKArea.PerformClick, frm =>
             {
                 CDialogDriver.Find<NumericUpDown>(frm, "nupd_Permeability").Value = 50m;
-                CDialogDriver.Find<NumericUpDown>(frm, "nupd_Area").Value = 40m;
+                CDialogDriver.Find<NumericUpDown>(frm, "nupd_Area").Value = 100m;
                 CDialogDriver.Find<Button>(frm, "btn_OK").PerformClick();
             });
+            // The family's time is tD/CD: k forces the pressure match, the time match is fitted.
             Assert.Equal(-Math.Log10(dPRESSURE_MATCH), CobjPS.fOffsetY, 9);
-            Assert.Equal(Math.Log10(0.15 * 1.2 * 1.5e-5 * 40.0 * 43560.0 / (0.0002637 * 50.0)), CobjPS.fOffsetX, 9);
-            Assert.Equal(CPanSysGlobalData.iSTAGE_XY_FORCED, CobjPS.iStageStatus[0]);
-            Assert.Equal(40.0 * 50.0 * 0.15 * 43560.0, CobjPS.dgPDAPoreVolume, 3);
+            Assert.Equal(CPanSysGlobalData.iSTAGE_Y_FORCED, CobjPS.iStageStatus[0]);
+            Assert.Equal(50.0, CobjPS.dTCPermeability, 6);
+            Assert.InRange(CobjPS.dTCWellboreStorage, 0.0095, 0.0105);
+            Assert.InRange(CobjPS.dTCSkin, 2.9, 3.1);
+            Assert.Equal(100.0 * 50.0 * 0.15 * 43560.0, CobjPS.dgPDAPoreVolume, 3);
 
             CDialogDriver.Run<CFrmTypeCurve10>(frmMain.mnuTypeCurvesForceKArea.PerformClick, frm =>
             {
@@ -167,8 +170,8 @@ namespace PanSystem.Tests
                 CDialogDriver.Find<Button>(frm, "btn_Apply").PerformClick();
                 CDialogDriver.Find<Button>(frm, "btn_Cancel").PerformClick();
             });
-            Assert.Equal(40.0 * 50.0 * 0.15 * 43560.0, CobjPS.dgPDAPoreVolume, 3);
-            Assert.Equal(CPanSysGlobalData.iSTAGE_XY_FORCED, CobjPS.iStageStatus[0]);
+            Assert.Equal(100.0 * 50.0 * 0.15 * 43560.0, CobjPS.dgPDAPoreVolume, 3);
+            Assert.Equal(CPanSysGlobalData.iSTAGE_Y_FORCED, CobjPS.iStageStatus[0]);
             Assert.Equal(0.0, CobjPS.Reservoir.lpLayers[0].RockProp.fRadialPerm);
             frmMain.Close();
         }

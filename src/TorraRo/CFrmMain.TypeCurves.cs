@@ -135,8 +135,10 @@ namespace TorraRo
         }   //  mnuTypeCurvesSmoothing_Click()
 
         /// <summary>
-        /// Type curves > Force permeability and area: both offsets of the match follow; the
-        /// dialog starts from the pore volume of the layer's drainage area where none is set.
+        /// Type curves > Force permeability and area: the pressure match follows k, the time
+        /// match the area where the family's time is tDA (the wellbore-storage family's, tD/CD,
+        /// is fitted); the dialog starts from the pore volume of the layer's drainage area where
+        /// none is set.
         /// </summary>
         private void mnuTypeCurvesForceKArea_Click(object sender, EventArgs e)
         {

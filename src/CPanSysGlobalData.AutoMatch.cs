@@ -151,8 +151,8 @@ namespace PanSysData
         }   //  AutoMatchLoadDialog()
 
         /// <summary>
-        /// OK of CFrmAUTO: reads the start values (checked against the parameter ranges), ticks and
-        /// bounds; each variable parameter needs lower &lt; upper and lower &lt;= start &lt;= upper,
+        /// OK of CFrmAUTO: reads the start values (each a number, checked against the parameter
+        /// ranges), ticks and bounds; each variable parameter needs lower &lt; upper and lower &lt;= start &lt;= upper,
         /// at least one must be variable and the iterations a whole number 1..1000. Valid: stores
         /// them in lpAuto and closes the dialog with OK; otherwise reports and keeps it open.
         /// </summary>
@@ -166,7 +166,12 @@ namespace PanSysData
             for (int i = 0; i < iAUTO_NO_OF_PARAMS; i++)
             {
                 int iRow = i + 1;
-                objPanUtils.ReadParameterValues(lpAutoParamCodes[i], FindControl<TextBox>(frmAuto, "txt_Start" + iRow), ref dStart[i]);
+                if (!objPanUtils.ReadParameterValues(lpAutoParamCodes[i], FindControl<TextBox>(frmAuto, "txt_Start" + iRow), ref dStart[i]))
+                {
+                    objPanUtils.bHandleError(101, "ST_VALUE_ERROR1");
+                    FindControl<TextBox>(frmAuto, "txt_Start" + iRow).Focus();
+                    return;
+                }
                 if (!FindControl<CheckBox>(frmAuto, "chk_Variable" + iRow).Checked)
                     continue;
                 iVariable[i] = 1;

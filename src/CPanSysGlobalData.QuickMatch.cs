@@ -145,23 +145,35 @@ namespace PanSysData
         }   //  dGetModelValues()
 
         /// <summary>
-        /// Reads and checks the dialog's rows and time range into lpModel; a value out of range is
-        /// reported and gives false.
+        /// Reads and checks the dialog's rows and time range into lpModel; a box that holds no
+        /// number, a value out of range or an end time before the start time is reported and gives
+        /// false.
         /// </summary>
         private bool bReadQuickMatchParameters(CFrmMatch1 frm, ref GEN_MODEL_DATA lpModel)
         {
             double[] dValues = new double[iQuickMatchCodes.Length + 2];
             int[] iCodes = new int[dValues.Length];
+            bool bRead = true;
             for (int i = 0; i < iQuickMatchCodes.Length; i++)
             {
-                objPanUtils.ReadParameterValues(iQuickMatchCodes[i], frm.Controls.Find("txt_" + (i + 1), true)[0], ref dValues[i]);
+                bRead &= objPanUtils.ReadParameterValues(iQuickMatchCodes[i], frm.Controls.Find("txt_" + (i + 1), true)[0], ref dValues[i]);
                 iCodes[i] = iQuickMatchCodes[i];
             }
-            objPanUtils.ReadParameterValues(CParameterTable.iELAPSED_TIME, frm.txt_Start, ref dValues[4]);
-            objPanUtils.ReadParameterValues(CParameterTable.iELAPSED_TIME, frm.txt_End, ref dValues[5]);
+            bRead &= objPanUtils.ReadParameterValues(CParameterTable.iELAPSED_TIME, frm.txt_Start, ref dValues[4]);
+            bRead &= objPanUtils.ReadParameterValues(CParameterTable.iELAPSED_TIME, frm.txt_End, ref dValues[5]);
             iCodes[4] = iCodes[5] = CParameterTable.iELAPSED_TIME;
+            if (!bRead)
+            {
+                objPanUtils.bHandleError(101, "ST_VALUE_ERROR1");
+                return false;
+            }
             if (objPanUtils.bScreenValidate(dValues, iCodes, dValues.Length) != 0)
                 return false;
+            if (dValues[5] < dValues[4])
+            {
+                objPanUtils.bHandleError(101, "ST_VALUE_ERROR2");
+                return false;
+            }
 
             lpModel.InitializeModelData();
             lpModel.dPermeability = dValues[0];
@@ -720,7 +732,8 @@ namespace PanSysData
         /// OK of the overlay dialog: the current plot's overlays are replaced by the chosen
         /// columns over the analysed period (Cartesian: pressure; semilog and log-log: delta-p
         /// from the reference pressure, by default the column's pressure at the period's start),
-        /// none where "show" is unticked; the plots follow and the dialog closes.
+        /// none where "show" is unticked; the plots follow and the dialog closes. A reference
+        /// pressure that is no number is reported and the dialog stays open, the plot unchanged.
         /// </summary>
         public void HandleOkOfOverLayPressDlg(Form frm)
         {
@@ -743,8 +756,11 @@ namespace PanSysData
                 int iCol = lpCols[lst.SelectedIndices[iChoice]];
                 double dRef = dColumnValueAt(lpTPR, iCol, dStart);
                 Control[] lpRef = frm.Controls.Find("txt_OverlaidPressure" + (iChoice + 1), true);
-                if (lpRef.Length > 0)
-                    objPanUtils.ReadParameterValues(CParameterTable.iPRESSURE, lpRef[0], ref dRef);
+                if (lpRef.Length > 0 && !objPanUtils.ReadParameterValues(CParameterTable.iPRESSURE, lpRef[0], ref dRef))
+                {
+                    objPanUtils.bHandleError(101, "ST_VALUE_ERROR1");
+                    return;
+                }
                 List<double> lpT = new List<double>(), lpTF = new List<double>(), lpP = new List<double>(), lpDP = new List<double>();
                 double[] dTimes = lpTPR.lpColData[0].lpDataBuffer[0];
                 double[] dPress = lpTPR.lpColData[iCol].lpDataBuffer[0];

@@ -333,5 +333,24 @@ namespace PanSystem.Tests
                 Assert.InRange(frmMain.CobjPS.Reservoir.lpLayers[0].Completion.fDarcySkin[0], 7.7, 8.3);
             }
         }
+    
+        [Fact]
+        public void FixedStartThatIsNoNumberIsReportedAndTheDialogStays()
+        {
+            CQuietPanUtils objUtils = new CQuietPanUtils();
+            using (CFrmMain frmMain = CDialogDriver.frmOpenSample("oil-drawdown-buildup.txt", objUtils))
+            {
+                CDialogDriver.Run<CFrmAUTO>(frmMain.mnuModelAutoMatch.PerformClick, frm =>
+                {
+                    Find<CheckBox>(frm, "chk_Variable4").Checked = false;
+                    Find<TextBox>(frm, "txt_Start4").Text = "abc";
+                    Find<Button>(frm, "btn_OK").PerformClick();
+                    Assert.True(frm.Visible);
+                    Find<Button>(frm, "btn_Cancel").PerformClick();
+                });
+                Assert.Equal(new[] { objUtils.szLoadString("ST_VALUE_ERROR1", "TorraRo.PanSystem40") }, objUtils.lpMessages);
+                Assert.Equal(5000.0, frmMain.CobjPS.Reservoir.lpLayers[0].RockProp.fLayerPressure);
+            }
+        }
     }
 }

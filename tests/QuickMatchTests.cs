@@ -272,5 +272,50 @@ namespace PanSystem.Tests
             CobjPS.DoSkinTable(0, 1, false, new INTERPRETATION());
             Assert.Equal(4.5, CobjPS.Reservoir.lpLayers[0].Completion.fDarcySkin[0]);
         }
+            [Fact]
+        public void TypedValuesThatAreNoNumberOrEndBeforeStartAreReportedAndNothingIsDone()
+        {
+            CQuietPanUtils objQuiet = new CQuietPanUtils();
+            using (CFrmMain frmMain = CDialogDriver.frmOpenSample("oil-drawdown-buildup.txt", objQuiet))
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                CFrmMatch1 frm = frmOpenQuickMatch(frmMain);
+                string szNoNumber = objQuiet.szLoadString("ST_VALUE_ERROR1", "TorraRo.PanSystem40");
+                Button btnCalculate = CDialogDriver.Find<Button>(frm, "btn_Calculate");
+                frm.txt_1.Text = "50";
+                foreach (TextBox txt in new[] { frm.txt_2, frm.txt_3, frm.txt_Start, frm.txt_End })
+                {
+                    string szKept = txt.Text;
+                    txt.Text = txt == frm.txt_3 ? "" : "abc";
+                    btnCalculate.PerformClick();
+                    txt.Text = szKept;
+                }
+                frm.txt_End.Text = "0.5";
+                frm.txt_Start.Text = "1";
+                btnCalculate.PerformClick();
+                Assert.Equal(Enumerable.Repeat(szNoNumber, 4).Concat(new[] { objQuiet.szLoadString("ST_VALUE_ERROR2", "TorraRo.PanSystem40") }), objQuiet.lpMessages);
+                Assert.False(CobjPS.bgGenerateCalculateDone);
+                // OK with a skin that is no number keeps the dialog and the layer's skin.
+                frm.txt_2.Text = "abc";
+                CDialogDriver.Find<Button>(frm, "btn_Ok").PerformClick();
+                Assert.False(frm.IsDisposed);
+                Assert.Equal(0.0, CobjPS.Reservoir.lpLayers[0].Completion.fDarcySkin[0]);
+                CDialogDriver.Find<Button>(frm, "btn_Cancel").PerformClick();
+
+                // The overlay's reference pressure that is no number: reported, the plot unchanged.
+                CobjPS.iCurrentPlot = CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0);
+                int iSets = CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot].iNoOfDataSets;
+                CDialogDriver.Run<CFrmPressureOvl_P0>(frmMain.mnuModelPressureOverlayP0.PerformClick, frmOverlay =>
+                {
+                    CDialogDriver.Find<ListBox>(frmOverlay, "lst_PressureColumns").SetSelected(0, true);
+                    CDialogDriver.Find<TextBox>(frmOverlay, "txt_OverlaidPressure1").Text = "abc";
+                    CDialogDriver.Find<Button>(frmOverlay, "btn_OK").PerformClick();
+                    Assert.True(frmOverlay.Visible);
+                    frmOverlay.Close();
+                });
+                Assert.Equal(szNoNumber, objQuiet.lpMessages.Last());
+                Assert.Equal(iSets, CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot].iNoOfDataSets);
+            }
+        }
     }
 }

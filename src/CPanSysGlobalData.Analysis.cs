@@ -393,8 +393,17 @@ namespace PanSysData
         {
             if (Reservoir.iFluidType != (int)Enums.FluidInPlaceType.iFLUIDTYPE_GAS)
                 return dPressure;
-            GAS_PVT Gas = Reservoir.lpLayers[iCurrentLayer].GasPVT;
-            double dTemperature = Reservoir.lpLayers[iCurrentLayer].RockProp.fLayerTemperature;
+            return dGasPseudoPressure(dPressure, Reservoir.lpLayers[iCurrentLayer]);
+        }   //  dPseudoPressure()
+
+        /// <summary>
+        /// The real-gas pseudo-pressure m(p) (psia^2/cp) of lpLayer's gas (its GasPVT.fGasGravity
+        /// and RockProp.fLayerTemperature) at dPressure, whatever the reservoir's fluid.
+        /// </summary>
+        public double dGasPseudoPressure(double dPressure, LAYER lpLayer)
+        {
+            GAS_PVT Gas = lpLayer.GasPVT;
+            double dTemperature = lpLayer.RockProp.fLayerTemperature;
             if (Gas.fGasGravity != dPseudoGravity || dTemperature != dPseudoTemperature)
             {
                 lpPseudoPressure.Clear();
@@ -412,7 +421,36 @@ namespace PanSysData
             int iStep = Math.Min((int)(dPressure / dPSEUDO_STEP), lpPseudoPressure.Count - 2);
             double dFraction = dPressure / dPSEUDO_STEP - iStep;
             return lpPseudoPressure[iStep] + dFraction * (lpPseudoPressure[iStep + 1] - lpPseudoPressure[iStep]);
-        }   //  dPseudoPressure()
+        }   //  dGasPseudoPressure()
+
+        /// <summary>
+        /// The pressure (psia) whose real-gas pseudo-pressure of lpLayer's gas is dPseudo; about 0
+        /// for dPseudo of 0 or less.
+        /// </summary>
+        public double dGasPressure(double dPseudo, LAYER lpLayer)
+        {
+            return dInvertIncreasing(p => dGasPseudoPressure(p, lpLayer), dPseudo);
+        }   //  dGasPressure()
+
+        /// <summary>
+        /// The x &gt;= 0 at which the increasing function lpFunction (0 at 0) is dValue, by
+        /// bisection: the upper end doubles from 1000 until it passes dValue (up to 1e6).
+        /// </summary>
+        private static double dInvertIncreasing(Func<double, double> lpFunction, double dValue)
+        {
+            double dLow = 0.0, dHigh = 1000.0;
+            while (lpFunction(dHigh) < dValue && dHigh < 1.0e6)
+                dHigh *= 2.0;
+            for (int k = 0; k < 60; k++)
+            {
+                double dMid = 0.5 * (dLow + dHigh);
+                if (lpFunction(dMid) < dValue)
+                    dLow = dMid;
+                else
+                    dHigh = dMid;
+            }
+            return 0.5 * (dLow + dHigh);
+        }   //  dInvertIncreasing()
         #endregion
     }   //  CPanSysGlobalData
 }   //  namespace PanSysData

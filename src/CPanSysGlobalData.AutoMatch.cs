@@ -391,7 +391,7 @@ namespace PanSysData
         /// The points of the regression: those selected by boxes on the plot where the selection is
         /// manual and any are selected, otherwise iRequiredNumberOfPts spaced as iAutoSelectType
         /// from nFirstPointToSelect on. Also checks that the model can be computed at the start
-        /// values (a liquid reservoir, valid parameters); false with a message where not.
+        /// values (valid parameters; a gas needs its gravity); false with a message where not.
         /// </summary>
         public bool bSelectAutoPoints()
         {

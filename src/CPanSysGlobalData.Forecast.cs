@@ -380,8 +380,10 @@ namespace PanSysData
         /// then the contract rate caps it and a rate below the minimum shuts the well in for the
         /// rest of the forecast. The field-wide trend (psi/hr) moves the initial pressure with
         /// time. The average pressure is dCalculatePBar's material balance over the drainage area
-        /// (the initial pressure where the layer has no area). Liquids only. A progress window
-        /// shows how far it is; its Cancel stops the forecast (false).
+        /// (the initial pressure where the layer has no area). Gas is forecast in real-gas
+        /// pseudo-pressure as bGenerateModelResponse models it (viscosity, total compressibility
+        /// and FVF at the initial pressure; the layer's gas FVF set there where it has none). A
+        /// progress window shows how far it is; its Cancel stops the forecast (false).
         /// </summary>
         private bool bCalculateModelForecast()
         {
@@ -391,14 +393,18 @@ namespace PanSysData
             double dMu = Layer.OilPVT.fOilViscosity, dCt = Layer.OilPVT.fSystemCompress, dB = Layer.OilPVT.fOilFVF;
             double dRw = Well.fWellboreRadius, dPi = Layer.RockProp.fLayerPressure;
             double dSkin = Layer.Completion.fDarcySkin == null ? 0.0 : Layer.Completion.fDarcySkin[0];
-            bool bGas = Reservoir.iFluidType == (int)Enums.FluidInPlaceType.iFLUIDTYPE_GAS || Reservoir.iFluidType == (int)Enums.FluidInPlaceType.iFLUIDTYPE_GASCOND;
-            if (bGas || dPerm <= 0.0 || dH <= 0.0 || dPhi <= 0.0 || dMu <= 0.0 || dCt <= 0.0 || dB <= 0.0 || dRw <= 0.0 || dPi <= 0.0)
+            // Gas: the downhole rates in the units dCalculatePBar converts back with the layer's FVF.
+            if (bGasReservoir() && Layer.GasPVT.fGasFVF <= 0.0 && dPi > 0.0)
+                Reservoir.lpLayers[iCurrentLayer].GasPVT.fGasFVF = dGasFVF(dPi);
+            if (bGasReservoir() && bGetGasModelProperties(Layer, dPi, out dMu, out dCt, out dB))
+                dB = dGAS_DOWNHOLE_FACTOR * Reservoir.lpLayers[iCurrentLayer].GasPVT.fGasFVF;
+            if (dPerm <= 0.0 || dH <= 0.0 || dPhi <= 0.0 || dMu <= 0.0 || dCt <= 0.0 || dB <= 0.0 || dRw <= 0.0 || dPi <= 0.0)
             {
                 objPanUtils.bHandleError((int)ErrorTypes.INFORMATION_MSG, "ST_FORECAST_ERROR4");
                 return false;
             }
             double dTimeFactor = dTD_CONSTANT * dPerm / (dPhi * dMu * dCt * dRw * dRw);
-            double dPressureFactor = dPD_CONSTANT * dB * dMu / (dPerm * dH);
+            double dPressureFactor = dModelPressureFactor(Layer, dB, dMu, dPerm, dH);
             double dCD = dCD_CONSTANT * Math.Max(Well.fWellboreStorage, 0.0) / (dPhi * dCt * dH * dRw * dRw);
             bool bTHP = ProdForeData.siPressureProfile == (short)PFPressureProfile.CONSTANT_THP;
 
@@ -427,7 +433,7 @@ namespace PanSysData
                     {
                         // The step's rate at a flowing pressure; for constant THP the rate that
                         // gives the lift curves' own BHP, by bisection (the BHP rises with rate).
-                        Func<double, double> RateAt = p => q[i - 1] + ((dPiNow - p) / dPressureFactor - dEarlier) / dPwdStep;
+                        Func<double, double> RateAt = p => q[i - 1] + ((dToModelVariable(dPiNow, Layer) - dToModelVariable(p, Layer)) / dPressureFactor - dEarlier) / dPwdStep;
                         dRate = RateAt(ProdForeData.dBotHolePressure);
                         if (bTHP)
                         {
@@ -450,7 +456,7 @@ namespace PanSysData
                         }
                     }
                     q[i] = dRate;
-                    dPwf[i] = dPiNow - dPressureFactor * (dEarlier + (q[i] - q[i - 1]) * dPwdStep);
+                    dPwf[i] = dFromModelVariable(dToModelVariable(dPiNow, Layer) - dPressureFactor * (dEarlier + (q[i] - q[i - 1]) * dPwdStep), Layer);
                     dDownhole[i] = q[i] * dB;
 
                     ProdForeData.lpTime[i - 1] = t[i];
@@ -581,18 +587,7 @@ namespace PanSysData
                 return Math.Sqrt(Math.Max(dValue, 0.0));
             if (iPseudoPressureType != 2)
                 return dValue;
-            double dLow = 0.0, dHigh = 1000.0;
-            while (fTransformPressure(dHigh) < dValue && dHigh < 1.0e6)
-                dHigh *= 2.0;
-            for (int k = 0; k < 60; k++)
-            {
-                double dMid = 0.5 * (dLow + dHigh);
-                if (fTransformPressure(dMid) < dValue)
-                    dLow = dMid;
-                else
-                    dHigh = dMid;
-            }
-            return 0.5 * (dLow + dHigh);
+            return dInvertIncreasing(fTransformPressure, dValue);
         }   //  fUnTransformPressure()
 
         /// <summary>

@@ -22,6 +22,11 @@ namespace PanSysData
         private const double dTD_CONSTANT = 0.0002637;
         private const double dPD_CONSTANT = 141.2;
         private const double dCD_CONSTANT = 0.8936;
+        /// <summary>
+        /// Gas: the real-gas pseudo-pressure drop dm = 1422 q T / (k h) pD (psia^2/cp), q in
+        /// Mscf/d and T in degR.
+        /// </summary>
+        private const double dGAS_PD_CONSTANT = 1422.0;
 
         /// <summary>
         /// The Stehfest weights V1..VN for iSTEHFEST_TERMS, at index 0..N-1.
@@ -64,14 +69,18 @@ namespace PanSysData
         /// OilPVT.fSystemCompress (total compressibility ct, 1/psi) and the well's fWellboreRadius
         /// (ft). dNonDarcySkin is not used.
         ///
-        /// Gas is left out: for a gas or gas-condensate reservoir (Reservoir.iFluidType 1 or 2,
-        /// rates in Mscf/d and pseudo-pressures needed) nothing is generated and false is
-        /// returned. Liquid systems (iFluidType 0, 3, 4, rates in STB/d) are modelled as oil.
+        /// Gas (a gas or gas-condensate reservoir, Reservoir.iFluidType 1 or 2, rates in Mscf/d)
+        /// is modelled in the real-gas pseudo-pressure of the layer's gas (dGasPseudoPressure):
+        /// m(p) = m(pi) - 1422 T / (k h) * the same sum of rate changes times pwD, T the layer's
+        /// temperature in degR, and each m turned back into pressure (dGasPressure). Its tD and CD
+        /// take the gas viscosity and total compressibility at the initial pressure dPi, those of
+        /// bGetGasModelProperties, and its downhole rate the gas FVF at dPi (RB/Mscf). Liquid
+        /// systems (iFluidType 0, 3, 4, rates in STB/d) are modelled as oil.
         ///
         /// On success lpGen holds a copy of dTimes in dTime, the model pressure (psia) in dPressure,
-        /// the surface rate in force at each time (STB/d) in dRate, the sandface rate after
-        /// wellbore storage in reservoir barrels (RB/d) in dDownholeRate, iNoOfPoints, and in
-        /// ModelParameters lpModel with the thickness, porosity and FVF actually used.
+        /// the surface rate in force at each time (STB/d, Mscf/d for gas) in dRate, the sandface
+        /// rate after wellbore storage in reservoir barrels (RB/d) in dDownholeRate, iNoOfPoints,
+        /// and in ModelParameters lpModel with the thickness, porosity and FVF actually used.
         /// </summary>
         /// <param name="lpGen">The generated set to fill.</param>
         /// <param name="lpModel">The model parameters (for instance the quick match's).</param>
@@ -79,17 +88,14 @@ namespace PanSysData
         /// <param name="dTimes">The times to compute at (hours, the TPR's clock).</param>
         /// <param name="lpLayer">The layer modelled.</param>
         /// <param name="lpWell">The well modelled.</param>
-        /// <returns>False for a gas reservoir, missing data or a parameter that is not positive.</returns>
+        /// <returns>False for missing data or a parameter that is not positive.</returns>
         public bool bGenerateModelResponse(ref GEN_DATA lpGen, GEN_MODEL_DATA lpModel, TPR_DATA lpTPR,
             double[] dTimes, LAYER lpLayer, WELL lpWell)
         {
             if (lpTPR == null || lpTPR.lpFlowPeriods == null || dTimes == null)
                 return false;
 
-            if (Reservoir.iFluidType == (int)Enums.FluidInPlaceType.iFLUIDTYPE_GAS ||
-                Reservoir.iFluidType == (int)Enums.FluidInPlaceType.iFLUIDTYPE_GASCOND)
-                return false;
-
+            bool bGas = bGasReservoir();
             double dThickness = lpModel.dLayerThickness > 0.0 ? lpModel.dLayerThickness : lpLayer.RockProp.fLayerThickness;
             double dPorosity = lpModel.dPorosity > 0.0 ? lpModel.dPorosity : lpLayer.RockProp.fAvPorosity;
             double dFVF = lpModel.dOilFVF > 0.0 ? lpModel.dOilFVF : lpLayer.OilPVT.fOilFVF;
@@ -97,14 +103,16 @@ namespace PanSysData
             double dCt = lpLayer.OilPVT.fSystemCompress;
             double dRw = lpWell.fWellboreRadius;
             double dPerm = lpModel.dPermeability;
+            if (bGas && !bGetGasModelProperties(lpLayer, lpModel.dPi, out dViscosity, out dCt, out dFVF))
+                return false;
 
             if (dThickness <= 0.0 || dPorosity <= 0.0 || dFVF <= 0.0 || dViscosity <= 0.0 ||
                 dCt <= 0.0 || dRw <= 0.0 || dPerm <= 0.0 || lpModel.dWellboreStorage < 0.0)
                 return false;
 
-            // tD per hour, psi per (STB/d of rate change and unit pD), and CD.
+            // tD per hour, psi per (STB/d of rate change and unit pD; psia^2/cp per Mscf/d for gas), and CD.
             double dTimeFactor = dTD_CONSTANT * dPerm / (dPorosity * dViscosity * dCt * dRw * dRw);
-            double dPressureFactor = dPD_CONSTANT * dFVF * dViscosity / (dPerm * dThickness);
+            double dPressureFactor = dModelPressureFactor(lpLayer, dFVF, dViscosity, dPerm, dThickness);
             double dCD = dCD_CONSTANT * lpModel.dWellboreStorage / (dPorosity * dCt * dThickness * dRw * dRw);
             double dSkin = lpModel.dSkin;
 
@@ -145,6 +153,9 @@ namespace PanSysData
                 lpRate[i] = dRateNow;
                 lpDownholeRate[i] = dSandfaceRate * dFVF;
             }
+            // Gas: the drops above are pseudo-pressure drops, taken from m(pi) and turned back.
+            for (int i = 0; bGas && i < iNoOfPoints; i++)
+                lpPressure[i] = dFromModelVariable(dToModelVariable(lpModel.dPi, lpLayer) - (lpModel.dPi - lpPressure[i]), lpLayer);
 
             lpGen.dTime = (double[])dTimes.Clone();
             lpGen.dPressure = lpPressure;
@@ -159,6 +170,67 @@ namespace PanSysData
 
             return true;
         }   //  bGenerateModelResponse()
+
+        /// <summary>
+        /// True for a gas or gas-condensate reservoir (Reservoir.iFluidType 1 or 2), which the
+        /// forward model computes in real-gas pseudo-pressure.
+        /// </summary>
+        private bool bGasReservoir()
+        {
+            return Reservoir.iFluidType == (int)Enums.FluidInPlaceType.iFLUIDTYPE_GAS ||
+                Reservoir.iFluidType == (int)Enums.FluidInPlaceType.iFLUIDTYPE_GASCOND;
+        }   //  bGasReservoir()
+
+        /// <summary>
+        /// The variable the forward model superposes in, of lpLayer at dPressure (psia): for a gas
+        /// reservoir the real-gas pseudo-pressure of the layer's gas, otherwise the pressure
+        /// itself. dFromModelVariable turns it back into pressure.
+        /// </summary>
+        private double dToModelVariable(double dPressure, LAYER lpLayer)
+        {
+            return bGasReservoir() ? dGasPseudoPressure(dPressure, lpLayer) : dPressure;
+        }   //  dToModelVariable()
+
+        /// <summary>
+        /// The pressure (psia) of lpLayer whose forward-model variable is dValue.
+        /// </summary>
+        private double dFromModelVariable(double dValue, LAYER lpLayer)
+        {
+            return bGasReservoir() ? dGasPressure(dValue, lpLayer) : dValue;
+        }   //  dFromModelVariable()
+
+        /// <summary>
+        /// The change of the forward model's variable per unit of rate change and of pD:
+        /// 141.2 B mu / (k h) psi per STB/d for liquids, 1422 T / (k h) psia^2/cp per Mscf/d for
+        /// gas (T the layer's temperature in degR).
+        /// </summary>
+        private double dModelPressureFactor(LAYER lpLayer, double dFVF, double dViscosity, double dPerm, double dThickness)
+        {
+            if (bGasReservoir())
+                return dGAS_PD_CONSTANT * (lpLayer.RockProp.fLayerTemperature + 459.67) / (dPerm * dThickness);
+            return dPD_CONSTANT * dFVF * dViscosity / (dPerm * dThickness);
+        }   //  dModelPressureFactor()
+
+        /// <summary>
+        /// The gas properties of lpLayer at dPressure (psia) that the forward model takes for a
+        /// gas reservoir: the viscosity dViscosity (cp) and total compressibility dCt (1/psi),
+        /// GasPVT.fGasViscosity and GasPVT.fSystemCompress where the layer gives them, else the
+        /// correlations of the gas's gravity and the layer's temperature (dGasViscosity; the
+        /// gas compressibility dGasCompressibility, the rock and water left out); and the gas FVF
+        /// dFVF = 0.02827 z T / p (ft3/scf) in RB/Mscf. False where the pressure or the gas
+        /// gravity is not positive.
+        /// </summary>
+        private bool bGetGasModelProperties(LAYER lpLayer, double dPressure, out double dViscosity, out double dCt, out double dFVF)
+        {
+            double dTemperature = lpLayer.RockProp.fLayerTemperature, dGravity = lpLayer.GasPVT.fGasGravity;
+            dViscosity = dCt = dFVF = 0.0;
+            if (dPressure <= 0.0 || dGravity <= 0.0)
+                return false;
+            dViscosity = lpLayer.GasPVT.fGasViscosity > 0.0 ? lpLayer.GasPVT.fGasViscosity : dGasViscosity(dPressure, dTemperature, dGravity);
+            dCt = lpLayer.GasPVT.fSystemCompress > 0.0 ? lpLayer.GasPVT.fSystemCompress : dGasCompressibility(dPressure, dTemperature, dGravity);
+            dFVF = dGAS_DOWNHOLE_FACTOR * 0.02827 * dZFactor(dPressure, dTemperature, dGravity) * (dTemperature + 459.67) / dPressure;
+            return true;
+        }   //  bGetGasModelProperties()
 
         /// <summary>
         /// Dimensionless wellbore pressure pwD(tD) of a well at constant surface rate in a

@@ -369,17 +369,18 @@ namespace PanSysData
         /// <summary>
         /// Sets up the calculation from the document and lpComplex: lpSim's layer properties
         /// (permeability RockProp.fRadialPerm, thickness, porosity, OilPVT viscosity, total
-        /// compressibility and FVF), each row's wellbore radius, storage (WELL.fWellboreStorage)
+        /// compressibility and FVF; for gas those of bGetGasModelProperties at the layer's start
+        /// pressure), each row's wellbore radius, storage (WELL.fWellboreStorage)
         /// and skin per layer (Completion.fDarcySkin[well]), each row's rate changes from its input
         /// rate column (a new rate holds from its row's time), the output TPR and its times, which
         /// of them are computed (every iSpeed-th row, the first and last, and the rows around every
         /// rate change; the others are interpolated linearly in time), and iNoTimes, the count of
-        /// points computed; start pressures not given are the layers' pressures. False, after a message, for a gas reservoir, a parameter that is not
+        /// points computed; start pressures not given are the layers' pressures. False, after a message, for a reservoir neither oil nor gas, a parameter that is not
         /// positive, or a well with no room for a new output TPR.
         /// </summary>
         public bool bSetUpComplexSimulation()
         {
-            if (Reservoir.iFluidType != (int)GENERIC_FLUID_TYPE.OIL)
+            if (Reservoir.iFluidType != (int)GENERIC_FLUID_TYPE.OIL && !bGasReservoir())
             {
                 objPanUtils.bHandleError(101, "ST_COMPLEX_ERROR4");
                 return false;
@@ -399,6 +400,8 @@ namespace PanSysData
                 lpSim.fMu[l] = lpLayer.OilPVT.fOilViscosity;
                 lpSim.fCt[l] = lpLayer.OilPVT.fSystemCompress;
                 lpSim.fBo[l] = lpLayer.OilPVT.fOilFVF;
+                if (bGasReservoir())
+                    bGetGasModelProperties(lpLayer, lpSim.fLayerPressure[l], out lpSim.fMu[l], out lpSim.fCt[l], out lpSim.fBo[l]);
                 bValid &= !lpLayer.bLayerActive || Math.Min(Math.Min(Math.Min(lpSim.fPermeability[l], lpSim.fLayerThickness[l]),
                     Math.Min(lpSim.fPorosity[l], lpSim.fMu[l])), Math.Min(lpSim.fCt[l], lpSim.fBo[l])) > 0.0;
             }
@@ -495,8 +498,8 @@ namespace PanSysData
         /// point counted as a step on frmProgress (may be null); stops, writing nothing, when
         /// bgComplexEscape is set. Then writes to each row's output TPR (a new TPR of the well
         /// where none has its name) the channels named: pressure (psia), total rate and each
-        /// layer's rate (STB/d), and for the first row the observation points' pressures; enables
-        /// the progress dialog's OK and clears bgInComplex.
+        /// layer's rate (STB/d, Mscf/d for gas), and for the first row the observation points'
+        /// pressures; enables the progress dialog's OK and clears bgInComplex.
         /// </summary>
         public bool DoComplexCalculation(CFrmCompPreg frmProgress)
         {
@@ -543,11 +546,11 @@ namespace PanSysData
                 TPR_DATA lpTPR = lpOutTPR[j] ?? lpNewComplexTPR(j);
                 double[] dRates = Array.ConvertAll(lpOutTimes[j], t => dComplexRate(j, t));
                 WriteComplexColumn(lpTPR, szGetComplexChannel("szOutputPressure" + (j + 1)), CParameterTable.iPRESSURE, lpPressures[j]);
-                WriteComplexColumn(lpTPR, szGetComplexChannel("szOutputTotalRate" + (j + 1)), CParameterTable.iOIL_RATE, dRates);
+                WriteComplexColumn(lpTPR, szGetComplexChannel("szOutputTotalRate" + (j + 1)), iComplexRateType(), dRates);
                 for (int l = 0; l < lpSim.iNoLayers && lpSim.iNoLayers > 1; l++)
                 {
                     double dShare = dComplexLayerShare(l);
-                    WriteComplexColumn(lpTPR, szGetComplexChannel("szOutput" + (l + 1) + "Rate" + (j + 1)), CParameterTable.iOIL_RATE, Array.ConvertAll(dRates, q => q * dShare));
+                    WriteComplexColumn(lpTPR, szGetComplexChannel("szOutput" + (l + 1) + "Rate" + (j + 1)), iComplexRateType(), Array.ConvertAll(dRates, q => q * dShare));
                 }
                 for (int iPoint = 0; j == 0 && iPoint < lpSim.iNoObsWells; iPoint++)
                     WriteComplexColumn(lpTPR, String.Format(objPanUtils.szLoadString("ST_COMPLEX_STRING1", "TorraRo.PanSystem40"), lpObsPoints[iPoint] + 1), CParameterTable.iPRESSURE, lpObsPressures[iPoint]);
@@ -603,7 +606,9 @@ namespace PanSysData
         /// pD(r / rw_w, tD) at the distance r to another well (rD at least 1); at the row's own
         /// well, outside the PanFlow mode, an initial wellbore pressure pw0 (not 0) adds the
         /// wellbore's recovery -(p_start,l - pw0)(1 - qsD(tD)). The point's pressure is the kh-weighted
-        /// mean of the layers'.
+        /// mean of the layers'. For gas the same holds in the real-gas pseudo-pressure of each
+        /// layer's gas, with 1422 T f dq_c / (k h) for 141.2 B mu f dq_c / (k h), and p_l is
+        /// m_l turned back into pressure (as bGenerateModelResponse).
         /// </summary>
         private double dComplexPressure(int iRow, double dX, double dY, double dT)
         {
@@ -613,9 +618,10 @@ namespace PanSysData
                 double dShare = dComplexLayerShare(l);
                 if (dShare == 0.0)
                     continue;
-                double dLayerP = lpSim.fLayerPressure[l];
+                LAYER lpLayer = Reservoir.lpLayers[l];
+                double dLayerP = dToModelVariable(lpSim.fLayerPressure[l], lpLayer);
                 double dDiffusivity = lpSim.fPermeability[l] / (lpSim.fPorosity[l] * lpSim.fMu[l] * lpSim.fCt[l]);
-                double dPressureFactor = dPD_CONSTANT * lpSim.fBo[l] * lpSim.fMu[l] / (lpSim.fPermeability[l] * lpSim.fLayerThickness[l]);
+                double dPressureFactor = dModelPressureFactor(lpLayer, lpSim.fBo[l], lpSim.fMu[l], lpSim.fPermeability[l], lpSim.fLayerThickness[l]);
                 for (int w = 0; w < lpSim.iNoWells; w++)
                 {
                     if (lpInTPR[w] == null)
@@ -632,9 +638,9 @@ namespace PanSysData
                         dLayerP -= dPressureFactor * dShare * lpRateChanges[w][c] * dG;
                     }
                     if (w == iRow && !bgPanFlow && lpWell.fWellborePressure > 0.0)
-                        dLayerP -= (lpSim.fLayerPressure[l] - lpWell.fWellborePressure) * (1.0 - dSandfaceRateHomogeneous(dTimeFactor * dT, dCD, lpSim.fSkin[w, l]));
+                        dLayerP -= (dToModelVariable(lpSim.fLayerPressure[l], lpLayer) - dToModelVariable(lpWell.fWellborePressure, lpLayer)) * (1.0 - dSandfaceRateHomogeneous(dTimeFactor * dT, dCD, lpSim.fSkin[w, l]));
                 }
-                dPressure += dShare * dLayerP;
+                dPressure += dShare * dFromModelVariable(dLayerP, lpLayer);
             }
             return dPressure;
         }   //  dComplexPressure()

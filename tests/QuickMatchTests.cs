@@ -12,7 +12,7 @@ namespace PanSystem.Tests
         /// <summary>
         /// Runs the message loop until bDone holds (at most about 20 s).
         /// </summary>
-        private static void WaitFor(Func<bool> bDone)
+        internal static void WaitFor(Func<bool> bDone)
         {
             for (int i = 0; i < 2000 && !bDone(); i++)
             {
@@ -25,7 +25,7 @@ namespace PanSystem.Tests
         /// <summary>
         /// Opens the modeless quick match and waits until it is filled.
         /// </summary>
-        private static CFrmMatch1 frmOpenQuickMatch(CFrmMain frmMain)
+        internal static CFrmMatch1 frmOpenQuickMatch(CFrmMain frmMain)
         {
             frmMain.mnuModelQuickMatch.PerformClick();
             CFrmMatch1 frm = null;

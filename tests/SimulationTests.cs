@@ -61,7 +61,7 @@ namespace PanSystem.Tests
         /// <summary>
         /// Waits for the running calculation and accepts its progress dialog.
         /// </summary>
-        private static void FinishProgress(CFrmCompPreg frmProgress)
+        internal static void FinishProgress(CFrmCompPreg frmProgress)
         {
             Button btnOK = CDialogDriver.Find<Button>(frmProgress, "btn_OK");
             while (CDialogDriver.Find<Button>(frmProgress, "btn_Stop").Enabled)
@@ -220,14 +220,14 @@ namespace PanSystem.Tests
         }
 
         [Fact]
-        public void SetUpRefusesMissingParametersAndGas()
+        public void SetUpRefusesMissingParametersAndFluidsNeitherOilNorGas()
         {
             CQuietPanUtils objQuiet = new CQuietPanUtils();
             CPanSysGlobalData CobjPS = CobjSample(dSKIN, dC);
             CobjPS.objPanUtils = objQuiet;
             CobjPS.Reservoir.lpLayers[0].RockProp.fRadialPerm = 0.0;
             Assert.False(CobjPS.bSetUpComplexSimulation());
-            CobjPS.Reservoir.iFluidType = (int)Enums.FluidInPlaceType.iFLUIDTYPE_GAS;
+            CobjPS.Reservoir.iFluidType = 3;
             Assert.False(CobjPS.bSetUpComplexSimulation());
             Assert.Equal(new[] { "ST_COMPLEX_ERROR3", "ST_COMPLEX_ERROR4" }.Select(k => objQuiet.szLoadString(k, "TorraRo.PanSystem40")), objQuiet.lpMessages);
         }

@@ -179,8 +179,8 @@ namespace PanSysData
         }   //  AutoMatchLoadDialog()
 
         /// <summary>
-        /// OK of CFrmAUTO: reads the start values (checked against the parameter ranges), ticks and
-        /// bounds; each variable parameter needs lower &lt; upper and lower &lt;= start &lt;= upper,
+        /// OK of CFrmAUTO: reads the start values (each a number, checked against the parameter
+        /// ranges), ticks and bounds; each variable parameter needs lower &lt; upper and lower &lt;= start &lt;= upper,
         /// at least one must be variable and the iterations a whole number 1..1000. Valid: stores
         /// them in lpAuto and closes the dialog with OK; otherwise reports and keeps it open.
         /// </summary>
@@ -196,7 +196,12 @@ namespace PanSysData
             for (int i = 0; i < iNoOfParams; i++)
             {
                 int iRow = i + 1;
-                objPanUtils.ReadParameterValues(iCodes[i], FindControl<TextBox>(frmAuto, "txt_Start" + iRow), ref dStart[i]);
+                if (!objPanUtils.ReadParameterValues(iCodes[i], FindControl<TextBox>(frmAuto, "txt_Start" + iRow), ref dStart[i]))
+                {
+                    objPanUtils.bHandleError(101, "ST_VALUE_ERROR1");
+                    FindControl<TextBox>(frmAuto, "txt_Start" + iRow).Focus();
+                    return;
+                }
                 if (!FindControl<CheckBox>(frmAuto, "chk_Variable" + iRow).Checked)
                     continue;
                 iVariable[i] = 1;
@@ -420,7 +425,7 @@ namespace PanSysData
         /// The points of the regression: those selected by boxes on the plot where the selection is
         /// manual and any are selected, otherwise iRequiredNumberOfPts spaced as iAutoSelectType
         /// from nFirstPointToSelect on. Also checks that the model can be computed at the start
-        /// values (a liquid reservoir, valid parameters); false with a message where not.
+        /// values (valid parameters; a gas needs its gravity); false with a message where not.
         /// </summary>
         public bool bSelectAutoPoints()
         {
@@ -524,12 +529,14 @@ namespace PanSysData
 
         #region Normalisation
         /// <summary>
-        /// True where parameter i is normalised on a log scale: the adaptive method with the
-        /// parameter transform, and a positive lower bound.
+        /// True where parameter i is normalised on a log scale: a positive lower bound, and
+        /// Levenberg-Marquardt (whose fixed finite-difference step would otherwise be a fixed
+        /// fraction of a range such as 0.01-1e5 md) or the adaptive method with the parameter
+        /// transform.
         /// </summary>
         private bool bLogNormalised(int i, double[] dLower)
         {
-            return lpAuto.iAutoMethod == 0 && lpAutoInput.bTransform && dLower[i] > 0.0;
+            return (lpAuto.iAutoMethod != 0 || lpAutoInput.bTransform) && dLower[i] > 0.0;
         }   //  bLogNormalised()
 
         /// <summary>

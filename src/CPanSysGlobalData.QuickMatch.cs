@@ -187,7 +187,13 @@ namespace PanSysData
             Array.Copy(dGetModelValues(), iQuickMatchCodes.Length, dL, 0, 4);
             int iNoOfRows = iGetQuickMatchCodes().Length - iQuickMatchCodes.Length;
             for (int i = 0; i < iNoOfRows; i++)
-                objPanUtils.ReadParameterValues(CParameterTable.iDISTANCE, frm.Controls.Find("txt_" + (iQuickMatchCodes.Length + i + 1), true)[0], ref dL[i]);
+            {
+                if (!objPanUtils.ReadParameterValues(CParameterTable.iDISTANCE, frm.Controls.Find("txt_" + (iQuickMatchCodes.Length + i + 1), true)[0], ref dL[i]))
+                {
+                    objPanUtils.bHandleError(101, "ST_VALUE_ERROR1");
+                    return false;
+                }
+            }
             if (objPanUtils.bScreenValidate(dL, new[] { CParameterTable.iDISTANCE, CParameterTable.iDISTANCE, CParameterTable.iDISTANCE, CParameterTable.iDISTANCE }, iNoOfRows) != 0)
                 return false;
             for (int i = 0; i < iNoOfRows; i++)
@@ -204,22 +210,34 @@ namespace PanSysData
         /// <summary>
         /// Reads and checks the dialog's rows and time range into lpModel (the boundary distances
         /// in dL1..dL4, the boundary model and its side types, iBoundarySideTypes, with them); a
-        /// value out of range is reported and gives false.
+        /// box that holds no number, a value out of range or an end time before the start time is
+        /// reported and gives false.
         /// </summary>
         private bool bReadQuickMatchParameters(CFrmMatch1 frm, ref GEN_MODEL_DATA lpModel)
         {
             double[] dValues = new double[iQuickMatchCodes.Length + 2];
             int[] iCodes = new int[dValues.Length];
+            bool bRead = true;
             for (int i = 0; i < iQuickMatchCodes.Length; i++)
             {
-                objPanUtils.ReadParameterValues(iQuickMatchCodes[i], frm.Controls.Find("txt_" + (i + 1), true)[0], ref dValues[i]);
+                bRead &= objPanUtils.ReadParameterValues(iQuickMatchCodes[i], frm.Controls.Find("txt_" + (i + 1), true)[0], ref dValues[i]);
                 iCodes[i] = iQuickMatchCodes[i];
             }
-            objPanUtils.ReadParameterValues(CParameterTable.iELAPSED_TIME, frm.txt_Start, ref dValues[4]);
-            objPanUtils.ReadParameterValues(CParameterTable.iELAPSED_TIME, frm.txt_End, ref dValues[5]);
+            bRead &= objPanUtils.ReadParameterValues(CParameterTable.iELAPSED_TIME, frm.txt_Start, ref dValues[4]);
+            bRead &= objPanUtils.ReadParameterValues(CParameterTable.iELAPSED_TIME, frm.txt_End, ref dValues[5]);
             iCodes[4] = iCodes[5] = CParameterTable.iELAPSED_TIME;
+            if (!bRead)
+            {
+                objPanUtils.bHandleError(101, "ST_VALUE_ERROR1");
+                return false;
+            }
             if (objPanUtils.bScreenValidate(dValues, iCodes, dValues.Length) != 0)
                 return false;
+            if (dValues[5] < dValues[4])
+            {
+                objPanUtils.bHandleError(101, "ST_VALUE_ERROR2");
+                return false;
+            }
             double[] dL = new double[4];
             if (!bReadBoundaryDistances(frm, dValues[1], dL))
                 return false;
@@ -834,7 +852,8 @@ namespace PanSysData
         /// OK of the overlay dialog: the current plot's overlays are replaced by the chosen
         /// columns over the analysed period (Cartesian: pressure; semilog and log-log: delta-p
         /// from the reference pressure, by default the column's pressure at the period's start),
-        /// none where "show" is unticked; the plots follow and the dialog closes.
+        /// none where "show" is unticked; the plots follow and the dialog closes. A reference
+        /// pressure that is no number is reported and the dialog stays open, the plot unchanged.
         /// </summary>
         public void HandleOkOfOverLayPressDlg(Form frm)
         {
@@ -857,8 +876,11 @@ namespace PanSysData
                 int iCol = lpCols[lst.SelectedIndices[iChoice]];
                 double dRef = dColumnValueAt(lpTPR, iCol, dStart);
                 Control[] lpRef = frm.Controls.Find("txt_OverlaidPressure" + (iChoice + 1), true);
-                if (lpRef.Length > 0)
-                    objPanUtils.ReadParameterValues(CParameterTable.iPRESSURE, lpRef[0], ref dRef);
+                if (lpRef.Length > 0 && !objPanUtils.ReadParameterValues(CParameterTable.iPRESSURE, lpRef[0], ref dRef))
+                {
+                    objPanUtils.bHandleError(101, "ST_VALUE_ERROR1");
+                    return;
+                }
                 List<double> lpT = new List<double>(), lpTF = new List<double>(), lpP = new List<double>(), lpDP = new List<double>();
                 double[] dTimes = lpTPR.lpColData[0].lpDataBuffer[0];
                 double[] dPress = lpTPR.lpColData[iCol].lpDataBuffer[0];

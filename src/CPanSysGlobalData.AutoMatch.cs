@@ -307,7 +307,7 @@ namespace PanSysData
         {
             double[] dX = new double[dTimeFunction.Length];
             for (int i = 0; i < dX.Length; i++)
-                dX[i] = dTimeFunction[i] * Math.Log(10.0) * (lpGraph.iTimeAxis == 2 ? -1.0 : 1.0);
+                dX[i] = dTimeFunction[i] * Math.Log(10.0) * (bIsHornerTime(lpGraph.iTimeAxis) ? -1.0 : 1.0);
             return dX;
         }   //  dRadialAbscissa()
 

@@ -245,6 +245,15 @@ namespace PanSysData
         }   //  GetPeriodData()
 
         /// <summary>
+        /// Whether the time function iTimeAxis is one of Horner's (2, and 6 of the full rate
+        /// history), which fall as time goes on.
+        /// </summary>
+        public static bool bIsHornerTime(int iTimeAxis)
+        {
+            return iTimeAxis == 2 || iTimeAxis == 6;
+        }   //  bIsHornerTime()
+
+        /// <summary>
         /// The time function of iTimeAxis at dDeltaT after the start of flow period iFP, in log10
         /// units: 0 (and 4, 8) log10 of elapsed time; 2 Horner, log10((tp + dt) / dt), with the
         /// equivalent producing time tp; 1, 3, 5, 10 superposition, the sum over the rate changes
@@ -349,7 +358,7 @@ namespace PanSysData
             for (int i = 0; i < dDeltaT.Length; i++)
                 dLnT[i] = Math.Log(dDeltaT[i]);
             // Horner's time functions fall as time goes on: the radial derivative takes them negated.
-            double dHornerSign = lpGraph.iTimeAxis == 2 || lpGraph.iTimeAxis == 6 ? -1.0 : 1.0;
+            double dHornerSign = bIsHornerTime(lpGraph.iTimeAxis) ? -1.0 : 1.0;
             double[] dRadialX = bgDeltaTimeDerivative ? dLnT : dTimeFunction;
             double dRadialScale = bgDeltaTimeDerivative ? 1.0 : Math.Log(10.0) * dHornerSign;
             for (int iCurve = 0; iCurve < 5; iCurve++)

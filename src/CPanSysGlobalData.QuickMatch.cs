@@ -119,7 +119,8 @@ namespace PanSysData
 
         /// <summary>
         /// The rows of the default model and of the boundary distances: name and unit in lbl_n
-        /// (a distance named by its side, "Distance L1" ..), the layer's or well's value in txt_n.
+        /// (a distance named by its side, "Distance L1" ..), the layer's or well's value in txt_n;
+        /// with variable skin on, the skin box holds the variable-skin text.
         /// </summary>
         private void FillQuickMatchRows(CFrmMatch1 frm)
         {
@@ -134,6 +135,8 @@ namespace PanSysData
                 frm.Controls.Find("lbl_" + (i + 1), true)[0].Text = String.IsNullOrEmpty(Title.szUnit) ? Title.szName : Title.szName + " (" + Title.szUnit + ")";
                 objPanUtils.DisplayParameterValues(iCodes[i], (TextBox)frm.Controls.Find("txt_" + (i + 1), true)[0], null, dValues[i]);
             }
+            if (bgUseVariableSkin)
+                frm.txt_2.Text = objPanUtils.szLoadString("ST_GENERAL_STRING248", "TorraRo.PanSystem40", null);
         }   //  FillQuickMatchRows()
 
         /// <summary>
@@ -220,7 +223,12 @@ namespace PanSysData
             bool bRead = true;
             for (int i = 0; i < iQuickMatchCodes.Length; i++)
             {
-                bRead &= objPanUtils.ReadParameterValues(iQuickMatchCodes[i], frm.Controls.Find("txt_" + (i + 1), true)[0], ref dValues[i]);
+                Control txtRow = frm.Controls.Find("txt_" + (i + 1), true)[0];
+                // The skin box holding the variable-skin text takes the layer's skin (DoSkinTable).
+                if (iQuickMatchCodes[i] == CParameterTable.iSKIN && bgUseVariableSkin && txtRow.Text == objPanUtils.szLoadString("ST_GENERAL_STRING248", "TorraRo.PanSystem40", null))
+                    dValues[i] = dGetModelValues()[i];
+                else
+                    bRead &= objPanUtils.ReadParameterValues(iQuickMatchCodes[i], txtRow, ref dValues[i]);
                 iCodes[i] = iQuickMatchCodes[i];
             }
             bRead &= objPanUtils.ReadParameterValues(CParameterTable.iELAPSED_TIME, frm.txt_Start, ref dValues[4]);
@@ -628,7 +636,7 @@ namespace PanSysData
             else
             {
                 lpSets.Add(lpCreateDataSet(iDATASET_GENERATED, "Delta t", dDeltaT, "Generated delta p", dDeltaP));
-                double dHornerSign = lpGraph.iTimeAxis == 2 ? -Math.Log(10.0) : Math.Log(10.0);
+                double dHornerSign = bIsHornerTime(lpGraph.iTimeAxis) ? -Math.Log(10.0) : Math.Log(10.0);
                 double[] dX = new double[iCount];
                 for (int i = 0; i < iCount; i++)
                     dX[i] = bgDeltaTimeDerivative ? Math.Log(dDeltaT[i]) : dTF[i] * dHornerSign;

@@ -565,7 +565,7 @@ namespace PanSysData
             for (int i = 0; i < dX.Length; i++)
             {
                 dX[i] = bBuildup ? lpGraph.fTp * dDeltaT[i] / (lpGraph.fTp + dDeltaT[i]) : dDeltaT[i];
-                dSpacing[i] = dTimeFunction[i] * Math.Log(10.0) * (lpGraph.iTimeAxis == 2 ? -1.0 : 1.0);
+                dSpacing[i] = dTimeFunction[i] * Math.Log(10.0) * (bIsHornerTime(lpGraph.iTimeAxis) ? -1.0 : 1.0);
             }
             double[] dDerivative = dBourdetDerivative(dSpacing, dSpacing, dDeltaP, fSmoothingConsts[1]);
             List<DATASET> lpDataSets = new List<DATASET>();

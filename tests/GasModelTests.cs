@@ -39,6 +39,31 @@ namespace WellTestAnalysis.Tests
         }
 
         [Fact]
+        public void GeneratedDerivativeOnHornersFormOfTheFullHistoryRisesAsTheDatas()
+        {
+            CDialogDriver.WithSample("gas-flow-after-flow.txt", (frmMain, objQuiet) =>
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                CobjPS.iCurrentPlot = CobjPS.iFindGraph(PLOTTYPE.SEMILOG, 0);
+                CDialogDriver.Run<CFrmTimeFunc>(frmMain.mnuAnalysisTimeFunction.PerformClick, frm =>
+                {
+                    CDialogDriver.Find<RadioButton>(frm, "rdb_FullHistory").Checked = true;
+                    CDialogDriver.Find<CheckBox>(frm, "chk_Horner").Checked = true;
+                    CDialogDriver.Find<Button>(frm, "btn_Ok").PerformClick();
+                });
+                GRAPH lpLogLog = CobjPS.lpAnalysisPlots.Graphs[CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0)];
+                Assert.Equal(6, lpLogLog.iTimeAxis);
+                CFrmMatch1 frmMatch = QuickMatchTests.frmOpenQuickMatch(frmMain);
+                CDialogDriver.Find<Button>(frmMatch, "btn_Calculate").PerformClick();
+                QuickMatchTests.WaitFor(() => CobjPS.bgGenerateCalculateDone && !Application.OpenForms.OfType<CFrmGenProg>().Any());
+                lpLogLog = CobjPS.lpAnalysisPlots.Graphs[CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0)];
+                Func<int, double> dLastDerivative = iFlags => lpLogLog.lpDataSets.First(d => d.iFlags == iFlags).lpPlotData[1].lpDataBuffer[0].Last();
+                Assert.True(dLastDerivative(CPanSysGlobalData.iDATASET_DERIVATIVE) > 0.0);
+                Assert.True(dLastDerivative(CPanSysGlobalData.iDATASET_GENERATED | CPanSysGlobalData.iDATASET_DERIVATIVE) > 0.0);
+            });
+        }
+
+        [Fact]
         public void MultiWellSimulationOfTheGasSampleIsTheQuickMatchsModel()
         {
             CDialogDriver.WithSample("gas-flow-after-flow.txt", (frmMain, objQuiet) =>

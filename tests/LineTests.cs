@@ -365,7 +365,16 @@ namespace WellTestAnalysis.Tests
                     Click(frm, "btn_OK");
                 });
                 Assert.True(CobjPS.bgUseVariableSkin);
-                QuickMatchTests.Calculate(frmMain, frmMatch, "50");
+                Get<Button>(frmMatch, "btn_Cancel").PerformClick();
+                // The quick match now shows the skin as variable and takes it so.
+                frmMatch = QuickMatchTests.frmOpenQuickMatch(frmMain);
+                Assert.Equal("Variable", frmMatch.txt_2.Text);
+                frmMatch.txt_1.Text = "50";
+                frmMatch.txt_3.Text = "0.01";
+                CobjPS.bgGenerateCalculateDone = false;
+                Get<Button>(frmMatch, "btn_Calculate").PerformClick();
+                QuickMatchTests.WaitFor(() => CobjPS.bgGenerateCalculateDone && !Application.OpenForms.OfType<CFrmGenProg>().Any());
+                Assert.Empty(objQuiet.lpMessages);
                 GEN_DATA lpVariable = (GEN_DATA)CobjPS.lpOtherGenerateSet;
                 for (int i = 0; i < lpConstant.iNoOfPoints; i++)
                 {

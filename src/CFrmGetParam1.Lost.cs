@@ -36,12 +36,16 @@ namespace PanSysData
 
         /// <summary>
         /// Reads the value; one within the parameter's range closes the dialog with OK and
-        /// bValidated, otherwise the range error shows and the dialog stays.
+        /// bValidated, otherwise the error (no number, or out of range) shows and the dialog stays.
         /// </summary>
         private void btn_OK_Click(object sender, System.EventArgs e)
         {
             double dRead = 0.0;
-            CobjPanSys.objPanUtils.ReadParameterValues(iParameterCode, txt_ModelParamValue, ref dRead);
+            if (!CobjPanSys.objPanUtils.ReadParameterValues(iParameterCode, txt_ModelParamValue, ref dRead))
+            {
+                CobjPanSys.objPanUtils.bHandleError(101, "ST_VALUE_ERROR1");
+                return;
+            }
             if (CobjPanSys.objPanUtils.bScreenValidate(new double[] { dRead }, new int[] { iParameterCode }, 1) != 0)
                 return;
             dValue = dRead;

@@ -290,8 +290,10 @@ namespace WellTestAnalysis.Tests
                 CDialogDriver.RunChain(mnuGeometry(16).PerformClick,
                     frm => CDialogDriver.Find<Button>(frm, "btn_BoundParams").PerformClick(),
                     frm => { Assert.Equal("Distance L1", CDialogDriver.Find<Label>(frm, "lbl_Prompt").Text); lpDistance(frm, "150"); },
-                    frm => lpDistance(frm, "250"),
+                    frm => { lpDistance(frm, "abc"); Assert.False(frm.IsDisposed); lpDistance(frm, "250"); },
                     frm => lpDistance(frm, "350"));
+                Assert.Equal(objQuiet.szLoadString("ST_VALUE_ERROR1", "TorraRo.PanSystem40"), objQuiet.lpMessages.Single());
+                objQuiet.lpMessages.Clear();
                 BOUND_GEOM lpGeom = CobjPS.Reservoir.lpLayers[0].BoundGeom;
                 Assert.Equal(new[] { 150.0, 250.0, 350.0 }, new[] { lpGeom.fL1, lpGeom.fL2, lpGeom.fL3 });
 

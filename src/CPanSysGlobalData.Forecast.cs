@@ -572,7 +572,14 @@ namespace PanSysData
         /// </summary>
         public double dGasFVF(double dPressure)
         {
-            LAYER Layer = Reservoir.lpLayers[iCurrentLayer];
+            return dGasFVF(dPressure, Reservoir.lpLayers[iCurrentLayer]);
+        }   //  dGasFVF()
+
+        /// <summary>
+        /// The gas formation volume factor (ft3/scf) of Layer's gas at dPressure.
+        /// </summary>
+        public double dGasFVF(double dPressure, LAYER Layer)
+        {
             double dT = Layer.RockProp.fLayerTemperature;
             return 0.02827 * dZFactor(dPressure, dT, Layer.GasPVT.fGasGravity) * (dT + 459.67) / dPressure;
         }   //  dGasFVF()

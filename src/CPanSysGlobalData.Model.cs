@@ -306,7 +306,7 @@ namespace PanSysData
         /// GasPVT.fGasViscosity and GasPVT.fSystemCompress where the layer gives them, else the
         /// correlations of the gas's gravity and the layer's temperature (dGasViscosity; the
         /// gas compressibility dGasCompressibility, the rock and water left out); and the gas FVF
-        /// dFVF = 0.02827 z T / p (ft3/scf) in RB/Mscf. False where the pressure or the gas
+        /// dFVF = dGasFVF (ft3/scf) in RB/Mscf. False where the pressure or the gas
         /// gravity is not positive.
         /// </summary>
         private bool bGetGasModelProperties(LAYER lpLayer, double dPressure, out double dViscosity, out double dCt, out double dFVF)
@@ -317,7 +317,7 @@ namespace PanSysData
                 return false;
             dViscosity = lpLayer.GasPVT.fGasViscosity > 0.0 ? lpLayer.GasPVT.fGasViscosity : dGasViscosity(dPressure, dTemperature, dGravity);
             dCt = lpLayer.GasPVT.fSystemCompress > 0.0 ? lpLayer.GasPVT.fSystemCompress : dGasCompressibility(dPressure, dTemperature, dGravity);
-            dFVF = dGAS_DOWNHOLE_FACTOR * 0.02827 * dZFactor(dPressure, dTemperature, dGravity) * (dTemperature + 459.67) / dPressure;
+            dFVF = dGAS_DOWNHOLE_FACTOR * dGasFVF(dPressure, lpLayer);
             return true;
         }   //  bGetGasModelProperties()
 

@@ -241,21 +241,36 @@ namespace WellTestAnalysis.Tests
         }
 
         [Fact]
-        public void RadialFlowOnGasPseudoPressureTakesTheGasForm()
+        public void RadialFlowOnGasPseudoPressureGivesTheModelsKAndSkin()
         {
             CDialogDriver.WithSample("gas-flow-after-flow.txt", (frmMain, objQuiet) =>
             {
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                // The gas sample remade by the forward model with k 10, S 2, no storage; the file
+                // gives no gas viscosity or compressibility.
+                TPR_DATA lpTPR = CobjPS.lpGetAnalysisTPR();
+                GEN_DATA lpGen = new GEN_DATA();
+                GEN_MODEL_DATA lpModel = new GEN_MODEL_DATA { dPermeability = 10.0, dSkin = 2.0, dPi = 3000.0 };
+                Assert.True(CobjPS.bGenerateModelResponse(ref lpGen, lpModel, lpTPR, lpTPR.lpColData[0].lpDataBuffer[0], CobjPS.Reservoir.lpLayers[0], CobjPS.Reservoir.lpWells[0]));
+                lpGen.dPressure.CopyTo(lpTPR.lpColData[lpTPR.iPressureColumn].lpDataBuffer[0], 0);
+                CDialogDriver.Run<SelectTestPeriod>(frmMain.mnuAnalysisTestPeriod.PerformClick, frm =>
+                {
+                    Get<ComboBox>(frm, "comboBox1").SelectedIndex = 0;
+                    Click(frm, "button1");
+                });
                 CDialogDriver.Run<CFrmPseudoP>(frmMain.mnuAnalysisPressureTransform.PerformClick, frm =>
                 {
                     Get<RadioButton>(frm, "rdb_Pseudo_Pressure").Checked = true;
                     Click(frm, "btn_OK");
                 });
                 CobjPS.iCurrentPlot = CobjPS.iFindGraph(PLOTTYPE.SEMILOG, 0);
+                CDialogDriver.SelectBox(frmMain, 1.0, 6.0);
                 NewLine(frmMain, 1);
-                // k = 1637 q T / (|m| h): 1000 Mscf/d, 200 degF, 30 ft.
                 LINE_DATA lpLine = CurrentLine(CobjPS);
-                Assert.Equal(1637.0 * 1000.0 * 659.67 / (Math.Abs(lpLine.dSlope) * 30.0), dResult(lpLine, CParameterTable.iPERMEABILITY), 6);
+                Assert.InRange(dResult(lpLine, CParameterTable.iPERMEABILITY), 9.9, 10.1);
+                Assert.InRange(dResult(lpLine, CParameterTable.iSKIN), 1.9, 2.1);
+                CDialogDriver.Run<CFrmConfirmResults>(frmMain.mnuAnalysisConfirmResults.PerformClick, frm => Click(frm, "btn_OK"));
+                Assert.Equal(dResult(lpLine, CParameterTable.iSKIN), CobjPS.Reservoir.lpLayers[0].Completion.fDarcySkin[0], 6);
             });
         }
 

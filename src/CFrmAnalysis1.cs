@@ -632,7 +632,7 @@ namespace PanSysData
             // the failure and success paths. Any new exit added here must release it too.
             CobjPS.StoreConsistencyData();
 
-            if (CobjPS.bCreateAnalysisMethodList(lpLayer.ResModel.iModelType, lpLayer.BoundGeom.iBoundaryType) == false)
+            if (CobjPS.bCreateAnalysisMethodList(lpLayer.ResModel.iModelType, CobjPS.iRegimeBoundaryType(lpLayer)) == false)
             {
                 CobjPS.objPanUtils.bHandleError((int)ERRORNO.ST_RULES_ERROR2, "ST_RULES_ERROR2");
                 CobjPS.ReleaseConsistencyData();

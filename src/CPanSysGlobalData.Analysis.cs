@@ -272,6 +272,18 @@ namespace PanSysData
         }   //  lpBoundaryRegimes()
 
         /// <summary>
+        /// The boundary type whose regimes lpLayer's lines take: a single boundary that the
+        /// boundary model (iGenBoundType, see iBoundarySideTypes) makes constant pressure is
+        /// iBOUNDARY_CONSTANT_PRESSURE; any other its BoundGeom.iBoundaryType.
+        /// </summary>
+        public int iRegimeBoundaryType(LAYER lpLayer)
+        {
+            if (lpLayer.BoundGeom.iBoundaryType == iBOUNDARY_SINGLE_FAULT && iBoundarySideTypes(lpLayer.BoundGeom, iGenBoundType)[0] == 1)
+                return iBOUNDARY_CONSTANT_PRESSURE;
+            return lpLayer.BoundGeom.iBoundaryType;
+        }   //  iRegimeBoundaryType()
+
+        /// <summary>
         /// The row of the method table for a plot type; -1 for a plot with no row.
         /// </summary>
         public static int iRulesRow(int iPlotType)

@@ -65,18 +65,18 @@ namespace PanSysData
         #region Regimes of the current plot
         /// <summary>
         /// Sets lpLTable, iNoValid and iValidLines to the regimes that give a straight line on the
-        /// current plot, building the method table of the current layer's model and boundary first
-        /// where there is none or it was built for another model or boundary. False where the
-        /// plot has no such regime.
+        /// current plot, building the method table of the current layer's model and boundary
+        /// (iRegimeBoundaryType) first where there is none or it was built for another model or
+        /// boundary. False where the plot has no such regime.
         /// </summary>
         public bool bSetValidLines()
         {
             if (iCurrentPlot < 0)
                 return false;
             LAYER lpLayer = Reservoir.lpLayers[iCurrentLayer];
-            if (AnalysisMethodsList.lpRegimeEntries == null || lpLayer.ResModel.iModelType != iMethodsModelType || lpLayer.BoundGeom.iBoundaryType != iMethodsBoundaryType)
+            if (AnalysisMethodsList.lpRegimeEntries == null || lpLayer.ResModel.iModelType != iMethodsModelType || iRegimeBoundaryType(lpLayer) != iMethodsBoundaryType)
             {
-                if (!bCreateAnalysisMethodList(lpLayer.ResModel.iModelType, lpLayer.BoundGeom.iBoundaryType))
+                if (!bCreateAnalysisMethodList(lpLayer.ResModel.iModelType, iRegimeBoundaryType(lpLayer)))
                     return false;
             }
             int iRow = iRulesRow(lpAnalysisPlots.Graphs[iCurrentPlot].iPlotType);

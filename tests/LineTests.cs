@@ -350,6 +350,44 @@ namespace WellTestAnalysis.Tests
         }
 
         [Fact]
+        public void ConstantPressureSideOfTheBoundaryModelOffersItsRegimeAndDistance()
+        {
+            string szFile = szBoundaryDrawdown(CPanSysGlobalData.iBOUNDARY_CONSTANT_PRESSURE);
+            try
+            {
+                CDialogDriver.WithSample(szFile, (frmMain, objQuiet) =>
+                {
+                    CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                    // Single boundary, constant pressure; the drawdown remade by the forward model with that side at 300 ft.
+                    CDialogDriver.Run<CFrmGenBound1>(frmMain.mnuModelBoundary.DropDownItems.Cast<ToolStripItem>().First(m => (int)m.Tag == 1).PerformClick, frm =>
+                    {
+                        Get<RadioButton>(frm, "rdb_1").Checked = true;
+                        Click(frm, "btn_Ok");
+                    });
+                    TPR_DATA lpTPR = CobjPS.lpGetAnalysisTPR();
+                    GEN_DATA lpGen = new GEN_DATA();
+                    GEN_MODEL_DATA lpModel = new GEN_MODEL_DATA { dPermeability = 50.0, dSkin = 3.0, dPi = 5000.0, dL1 = 300.0, iGenBoundType = 1 };
+                    Assert.True(CobjPS.bGenerateModelResponse(ref lpGen, lpModel, lpTPR, lpTPR.lpColData[0].lpDataBuffer[0], CobjPS.Reservoir.lpLayers[0], CobjPS.Reservoir.lpWells[0]));
+                    lpGen.dPressure.CopyTo(lpTPR.lpColData[lpTPR.iPressureColumn].lpDataBuffer[0], 0);
+                    CobjPS.ReplotAllAnalysisPlots();
+                    CobjPS.iCurrentPlot = CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0);
+                    CDialogDriver.SelectBox(frmMain, 500.0, 1000.0);
+                    CDialogDriver.Run<CFrmLineDefMultiple>(frmMain.mnuAnalysisNewLine.PerformClick, frm =>
+                    {
+                        Assert.Equal("Constant pressure boundary", Get<RadioButton>(frm, "rdb_LineType3").Text);
+                        Get<RadioButton>(frm, "rdb_LineType3").Checked = true;
+                        Click(frm, "btn_OK");
+                    });
+                    Assert.InRange(dResult(CurrentLine(CobjPS), CParameterTable.iDISTANCE), 294.0, 306.0);
+                });
+            }
+            finally
+            {
+                File.Delete(szFile);
+            }
+        }
+
+        [Fact]
         public void ABoxWithoutPointsSaysSoAndKeepsTheSelection()
         {
             WithSample(PLOTTYPE.SEMILOG, (frmMain, objQuiet) =>

@@ -94,15 +94,15 @@ namespace PanSysData
 
         /// <summary>
         /// The pressure trend (psi) dTime hours after its start: a change that grows with t
-        /// (linear extrapolation), log t (radial), t^1/2 (linear) or t^1/4 (bilinear flow) and is
-        /// fgExtrapPressure at fgExtrapTime; 0 with none, before its start or without a time.
+        /// (linear extrapolation), log(1 + t) (radial), t^1/2 (linear) or t^1/4 (bilinear flow)
+        /// and is fgExtrapPressure at fgExtrapTime; 0 with none, before its start or without a time.
         /// </summary>
         public double dPressureTrend(double dTime)
         {
             if (iPressureExtrap == 0 || dTime <= 0.0 || fgExtrapTime <= 0.0)
                 return 0.0;
             if (iPressureExtrap == 2)
-                return fgExtrapPressure * Math.Log10(dTime) / Math.Log10(fgExtrapTime);
+                return fgExtrapPressure * Math.Log10(1.0 + dTime) / Math.Log10(1.0 + fgExtrapTime);
             return fgExtrapPressure * Math.Pow(dTime / fgExtrapTime, new[] { 1.0, 1.0, 1.0, 0.5, 0.25 }[iPressureExtrap]);
         }   //  dPressureTrend()
 

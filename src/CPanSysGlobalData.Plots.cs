@@ -256,9 +256,9 @@ namespace PanSysData
         /// <summary>
         /// The time function of iTimeAxis at dDeltaT after the start of flow period iFP, in log10
         /// units: 0 (and 4, 8) log10 of elapsed time; 2 Horner, log10((tp + dt) / dt), with the
-        /// equivalent producing time tp; 1, 3, 5, 10 superposition, the sum over the rate changes
+        /// equivalent producing time tp; 3, 5, 10 superposition, the sum over the rate changes
         /// (q_j - q_j-1) / (q_n - q_n-1) log10(t - t_j); 6 Horner's form of the full history, the
-        /// sum over the earlier rates q_j / q_n-1 log10((t - t_j) / (t - t_j+1)); 7, 9 the
+        /// sum over the earlier rates q_j / q_n-1 log10((t - t_j) / (t - t_j+1)); 1, 7, 9 the
         /// constant-rate history, superposition of the last rate q_n-1 over tp and the change to
         /// q_n: (q_n-1 log10(tp + dt) + (q_n - q_n-1) log10(dt)) / (q_n - q_n-1).
         /// </summary>
@@ -278,6 +278,7 @@ namespace PanSysData
                     for (int j = 0; j < iFP; j++)
                         dHorner += lpTPR.lpFlowPeriods[j].fRate / dLastRate * Math.Log10((dNow - lpTPR.lpFlowPeriods[j].fTime) / (dNow - lpTPR.lpFlowPeriods[j + 1].fTime));
                     return dHorner;
+                case 1:
                 case 7:
                 case 9:
                     double dTpConst = dProducingTime(lpTPR, iFP);
@@ -286,7 +287,6 @@ namespace PanSysData
                     if (dStep == 0.0 || dTpConst <= 0.0)
                         return Math.Log10(dDeltaT);
                     return (dPrevRate * Math.Log10(dTpConst + dDeltaT) + dStep * Math.Log10(dDeltaT)) / dStep;
-                case 1:
                 case 3:
                 case 5:
                 case 10:

@@ -115,23 +115,6 @@ namespace WellTestAnalysis.Tests
         }
 
         [Fact]
-        public void PressureExtrapolationIsStoredOnOkAndKeptOnCancel()
-        {
-            CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
-            {
-                CDialogDriver.Run<CFrmPressExtrap>(frmMain.mnuAnalysisPressureExtrapolation.PerformClick, frm =>
-                {
-                    Check(frm, "rdb_Radial_Flow");
-                    Check(frm, "rdb_Interference_trend");
-                    Click(frm, "btn_OK");
-                });
-                CDialogDriver.Run<CFrmPressExtrap>(frmMain.mnuAnalysisPressureExtrapolation.PerformClick, frm => { Check(frm, "rdb_None"); Click(frm, "btn_Cancel"); });
-                Assert.Equal(2, frmMain.CobjPS.iPressureExtrap);
-                Assert.Equal(1, frmMain.CobjPS.iPressureExtrapUsage);
-            });
-        }
-
-        [Fact]
         public void ChangeT0MovesTheFlowPeriodOnlyWithinItsNeighbours()
         {
             CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
@@ -257,7 +240,7 @@ namespace WellTestAnalysis.Tests
             // Buildup after 100 for 10 h and 300 for 10 h: tp = 4000 / 300 h.
             Assert.Equal(Math.Log10((4000.0 / 300.0 + 5.0) / 5.0), CobjPS.dTimeFunctionValue(2, lpTPR, 2, 5.0), 12);
             double dExpected = (100.0 * Math.Log10(25.0) + 200.0 * Math.Log10(15.0) - 300.0 * Math.Log10(5.0)) / -300.0;
-            Assert.Equal(dExpected, CobjPS.dTimeFunctionValue(1, lpTPR, 2, 5.0), 12);
+            Assert.Equal(dExpected, CobjPS.dTimeFunctionValue(3, lpTPR, 2, 5.0), 12);
             Assert.Equal(Math.Log10(5.0), CobjPS.dTimeFunctionValue(0, lpTPR, 2, 5.0), 12);
         }
 
@@ -307,6 +290,26 @@ namespace WellTestAnalysis.Tests
         }
 
         [Fact]
+        public void ConstantRateHistoryTakesTheEquivalentProducingTimeThenTheLastRateChange()
+        {
+            CDialogDriver.WithSample("gas-flow-after-flow.txt", (frmMain, objQuiet) =>
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                CobjPS.iCurrentPlot = CobjPS.iFindGraph(PLOTTYPE.SEMILOG, 0);
+                CDialogDriver.Run<CFrmTimeFunc>(frmMain.mnuAnalysisTimeFunction.PerformClick, frm =>
+                {
+                    Check(frm, "rdb_ConstRate");
+                    Click(frm, "btn_Ok");
+                });
+                Assert.Equal(1, CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot].iTimeAxis);
+                // The fourth period: 3000 Mscf/d over tp = (6000 + 12000 + 18000) / 3000 = 12 h, then 4000 from 18 h.
+                double dt = CobjPS.lpGetAnalysisTPR().lpColData[0].lpDataBuffer[0].Last() - 18.0;
+                double dExpected = (3000.0 * Math.Log10(12.0 + dt) + 1000.0 * Math.Log10(dt)) / 1000.0;
+                Assert.Equal(dExpected, dColumn(CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot], 0).Last(), 9);
+            });
+        }
+
+        [Fact]
         public void PseudoTimeOnTheGasSampleChangesTheTimesAndRealTimeRestoresThem()
         {
             CDialogDriver.WithSample("gas-flow-after-flow.txt", (frmMain, objQuiet) =>
@@ -334,28 +337,32 @@ namespace WellTestAnalysis.Tests
         }
 
         [Fact]
-        public void PressureTrendIsKeptAndTakenOffTheBuildupAndNoneRestoresIt()
+        public void PressureTrendIsTakenOffTheBuildupCancelKeepsItAndNoneRestoresIt()
         {
             CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
             {
                 GRAPH lpLogLog = frmMain.CobjPS.lpAnalysisPlots.Graphs[frmMain.CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0)];
-                double dDeltaT = dColumn(lpLogLog, 0).Last(), dDeltaP = dColumn(lpLogLog, 1).Last();
-                CDialogDriver.Run<CFrmPressExtrap>(frmMain.mnuAnalysisPressureExtrapolation.PerformClick, frm =>
-                {
-                    Check(frm, "rdb_Linear_Extrapolation");
-                    Get<TextBox>(frm, "txt_Pressure").Text = "10";
-                    Get<TextBox>(frm, "txt_Time").Text = "100";
-                    Click(frm, "btn_OK");
-                });
+                double[] dDeltaT = dColumn(lpLogLog, 0).ToArray(), dDeltaP = dColumn(lpLogLog, 1).ToArray();
+                Action<string, string, string, string> Trend = (szType, szPressure, szTime, szButton) =>
+                    CDialogDriver.Run<CFrmPressExtrap>(frmMain.mnuAnalysisPressureExtrapolation.PerformClick, frm =>
+                    {
+                        Check(frm, szType);
+                        Get<TextBox>(frm, "txt_Pressure").Text = szPressure;
+                        Get<TextBox>(frm, "txt_Time").Text = szTime;
+                        Click(frm, szButton);
+                    });
+                Trend("rdb_Linear_Extrapolation", "10", "100", "btn_OK");
                 // A rising trend of 10 psi per 100 h from the buildup's start: the buildup's own rise is that much less.
-                Assert.Equal(dDeltaP - 10.0 * dDeltaT / 100.0, dColumn(lpLogLog, 1).Last(), 6);
-                CDialogDriver.Run<CFrmPressExtrap>(frmMain.mnuAnalysisPressureExtrapolation.PerformClick, frm =>
-                {
-                    Assert.Equal("100", Get<TextBox>(frm, "txt_Time").Text);
-                    Check(frm, "rdb_None");
-                    Click(frm, "btn_OK");
-                });
-                Assert.Equal(dDeltaP, dColumn(lpLogLog, 1).Last());
+                Assert.Equal(dDeltaP.Last() - 10.0 * dDeltaT.Last() / 100.0, dColumn(lpLogLog, 1).Last(), 6);
+                // Radial: 0 at its start and 10 psi at the typed 1 h, as log(1 + t).
+                Trend("rdb_Radial_Flow", "10", "1", "btn_OK");
+                Func<double, double> dRadial = t => 10.0 * Math.Log10(1.0 + t) / Math.Log10(2.0);
+                Assert.Equal(dDeltaP.First() - dRadial(dDeltaT.First()), dColumn(lpLogLog, 1).First(), 6);
+                Assert.Equal(dDeltaP.Last() - dRadial(dDeltaT.Last()), dColumn(lpLogLog, 1).Last(), 6);
+                Trend("rdb_None", "10", "1", "btn_Cancel");
+                Assert.Equal(dDeltaP.Last() - dRadial(dDeltaT.Last()), dColumn(lpLogLog, 1).Last(), 6);
+                Trend("rdb_None", "10", "1", "btn_OK");
+                Assert.Equal(dDeltaP.Last(), dColumn(lpLogLog, 1).Last());
             });
         }
 

@@ -370,8 +370,9 @@ namespace PanSysData
         }   //  RunProdForeCandn()
 
         /// <summary>
-        /// The full-model forecast: the rate of the layer's model (homogeneous, infinite-acting
-        /// radial flow with wellbore storage and skin: dPwdHomogeneous; permeability
+        /// The full-model forecast: the rate of the layer's model (homogeneous radial flow with
+        /// wellbore storage and skin inside the layer's boundary model and distances, as the
+        /// quick match takes them: dPwdHomogeneous, bGetBoundary; permeability
         /// RockProp.fRadialPerm, skin Completion.fDarcySkin[0], storage the well's
         /// fWellboreStorage) at the flowing-pressure constraint. The rate is found by stepping:
         /// it is constant over each step of the grid, and the step's rate is the one whose
@@ -403,6 +404,14 @@ namespace PanSysData
                 objPanUtils.bHandleError((int)ErrorTypes.INFORMATION_MSG, "ST_FORECAST_ERROR4");
                 return false;
             }
+            // The layer's boundary model and distances, as the quick match takes them.
+            GEN_MODEL_DATA lpModel = new GEN_MODEL_DATA { iGenBoundType = gInterpretation[iCurrentLayer][igCurrentInterpretation[iCurrentLayer]].iGenBoundType, dSkin = dSkin };
+            CBoundary lpBound;
+            if (!bGetBoundary(lpModel, Layer, dRw, out lpBound))
+            {
+                objPanUtils.bHandleError(IPanUtils.iERROR_MSG, "ST_BOUNDARY_NOT_MODELLED");
+                return false;
+            }
             double dTimeFactor = dTD_CONSTANT * dPerm / (dPhi * dMu * dCt * dRw * dRw);
             double dPressureFactor = dModelPressureFactor(Layer, dB, dMu, dPerm, dH);
             double dCD = dCD_CONSTANT * Math.Max(Well.fWellboreStorage, 0.0) / (dPhi * dCt * dH * dRw * dRw);
@@ -425,8 +434,8 @@ namespace PanSysData
                     double dEarlier = 0.0;
                     for (int j = 1; j < i; j++)
                         if (q[j] != q[j - 1])
-                            dEarlier += (q[j] - q[j - 1]) * dPwdHomogeneous(dTimeFactor * (t[i] - t[j - 1]), dCD, dSkin);
-                    double dPwdStep = dPwdHomogeneous(dTimeFactor * (t[i] - t[i - 1]), dCD, dSkin);
+                            dEarlier += (q[j] - q[j - 1]) * dPwdHomogeneous(dTimeFactor * (t[i] - t[j - 1]), dCD, dSkin, lpBound);
+                    double dPwdStep = dPwdHomogeneous(dTimeFactor * (t[i] - t[i - 1]), dCD, dSkin, lpBound);
 
                     double dRate = 0.0;
                     if (!bShutIn)

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using PanSysData;
 using TorraRo;
@@ -35,28 +36,37 @@ namespace WellTestAnalysis.Tests
                 Assert.True(dValues[i] < dValues[i - 1], "not declining at " + i);
         }
 
+        /// <summary>
+        /// Forecast > Production forecast of the full model (the oil sample's layer with k 50 and
+        /// S 3): a year in 40 logarithmic steps from 0.001 at a constant BHP of 3000 psia.
+        /// </summary>
+        private static void RunFullModelForecast(CFrmMain frmMain)
+        {
+            frmMain.CobjPS.Reservoir.lpLayers[0].RockProp.fRadialPerm = 50.0;
+            frmMain.CobjPS.Reservoir.lpLayers[0].Completion.fDarcySkin[0] = 3.0;
+            CDialogDriver.Run<CFrmProdForecasting>(frmMain.mnuForecastProduction.PerformClick, frm =>
+            {
+                CDialogDriver.Find<ComboBox>(frm, "cmb_TimeUnits").SelectedIndex = 3;
+                Check(frm, "rdb_LogarithmicStepping");
+                Set(frm, "txt_Start", "0.001");
+                Set(frm, "txt_End", "1");
+                Set(frm, "txt_NoOfSteps", "40");
+                Check(frm, "rdb_ConstantBHP");
+                Set(frm, "txt_ConstantBHP", "3000");
+                Set(frm, "txt_ContractRate", "0");
+                Set(frm, "txt_MinimumProductionRate", "0");
+                Assert.True(CDialogDriver.Find<RadioButton>(frm, "rdb_FullAnalysis").Checked);
+                Click(frm, "btn_OK");
+            });
+        }
+
         [Fact]
         public void ProductionForecastGivesTheFullModelsDecliningRateAtConstantBhp()
         {
             CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
             {
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
-                CobjPS.Reservoir.lpLayers[0].RockProp.fRadialPerm = 50.0;
-                CobjPS.Reservoir.lpLayers[0].Completion.fDarcySkin[0] = 3.0;
-                CDialogDriver.Run<CFrmProdForecasting>(frmMain.mnuForecastProduction.PerformClick, frm =>
-                {
-                    CDialogDriver.Find<ComboBox>(frm, "cmb_TimeUnits").SelectedIndex = 3;
-                    Check(frm, "rdb_LogarithmicStepping");
-                    Set(frm, "txt_Start", "0.001");
-                    Set(frm, "txt_End", "1");
-                    Set(frm, "txt_NoOfSteps", "40");
-                    Check(frm, "rdb_ConstantBHP");
-                    Set(frm, "txt_ConstantBHP", "3000");
-                    Set(frm, "txt_ContractRate", "0");
-                    Set(frm, "txt_MinimumProductionRate", "0");
-                    Assert.True(CDialogDriver.Find<RadioButton>(frm, "rdb_FullAnalysis").Checked);
-                    Click(frm, "btn_OK");
-                });
+                RunFullModelForecast(frmMain);
                 Assert.Empty(objQuiet.lpMessages);
                 PRODFOREDATA Data = CobjPS.ProdForeData;
                 Assert.Equal(8766.0, Data.lpTime[39], 6);
@@ -72,6 +82,29 @@ namespace WellTestAnalysis.Tests
                 Assert.Equal(PLOTTYPE.PERMX_FORECAST, Graph.iPlotType);
                 Assert.Equal(4, Graph.iNoOfDataSets);
                 Assert.Equal(1.0, Graph.lpDataSets[0].lpPlotData[0].lpDataBuffer[0][39], 6);
+            });
+        }
+
+        [Fact]
+        public void ProductionForecastInAClosedRectangleDepletesIt()
+        {
+            CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            {
+                CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                // A closed 1000 x 1000 ft rectangle, the well at its centre.
+                CDialogDriver.Run<CFrmGenBound10>(frmMain.mnuModelBoundary.DropDownItems.Cast<ToolStripItem>().First(m => (int)m.Tag == 10).PerformClick, frm => Click(frm, "btn_Ok"));
+                CobjPS.Reservoir.lpLayers[0].BoundGeom.fL1 = CobjPS.Reservoir.lpLayers[0].BoundGeom.fL2 = 500.0;
+                CobjPS.Reservoir.lpLayers[0].BoundGeom.fL3 = CobjPS.Reservoir.lpLayers[0].BoundGeom.fL4 = 500.0;
+                RunFullModelForecast(frmMain);
+                Assert.Empty(objQuiet.lpMessages);
+                PRODFOREDATA Data = CobjPS.ProdForeData;
+                AssertDeclining(Data.lpRate);
+                // All the oil the rock and fluid give up from 5000 to 3000 psia, A h phi ct dp / (5.615 B)
+                // STB, and no more (the constants' rounding aside); the infinite-acting case produces
+                // some 300 STB/d at a year.
+                double dExpansion = 1.0e6 * 50.0 * 0.15 * 1.5e-5 * 2000.0 / (5.615 * 1.25);
+                Assert.InRange(Data.lpVol[39], 0.99 * dExpansion, 1.001 * dExpansion);
+                Assert.InRange(Data.lpRate[39], 0.0, 1.0);
             });
         }
 

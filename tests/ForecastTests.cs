@@ -109,6 +109,28 @@ namespace WellTestAnalysis.Tests
         }
 
         [Fact]
+        public void FieldWideTrendLowersTheForecastsPressureAndRateAndCancelKeepsIt()
+        {
+            CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            {
+                RunFullModelForecast(frmMain);
+                double dRate = frmMain.CobjPS.ProdForeData.lpRate[39], dPBar = frmMain.CobjPS.ProdForeData.lpPBar[39];
+                Action<string, string> Trend = (szTrend, szButton) => CDialogDriver.Run<CFrmFieldWide>(frmMain.mnuForecastFieldWide.PerformClick, frm =>
+                {
+                    Assert.Equal("psi/hr", CDialogDriver.Find<Label>(frm, "lbl_TrendCorrectionUnit").Text);
+                    Set(frm, "txt_TrendCorrection", szTrend);
+                    Click(frm, szButton);
+                });
+                Trend("-0.01", "btn_OK");
+                Trend("2", "btn_Cancel");
+                RunFullModelForecast(frmMain);
+                // -0.01 psi/hr over the year: 87.66 psi off the pressure, and the rate drawn by 2000 psi less that.
+                Assert.Equal(dPBar - 87.66, frmMain.CobjPS.ProdForeData.lpPBar[39], 6);
+                Assert.InRange(frmMain.CobjPS.ProdForeData.lpRate[39] / dRate, 0.95, 0.97);
+            });
+        }
+
+        [Fact]
         public void CandnForecastDeclinesKeepsPOverZBalanceAndSavesTheLayer()
         {
             CDialogDriver.WithSample("gas-flow-after-flow.txt", (frmMain, objQuiet) =>

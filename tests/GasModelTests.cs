@@ -39,11 +39,17 @@ namespace WellTestAnalysis.Tests
         }
 
         [Fact]
-        public void GeneratedDerivativeOnHornersFormOfTheFullHistoryRisesAsTheDatas()
+        public void GeneratedDerivativeOnHornersFormOfTheFullHistoryFollowsTheDatas()
         {
             CDialogDriver.WithSample("gas-flow-after-flow.txt", (frmMain, objQuiet) =>
             {
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                // The data remade by the forward model with the quick match's k 10, S 2 and no storage.
+                TPR_DATA lpTPR = CobjPS.lpGetAnalysisTPR();
+                GEN_DATA lpGen = new GEN_DATA();
+                GEN_MODEL_DATA lpModel = new GEN_MODEL_DATA { dPermeability = 10.0, dSkin = 2.0, dPi = 3000.0 };
+                Assert.True(CobjPS.bGenerateModelResponse(ref lpGen, lpModel, lpTPR, lpTPR.lpColData[0].lpDataBuffer[0], CobjPS.Reservoir.lpLayers[0], CobjPS.Reservoir.lpWells[0]));
+                lpGen.dPressure.CopyTo(lpTPR.lpColData[lpTPR.iPressureColumn].lpDataBuffer[0], 0);
                 CobjPS.iCurrentPlot = CobjPS.iFindGraph(PLOTTYPE.SEMILOG, 0);
                 CDialogDriver.Run<CFrmTimeFunc>(frmMain.mnuAnalysisTimeFunction.PerformClick, frm =>
                 {
@@ -54,12 +60,19 @@ namespace WellTestAnalysis.Tests
                 GRAPH lpLogLog = CobjPS.lpAnalysisPlots.Graphs[CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0)];
                 Assert.Equal(6, lpLogLog.iTimeAxis);
                 CFrmMatch1 frmMatch = QuickMatchTests.frmOpenQuickMatch(frmMain);
+                frmMatch.txt_3.Text = "0";
                 CDialogDriver.Find<Button>(frmMatch, "btn_Calculate").PerformClick();
                 QuickMatchTests.WaitFor(() => CobjPS.bgGenerateCalculateDone && !Application.OpenForms.OfType<CFrmGenProg>().Any());
                 lpLogLog = CobjPS.lpAnalysisPlots.Graphs[CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0)];
-                Func<int, double> dLastDerivative = iFlags => lpLogLog.lpDataSets.First(d => d.iFlags == iFlags).lpPlotData[1].lpDataBuffer[0].Last();
-                Assert.True(dLastDerivative(CPanSysGlobalData.iDATASET_DERIVATIVE) > 0.0);
-                Assert.True(dLastDerivative(CPanSysGlobalData.iDATASET_GENERATED | CPanSysGlobalData.iDATASET_DERIVATIVE) > 0.0);
+                Func<int, double[]> dDerivative = iFlags => lpLogLog.lpDataSets.First(d => d.iFlags == iFlags).lpPlotData[1].lpDataBuffer[0];
+                double[] dData = dDerivative(CPanSysGlobalData.iDATASET_DERIVATIVE);
+                double[] dGenerated = dDerivative(CPanSysGlobalData.iDATASET_GENERATED | CPanSysGlobalData.iDATASET_DERIVATIVE);
+                // The radial derivative rises (Horner's form negated) and the generated one follows it.
+                for (int i = 1; i <= 10; i++)
+                {
+                    Assert.True(dData[dData.Length - i] > 0.0);
+                    Assert.InRange(dGenerated[dGenerated.Length - i] / dData[dData.Length - i], 0.98, 1.02);
+                }
             });
         }
 

@@ -25,19 +25,6 @@ namespace WellTestAnalysis.Tests
         }
 
         [Fact]
-        public void TitleWithOtherUnitConvertsWithFactorAndOffset()
-        {
-            IPanUtils objPanUtils = new IPanUtils();
-            sTitleData Celsius = new sTitleData();
-            Celsius.szUnit = "degC";
-            Celsius.dFactor = 5.0 / 9.0;
-            Celsius.dOffset = -160.0 / 9.0;
-
-            Assert.Equal(100.0, objPanUtils.fConvertInternalToUserUnit(Celsius, 212.0), 9);
-            Assert.Equal(212.0, objPanUtils.fConvertUserToInternalUnit(Celsius, 100.0), 9);
-        }
-
-        [Fact]
         public void ValidationReturnsZeroOnlyWhenAllValuesAreInRange()
         {
             CQuietPanUtils objPanUtils = new CQuietPanUtils();

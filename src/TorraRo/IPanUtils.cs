@@ -27,7 +27,7 @@ namespace TorraRo
         /// <summary>
         /// The registry key under HKEY_CURRENT_USER that holds the program's settings.
         /// </summary>
-        public const string szREGISTRY_ROOT = @"Software\PanSystem";
+        public const string szREGISTRY_ROOT = @"Software\WellTestAnalysis";
         #endregion
 
         #region Fields

@@ -101,7 +101,7 @@ namespace WellTestAnalysis.Tests
                 AssertDeclining(Data.lpRate);
                 // All the oil the rock and fluid give up from 5000 to 3000 psia, A h phi ct dp / (5.615 B)
                 // STB, and no more (the constants' rounding aside); the infinite-acting case produces
-                // some 300 STB/d at a year.
+                // some 1780 STB/d at a year.
                 double dExpansion = 1.0e6 * 50.0 * 0.15 * 1.5e-5 * 2000.0 / (5.615 * 1.25);
                 Assert.InRange(Data.lpVol[39], 0.99 * dExpansion, 1.001 * dExpansion);
                 Assert.InRange(Data.lpRate[39], 0.0, 1.0);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using PanSysData;
 using TorraRo;
 using Xunit;
 
@@ -87,6 +88,18 @@ namespace WellTestAnalysis.Tests
                 Application.Idle -= lpIdle;
             }
             Assert.Equal(lpActs.Length, iNext);
+        }
+
+        /// <summary>
+        /// The analysed data's pressures remade by the forward model lpModel of the first well and
+        /// layer, at the data's times.
+        /// </summary>
+        public static void RemakeData(CPanSysGlobalData CobjPS, GEN_MODEL_DATA lpModel)
+        {
+            TPR_DATA lpTPR = CobjPS.lpGetAnalysisTPR();
+            GEN_DATA lpGen = new GEN_DATA();
+            Assert.True(CobjPS.bGenerateModelResponse(ref lpGen, lpModel, lpTPR, lpTPR.lpColData[0].lpDataBuffer[0], CobjPS.Reservoir.lpLayers[0], CobjPS.Reservoir.lpWells[0]));
+            lpGen.dPressure.CopyTo(lpTPR.lpColData[lpTPR.iPressureColumn].lpDataBuffer[0], 0);
         }
 
         /// <summary>

@@ -45,11 +45,7 @@ namespace WellTestAnalysis.Tests
             {
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
                 // The data remade by the forward model with the quick match's k 10, S 2 and no storage.
-                TPR_DATA lpTPR = CobjPS.lpGetAnalysisTPR();
-                GEN_DATA lpGen = new GEN_DATA();
-                GEN_MODEL_DATA lpModel = new GEN_MODEL_DATA { dPermeability = 10.0, dSkin = 2.0, dPi = 3000.0 };
-                Assert.True(CobjPS.bGenerateModelResponse(ref lpGen, lpModel, lpTPR, lpTPR.lpColData[0].lpDataBuffer[0], CobjPS.Reservoir.lpLayers[0], CobjPS.Reservoir.lpWells[0]));
-                lpGen.dPressure.CopyTo(lpTPR.lpColData[lpTPR.iPressureColumn].lpDataBuffer[0], 0);
+                CDialogDriver.RemakeData(CobjPS, new GEN_MODEL_DATA { dPermeability = 10.0, dSkin = 2.0, dPi = 3000.0 });
                 CobjPS.iCurrentPlot = CobjPS.iFindGraph(PLOTTYPE.SEMILOG, 0);
                 CDialogDriver.Run<CFrmTimeFunc>(frmMain.mnuAnalysisTimeFunction.PerformClick, frm =>
                 {

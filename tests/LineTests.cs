@@ -248,11 +248,7 @@ namespace WellTestAnalysis.Tests
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
                 // The gas sample remade by the forward model with k 10, S 2, no storage; the file
                 // gives no gas viscosity or compressibility.
-                TPR_DATA lpTPR = CobjPS.lpGetAnalysisTPR();
-                GEN_DATA lpGen = new GEN_DATA();
-                GEN_MODEL_DATA lpModel = new GEN_MODEL_DATA { dPermeability = 10.0, dSkin = 2.0, dPi = 3000.0 };
-                Assert.True(CobjPS.bGenerateModelResponse(ref lpGen, lpModel, lpTPR, lpTPR.lpColData[0].lpDataBuffer[0], CobjPS.Reservoir.lpLayers[0], CobjPS.Reservoir.lpWells[0]));
-                lpGen.dPressure.CopyTo(lpTPR.lpColData[lpTPR.iPressureColumn].lpDataBuffer[0], 0);
+                CDialogDriver.RemakeData(CobjPS, new GEN_MODEL_DATA { dPermeability = 10.0, dSkin = 2.0, dPi = 3000.0 });
                 CDialogDriver.Run<SelectTestPeriod>(frmMain.mnuAnalysisTestPeriod.PerformClick, frm =>
                 {
                     Get<ComboBox>(frm, "comboBox1").SelectedIndex = 0;
@@ -364,11 +360,7 @@ namespace WellTestAnalysis.Tests
                         Get<RadioButton>(frm, "rdb_1").Checked = true;
                         Click(frm, "btn_Ok");
                     });
-                    TPR_DATA lpTPR = CobjPS.lpGetAnalysisTPR();
-                    GEN_DATA lpGen = new GEN_DATA();
-                    GEN_MODEL_DATA lpModel = new GEN_MODEL_DATA { dPermeability = 50.0, dSkin = 3.0, dPi = 5000.0, dL1 = 300.0, iGenBoundType = 1 };
-                    Assert.True(CobjPS.bGenerateModelResponse(ref lpGen, lpModel, lpTPR, lpTPR.lpColData[0].lpDataBuffer[0], CobjPS.Reservoir.lpLayers[0], CobjPS.Reservoir.lpWells[0]));
-                    lpGen.dPressure.CopyTo(lpTPR.lpColData[lpTPR.iPressureColumn].lpDataBuffer[0], 0);
+                    CDialogDriver.RemakeData(CobjPS, new GEN_MODEL_DATA { dPermeability = 50.0, dSkin = 3.0, dPi = 5000.0, dL1 = 300.0, iGenBoundType = 1 });
                     CobjPS.ReplotAllAnalysisPlots();
                     CobjPS.iCurrentPlot = CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0);
                     CDialogDriver.SelectBox(frmMain, 500.0, 1000.0);

@@ -336,8 +336,7 @@ namespace WellTestAnalysis.Tests
                 TPR_DATA lpTPR = CobjPS.lpGetAnalysisTPR();
                 GEN_DATA lpGen = new GEN_DATA();
                 GEN_MODEL_DATA lpModel = new GEN_MODEL_DATA { dPermeability = 50.0, dSkin = 3.0, dWellboreStorage = 0.01, dPi = 5000.0, dL1 = 150.0 };
-                Assert.True(CobjPS.bGenerateModelResponse(ref lpGen, lpModel, lpTPR, lpTPR.lpColData[0].lpDataBuffer[0], CobjPS.Reservoir.lpLayers[0], CobjPS.Reservoir.lpWells[0]));
-                lpGen.dPressure.CopyTo(lpTPR.lpColData[lpTPR.iPressureColumn].lpDataBuffer[0], 0);
+                CDialogDriver.RemakeData(CobjPS, lpModel);
                 Assert.True(CobjPS.bGenerateModelResponse(ref lpGen, lpModel, lpTPR, lpTPR.lpFlowPeriods.Select(f => f.fTime).ToArray(), CobjPS.Reservoir.lpLayers[0], CobjPS.Reservoir.lpWells[0]));
                 for (int j = 0; j < lpTPR.iNoOfFlowPeriods; j++)
                     lpTPR.lpFlowPeriods[j].fPressure = lpGen.dPressure[j];

@@ -21,6 +21,20 @@ namespace WellTestAnalysis.Tests
         }
         private static double[] dColumn(GRAPH lpGraph, int iColumn) { return lpGraph.lpDataSets[0].lpPlotData[iColumn].lpDataBuffer[0]; }
 
+        /// <summary>
+        /// Makes the semilog plot current and chooses Analysis > Time function with szChecks ticked.
+        /// </summary>
+        private static void ChooseTimeFunction(CFrmMain frmMain, params string[] szChecks)
+        {
+            frmMain.CobjPS.iCurrentPlot = frmMain.CobjPS.iFindGraph(PLOTTYPE.SEMILOG, 0);
+            CDialogDriver.Run<CFrmTimeFunc>(frmMain.mnuAnalysisTimeFunction.PerformClick, frm =>
+            {
+                foreach (string szCheck in szChecks)
+                    Check(frm, szCheck);
+                Click(frm, "btn_Ok");
+            });
+        }
+
         [Fact]
         public void WellAndLayerMakesTheChosenLayerCurrentWithItsMethodTable()
         {
@@ -45,13 +59,7 @@ namespace WellTestAnalysis.Tests
             CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
             {
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
-                CobjPS.iCurrentPlot = CobjPS.iFindGraph(PLOTTYPE.SEMILOG, 0);
-                CDialogDriver.Run<CFrmTimeFunc>(frmMain.mnuAnalysisTimeFunction.PerformClick, frm =>
-                {
-                    Check(frm, "rdb_UseHistory");
-                    Check(frm, "chk_Horner");
-                    Click(frm, "btn_Ok");
-                });
+                ChooseTimeFunction(frmMain, "rdb_UseHistory", "chk_Horner");
                 Assert.All(CobjPS.lpAnalysisPlots.Graphs, g => Assert.Equal(2, g.iTimeAxis));
                 GRAPH lpSemilog = CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot];
                 double dDeltaT = CobjPS.lpGetAnalysisTPR().lpColData[0].lpDataBuffer[0].Last() - 72.0;
@@ -274,13 +282,7 @@ namespace WellTestAnalysis.Tests
             CDialogDriver.WithSample("gas-flow-after-flow.txt", (frmMain, objQuiet) =>
             {
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
-                CobjPS.iCurrentPlot = CobjPS.iFindGraph(PLOTTYPE.SEMILOG, 0);
-                CDialogDriver.Run<CFrmTimeFunc>(frmMain.mnuAnalysisTimeFunction.PerformClick, frm =>
-                {
-                    Check(frm, "rdb_FullHistory");
-                    Check(frm, "chk_Horner");
-                    Click(frm, "btn_Ok");
-                });
+                ChooseTimeFunction(frmMain, "rdb_FullHistory", "chk_Horner");
                 Assert.Equal(6, CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot].iTimeAxis);
                 // Rates 1000, 2000, 3000 from 0, 6, 12 h, then 4000 from 18 h.
                 double t = CobjPS.lpGetAnalysisTPR().lpColData[0].lpDataBuffer[0].Last();
@@ -295,12 +297,7 @@ namespace WellTestAnalysis.Tests
             CDialogDriver.WithSample("gas-flow-after-flow.txt", (frmMain, objQuiet) =>
             {
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
-                CobjPS.iCurrentPlot = CobjPS.iFindGraph(PLOTTYPE.SEMILOG, 0);
-                CDialogDriver.Run<CFrmTimeFunc>(frmMain.mnuAnalysisTimeFunction.PerformClick, frm =>
-                {
-                    Check(frm, "rdb_ConstRate");
-                    Click(frm, "btn_Ok");
-                });
+                ChooseTimeFunction(frmMain, "rdb_ConstRate");
                 Assert.Equal(1, CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot].iTimeAxis);
                 // The fourth period: 3000 Mscf/d over tp = (6000 + 12000 + 18000) / 3000 = 12 h, then 4000 from 18 h.
                 double dt = CobjPS.lpGetAnalysisTPR().lpColData[0].lpDataBuffer[0].Last() - 18.0;

@@ -55,6 +55,11 @@ namespace PanSysData
             lpGraph.iPlotType = iPlotType;
             lpGraph.iWellNo = iWell;
             lpGraph.iTPRNo = Reservoir.lpWells[iWell].iAnalysisTPR;
+            if (Reservoir.lpWells[iWell].iNoOfTPR > 0)
+                lpGraph.iPressureCol = Reservoir.lpWells[iWell].lpTPR[lpGraph.iTPRNo].iPressureColumn;
+            lpGraph.iNoofTestPeriod = iNoAnalysisTP;
+            Array.Copy(iAnalysisTP, lpGraph.arriTestPeriod, iNoAnalysisTP);
+            lpGraph.iSelectedTP = iAnalysisTP[0];
             lpGraph.lpDataSets = new DATASET[0];
             lpGraph.iNoOfDataSets = 0;
             lpGraph.Annotation = new List<AnnotationInfo>();

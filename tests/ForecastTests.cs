@@ -38,14 +38,16 @@ namespace WellTestAnalysis.Tests
 
         /// <summary>
         /// Forecast > Production forecast of the full model (the oil sample's layer with k 50 and
-        /// S 3): a year in 40 logarithmic steps from 0.001 at a constant BHP of 3000 psia.
+        /// S 3): a year in 40 logarithmic steps from 0.001 at a constant BHP of 3000 psia; lpFirst
+        /// acts on the dialog before that is typed.
         /// </summary>
-        private static void RunFullModelForecast(CFrmMain frmMain)
+        private static void RunFullModelForecast(CFrmMain frmMain, Action<CFrmProdForecasting> lpFirst = null)
         {
             frmMain.CobjPS.Reservoir.lpLayers[0].RockProp.fRadialPerm = 50.0;
             frmMain.CobjPS.Reservoir.lpLayers[0].Completion.fDarcySkin[0] = 3.0;
             CDialogDriver.Run<CFrmProdForecasting>(frmMain.mnuForecastProduction.PerformClick, frm =>
             {
+                lpFirst?.Invoke(frm);
                 CDialogDriver.Find<ComboBox>(frm, "cmb_TimeUnits").SelectedIndex = 3;
                 Check(frm, "rdb_LogarithmicStepping");
                 Set(frm, "txt_Start", "0.001");
@@ -105,6 +107,26 @@ namespace WellTestAnalysis.Tests
                 double dExpansion = 1.0e6 * 50.0 * 0.15 * 1.5e-5 * 2000.0 / (5.615 * 1.25);
                 Assert.InRange(Data.lpVol[39], 0.99 * dExpansion, 1.001 * dExpansion);
                 Assert.InRange(Data.lpRate[39], 0.0, 1.0);
+            });
+        }
+
+        [Fact]
+        public void RefusedOksOfTheProductionForecastLeaveOneForecastWindowOfTheAnalysedPeriod()
+        {
+            CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
+            {
+                RunFullModelForecast(frmMain, frm =>
+                {
+                    foreach (string[] szTyped in new[] { new[] { "", "40" }, new[] { "36S", "40" }, new[] { "1", "4O" } })
+                    {
+                        Set(frm, "txt_End", szTyped[0]);
+                        Set(frm, "txt_NoOfSteps", szTyped[1]);
+                        Click(frm, "btn_OK");
+                    }
+                });
+                Assert.Equal(3, objQuiet.lpMessages.Count);
+                GRAPH Graph = frmMain.CobjPS.lpAnalysisPlots.Graphs.Single(g => g.iPlotType == PLOTTYPE.PERMX_FORECAST);
+                Assert.StartsWith("Production forecast - test period 2 (buildup, 40 points)", Graph.CobjFrmChildTemplate.Text);
             });
         }
 

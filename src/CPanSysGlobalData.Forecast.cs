@@ -380,8 +380,9 @@ namespace PanSysData
         /// (constant BHP, or the lift curves' BHP at that rate for constant THP);
         /// then the contract rate caps it and a rate below the minimum shuts the well in for the
         /// rest of the forecast. The field-wide trend (psi/hr) moves the initial pressure with
-        /// time. The average pressure is dCalculatePBar's material balance over the drainage area
-        /// (the initial pressure where the layer has no area). Gas is forecast in real-gas
+        /// time. The average pressure is dCalculatePBar's material balance over the drainage area:
+        /// the layer's, else the one its closed boundary model encloses (dClosedDrainageArea), else
+        /// none (the initial pressure). Gas is forecast in real-gas
         /// pseudo-pressure as bGenerateModelResponse models it (viscosity, total compressibility
         /// and FVF at the initial pressure; the layer's gas FVF set there where it has none). A
         /// progress window shows how far it is; its Cancel stops the forecast (false).
@@ -412,6 +413,8 @@ namespace PanSysData
                 objPanUtils.bHandleError(IPanUtils.iERROR_MSG, "ST_BOUNDARY_NOT_MODELLED");
                 return false;
             }
+            if (Layer.BoundGeom.fDrainageArea <= 0.0)
+                Layer.BoundGeom.fDrainageArea = dClosedDrainageArea(lpBound, dRw);
             double dTimeFactor = dTD_CONSTANT * dPerm / (dPhi * dMu * dCt * dRw * dRw);
             double dPressureFactor = dModelPressureFactor(Layer, dB, dMu, dPerm, dH);
             double dCD = dCD_CONSTANT * Math.Max(Well.fWellboreStorage, 0.0) / (dPhi * dCt * dH * dRw * dRw);
@@ -472,7 +475,7 @@ namespace PanSysData
                     ProdForeData.lpRate[i - 1] = q[i];
                     ProdForeData.lpPwf[i - 1] = dPwf[i];
                     ProdForeData.lpVol[i - 1] = dCalculateCumulativeRate(t, q, 0, i, false);
-                    ProdForeData.lpPBar[i - 1] = dCalculatePBar(dDownhole, t, i, dPi, ref Reservoir.lpLayers[iCurrentLayer], null, null)
+                    ProdForeData.lpPBar[i - 1] = dCalculatePBar(dDownhole, t, i, dPi, ref Layer, null, null)
                         + ProdForeData.dFieldWideTrend * t[i];
                     frmProgress.SetProgress(100 * i / n);
                     Application.DoEvents();
@@ -482,6 +485,22 @@ namespace PanSysData
             }
             return true;
         }   //  bCalculateModelForecast()
+
+        /// <summary>
+        /// The area (acres) that lpBound (distances over dRw) encloses where every side of it
+        /// seals: the rectangle's (L1 + L3)(L2 + L4), the circle's pi L1^2; 0 for any other.
+        /// </summary>
+        private static double dClosedDrainageArea(CBoundary lpBound, double dRw)
+        {
+            if (lpBound == null)
+                return 0.0;
+            double[] dL = Array.ConvertAll(lpBound.dLD, d => d * dRw);
+            if (lpBound.iGeometry == iBOUNDARY_CIRCLE && lpBound.dSign[0] > 0.0)
+                return Math.PI * dL[0] * dL[0] / dACRE_FT2;
+            if (lpBound.iGeometry == iBOUNDARY_CLOSED && Array.TrueForAll(lpBound.dSign, d => d > 0.0))
+                return (dL[0] + dL[2]) * (dL[1] + dL[3]) / dACRE_FT2;
+            return 0.0;
+        }   //  dClosedDrainageArea()
         #endregion
 
         #region Gas forecast helpers

@@ -74,6 +74,7 @@ namespace WellTestAnalysis.Tests
                 Assert.Equal(8766.0, Data.lpTime[39], 6);
                 AssertDeclining(Data.lpRate);
                 Assert.All(Data.lpPwf, p => Assert.Equal(3000.0, p, 3));
+                Assert.All(Data.lpPBar, p => Assert.Equal(5000.0, p, 6));
                 // Infinite-acting radial flow at constant pressure, late time:
                 // q = (pi - pwf) k h / (141.2 B mu) / (0.5 ln tD + 0.4045 + S).
                 double dTD = 0.0002637 * 50.0 * 8766.0 / (0.15 * 1.2 * 1.5e-5 * 0.35 * 0.35);
@@ -107,6 +108,9 @@ namespace WellTestAnalysis.Tests
                 double dExpansion = 1.0e6 * 50.0 * 0.15 * 1.5e-5 * 2000.0 / (5.615 * 1.25);
                 Assert.InRange(Data.lpVol[39], 0.99 * dExpansion, 1.001 * dExpansion);
                 Assert.InRange(Data.lpRate[39], 0.0, 1.0);
+                // The average pressure of the 22.96 acres it encloses: pi - Np B / (ct 7758 A h phi).
+                for (int i = 0; i < 40; i++)
+                    Assert.Equal(5000.0 - Data.lpVol[i] * 1.25 / (1.5e-5 * 7758.0 * 1.0e6 / 43560.0 * 50.0 * 0.15), Data.lpPBar[i], 3);
             });
         }
 

@@ -447,7 +447,7 @@ namespace PanSysData
         /// <summary>
         /// The rate change of the analysed flow period (STB/d or Mscf/d) and the fluid's volume
         /// factor, viscosity and total compressibility; for gas those of bGetGasModelProperties
-        /// where the file gives none, and on pseudo-pressure the volume factor for which q B mu
+        /// where the file gives none (the layer's gas FVF, ft3/scf, in RB/Mscf), and on pseudo-pressure the volume factor for which q B mu
         /// is 1422 q T / 141.2.
         /// </summary>
         private void GetFlowProperties(out double dRate, out double dFVF, out double dViscosity, out double dCompress)
@@ -467,7 +467,7 @@ namespace PanSysData
                 // The forward model's gas properties at the layer's initial pressure where the file gives none.
                 bGetGasModelProperties(lpLayer, lpLayer.RockProp.fLayerPressure, out dViscosity, out dCompress, out dFVF);
                 if (lpLayer.GasPVT.fGasFVF > 0.0)
-                    dFVF = lpLayer.GasPVT.fGasFVF;
+                    dFVF = dGAS_DOWNHOLE_FACTOR * lpLayer.GasPVT.fGasFVF;
                 // On pseudo-pressure q B mu of the liquid forms is 1422 q T / 141.2.
                 if (iPseudoPressureType == 2 && dViscosity > 0.0)
                     dFVF = 1422.0 * (lpLayer.RockProp.fLayerTemperature + 459.67) / (141.2 * dViscosity);

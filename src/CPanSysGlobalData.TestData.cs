@@ -189,7 +189,7 @@ namespace PanSysData
         /// <summary>
         /// Sets one item of the description of well iWell and layer iLayer, in internal units:
         /// thickness (ft), porosity (fraction), viscosity (cp), total compressibility (1/psi),
-        /// formation volume factor (RB/STB, or RB/Mscf for gas), wellbore radius (ft), initial
+        /// formation volume factor (RB/STB, or RB/Mscf for gas, kept in ft3/scf), wellbore radius (ft), initial
         /// pressure (psia), temperature (degF), gas gravity, and where an analysis gave them already
         /// permeability (md) and skin (the well's in the layer); the well's name and its x and y
         /// position (ft); other names are passed over.
@@ -221,7 +221,7 @@ namespace PanSysData
                     if (bGas) lpLayer.GasPVT.fSystemCompress = dValue; else lpLayer.OilPVT.fSystemCompress = dValue;
                     break;
                 case "formation volume factor":
-                    if (bGas) lpLayer.GasPVT.fGasFVF = dValue; else lpLayer.OilPVT.fOilFVF = dValue;
+                    if (bGas) lpLayer.GasPVT.fGasFVF = dValue / dGAS_DOWNHOLE_FACTOR; else lpLayer.OilPVT.fOilFVF = dValue;
                     break;
             }
         }   //  SetDescription()

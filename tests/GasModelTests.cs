@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using PanSysData;
@@ -97,26 +98,70 @@ namespace WellTestAnalysis.Tests
             });
         }
 
+        /// <summary>
+        /// Forecast > Production forecast of the full model: a year in 40 logarithmic steps from
+        /// 0.001 at a constant BHP of 1000 psia.
+        /// </summary>
+        private static void RunFullModelForecast(CFrmMain frmMain)
+        {
+            CDialogDriver.Run<CFrmProdForecasting>(frmMain.mnuForecastProduction.PerformClick, frm =>
+            {
+                CDialogDriver.Find<ComboBox>(frm, "cmb_TimeUnits").SelectedIndex = 3;
+                CDialogDriver.Find<RadioButton>(frm, "rdb_LogarithmicStepping").Checked = true;
+                CDialogDriver.Find<Control>(frm, "txt_Start").Text = "0.001";
+                CDialogDriver.Find<Control>(frm, "txt_End").Text = "1";
+                CDialogDriver.Find<Control>(frm, "txt_NoOfSteps").Text = "40";
+                CDialogDriver.Find<RadioButton>(frm, "rdb_ConstantBHP").Checked = true;
+                CDialogDriver.Find<Control>(frm, "txt_ConstantBHP").Text = "1000";
+                CDialogDriver.Find<Control>(frm, "txt_ContractRate").Text = "0";
+                CDialogDriver.Find<Control>(frm, "txt_MinimumProductionRate").Text = "0";
+                CDialogDriver.Find<RadioButton>(frm, "rdb_FullAnalysis").Checked = true;
+                CDialogDriver.Find<Button>(frm, "btn_OK").PerformClick();
+            });
+        }
+
+        /// <summary>
+        /// Log-log box 0.15-0.6 h and New line > Wellbore storage: the line's storage (bbl/psi).
+        /// </summary>
+        private static double dStorageLine(CFrmMain frmMain)
+        {
+            CPanSysGlobalData CobjPS = frmMain.CobjPS;
+            CobjPS.iCurrentPlot = CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0);
+            CDialogDriver.SelectBox(frmMain, 0.15, 0.6);
+            CDialogDriver.Run<CFrmLineDefMultiple>(frmMain.mnuAnalysisNewLine.PerformClick, frm =>
+            {
+                CDialogDriver.Find<RadioButton>(frm, "rdb_LineType1").Checked = true;
+                CDialogDriver.Find<Button>(frm, "btn_OK").PerformClick();
+            });
+            LINE_DATA lpLine;
+            Assert.True(CobjPS.bGetCurrentLine(out lpLine));
+            return lpLine.fResult[Array.IndexOf(lpLine.iResultID, CParameterTable.iWELLBORE_STORAGE)];
+        }
+
+        [Fact]
+        public void GasVolumeFactorOfTheFileOrOfAForecastLeavesTheStorageLine()
+        {
+            double dStorage = 0.0;
+            CDialogDriver.WithSample("gas-flow-after-flow.txt", (frmMain, objQuiet) =>
+            {
+                dStorage = dStorageLine(frmMain);
+                RunFullModelForecast(frmMain);
+                Assert.Equal(dStorage, dStorageLine(frmMain), 9);
+            });
+            // A file giving the volume factor that the sample's gas has at 3000 psia, 0.9804 RB/Mscf.
+            string szFile = Path.Combine(Path.GetTempPath(), "gas-with-volume-factor.txt");
+            File.WriteAllText(szFile, File.ReadAllText(CDialogDriver.szDataFile("gas-flow-after-flow.txt"))
+                .Replace("Permeability", "Formation volume factor = 0.9804 RB/Mscf\nPermeability"));
+            CDialogDriver.WithSample(szFile, (frmMain, objQuiet) => Assert.Equal(dStorage, dStorageLine(frmMain), 5));
+        }
+
         [Fact]
         public void FullModelForecastOfGasFollowsThePseudoPressureDrop()
         {
             CDialogDriver.WithSample("gas-flow-after-flow.txt", (frmMain, objQuiet) =>
             {
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
-                CDialogDriver.Run<CFrmProdForecasting>(frmMain.mnuForecastProduction.PerformClick, frm =>
-                {
-                    CDialogDriver.Find<ComboBox>(frm, "cmb_TimeUnits").SelectedIndex = 3;
-                    CDialogDriver.Find<RadioButton>(frm, "rdb_LogarithmicStepping").Checked = true;
-                    CDialogDriver.Find<Control>(frm, "txt_Start").Text = "0.001";
-                    CDialogDriver.Find<Control>(frm, "txt_End").Text = "1";
-                    CDialogDriver.Find<Control>(frm, "txt_NoOfSteps").Text = "40";
-                    CDialogDriver.Find<RadioButton>(frm, "rdb_ConstantBHP").Checked = true;
-                    CDialogDriver.Find<Control>(frm, "txt_ConstantBHP").Text = "1000";
-                    CDialogDriver.Find<Control>(frm, "txt_ContractRate").Text = "0";
-                    CDialogDriver.Find<Control>(frm, "txt_MinimumProductionRate").Text = "0";
-                    CDialogDriver.Find<RadioButton>(frm, "rdb_FullAnalysis").Checked = true;
-                    CDialogDriver.Find<Button>(frm, "btn_OK").PerformClick();
-                });
+                RunFullModelForecast(frmMain);
                 Assert.Empty(objQuiet.lpMessages);
                 PRODFOREDATA Data = CobjPS.ProdForeData;
                 Assert.All(Data.lpPwf, p => Assert.Equal(1000.0, p, 3));

@@ -103,6 +103,29 @@ namespace WellTestAnalysis.Tests
         }
 
         /// <summary>
+        /// Forecast > Production forecast of the full model: a year in 40 logarithmic steps from
+        /// 0.001 at a constant BHP of szBhp psia; lpFirst acts on the dialog before that is typed.
+        /// </summary>
+        public static void RunFullModelForecast(CFrmMain frmMain, string szBhp, Action<CFrmProdForecasting> lpFirst = null)
+        {
+            Run<CFrmProdForecasting>(frmMain.mnuForecastProduction.PerformClick, frm =>
+            {
+                lpFirst?.Invoke(frm);
+                Find<ComboBox>(frm, "cmb_TimeUnits").SelectedIndex = 3;
+                Find<RadioButton>(frm, "rdb_LogarithmicStepping").Checked = true;
+                Find<Control>(frm, "txt_Start").Text = "0.001";
+                Find<Control>(frm, "txt_End").Text = "1";
+                Find<Control>(frm, "txt_NoOfSteps").Text = "40";
+                Find<RadioButton>(frm, "rdb_ConstantBHP").Checked = true;
+                Find<Control>(frm, "txt_ConstantBHP").Text = szBhp;
+                Find<Control>(frm, "txt_ContractRate").Text = "0";
+                Find<Control>(frm, "txt_MinimumProductionRate").Text = "0";
+                Find<RadioButton>(frm, "rdb_FullAnalysis").Checked = true;
+                Find<Button>(frm, "btn_OK").PerformClick();
+            });
+        }
+
+        /// <summary>
         /// Analysis > Box selection with "select and weight" over dFrom..dTo hours of elapsed time.
         /// </summary>
         public static void SelectBox(CFrmMain frmMain, double dFrom, double dTo)

@@ -37,28 +37,17 @@ namespace WellTestAnalysis.Tests
         }
 
         /// <summary>
-        /// Forecast > Production forecast of the full model (the oil sample's layer with k 50 and
-        /// S 3): a year in 40 logarithmic steps from 0.001 at a constant BHP of 3000 psia; lpFirst
-        /// acts on the dialog before that is typed.
+        /// The full-model forecast of CDialogDriver.RunFullModelForecast of the oil sample's layer
+        /// with k 50 and S 3 at a constant BHP of 3000 psia; the full model is the oil's own choice.
         /// </summary>
         private static void RunFullModelForecast(CFrmMain frmMain, Action<CFrmProdForecasting> lpFirst = null)
         {
             frmMain.CobjPS.Reservoir.lpLayers[0].RockProp.fRadialPerm = 50.0;
             frmMain.CobjPS.Reservoir.lpLayers[0].Completion.fDarcySkin[0] = 3.0;
-            CDialogDriver.Run<CFrmProdForecasting>(frmMain.mnuForecastProduction.PerformClick, frm =>
+            CDialogDriver.RunFullModelForecast(frmMain, "3000", frm =>
             {
-                lpFirst?.Invoke(frm);
-                CDialogDriver.Find<ComboBox>(frm, "cmb_TimeUnits").SelectedIndex = 3;
-                Check(frm, "rdb_LogarithmicStepping");
-                Set(frm, "txt_Start", "0.001");
-                Set(frm, "txt_End", "1");
-                Set(frm, "txt_NoOfSteps", "40");
-                Check(frm, "rdb_ConstantBHP");
-                Set(frm, "txt_ConstantBHP", "3000");
-                Set(frm, "txt_ContractRate", "0");
-                Set(frm, "txt_MinimumProductionRate", "0");
                 Assert.True(CDialogDriver.Find<RadioButton>(frm, "rdb_FullAnalysis").Checked);
-                Click(frm, "btn_OK");
+                lpFirst?.Invoke(frm);
             });
         }
 

@@ -99,28 +99,6 @@ namespace WellTestAnalysis.Tests
         }
 
         /// <summary>
-        /// Forecast > Production forecast of the full model: a year in 40 logarithmic steps from
-        /// 0.001 at a constant BHP of 1000 psia.
-        /// </summary>
-        private static void RunFullModelForecast(CFrmMain frmMain)
-        {
-            CDialogDriver.Run<CFrmProdForecasting>(frmMain.mnuForecastProduction.PerformClick, frm =>
-            {
-                CDialogDriver.Find<ComboBox>(frm, "cmb_TimeUnits").SelectedIndex = 3;
-                CDialogDriver.Find<RadioButton>(frm, "rdb_LogarithmicStepping").Checked = true;
-                CDialogDriver.Find<Control>(frm, "txt_Start").Text = "0.001";
-                CDialogDriver.Find<Control>(frm, "txt_End").Text = "1";
-                CDialogDriver.Find<Control>(frm, "txt_NoOfSteps").Text = "40";
-                CDialogDriver.Find<RadioButton>(frm, "rdb_ConstantBHP").Checked = true;
-                CDialogDriver.Find<Control>(frm, "txt_ConstantBHP").Text = "1000";
-                CDialogDriver.Find<Control>(frm, "txt_ContractRate").Text = "0";
-                CDialogDriver.Find<Control>(frm, "txt_MinimumProductionRate").Text = "0";
-                CDialogDriver.Find<RadioButton>(frm, "rdb_FullAnalysis").Checked = true;
-                CDialogDriver.Find<Button>(frm, "btn_OK").PerformClick();
-            });
-        }
-
-        /// <summary>
         /// Log-log box 0.15-0.6 h and New line > Wellbore storage: the line's storage (bbl/psi).
         /// </summary>
         private static double dStorageLine(CFrmMain frmMain)
@@ -145,7 +123,7 @@ namespace WellTestAnalysis.Tests
             CDialogDriver.WithSample("gas-flow-after-flow.txt", (frmMain, objQuiet) =>
             {
                 dStorage = dStorageLine(frmMain);
-                RunFullModelForecast(frmMain);
+                CDialogDriver.RunFullModelForecast(frmMain, "1000");
                 Assert.Equal(dStorage, dStorageLine(frmMain), 9);
             });
             // A file giving the volume factor that the sample's gas has at 3000 psia, 0.9804 RB/Mscf.
@@ -161,7 +139,7 @@ namespace WellTestAnalysis.Tests
             CDialogDriver.WithSample("gas-flow-after-flow.txt", (frmMain, objQuiet) =>
             {
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
-                RunFullModelForecast(frmMain);
+                CDialogDriver.RunFullModelForecast(frmMain, "1000");
                 Assert.Empty(objQuiet.lpMessages);
                 PRODFOREDATA Data = CobjPS.ProdForeData;
                 Assert.All(Data.lpPwf, p => Assert.Equal(1000.0, p, 3));

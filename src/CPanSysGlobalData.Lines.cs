@@ -263,9 +263,9 @@ namespace PanSysData
             }
             else if (iCalc == iCALC_DRAINAGE_AREA)
             {
-                // Pseudo-steady state: dp/dt = 0.2339 q B / (phi ct h A), A in ft^2 (43560 to the acre).
+                // Pseudo-steady state: dp/dt = 0.2339 q B / (phi ct h A), A in ft^2 (dACRE_FT2 to the acre).
                 lpIDs.Add(CParameterTable.iDRAINAGE_AREA);
-                lpValues.Add(0.2339 * dRate * dFVF / (lpLayer.RockProp.fAvPorosity * dCompress * lpLayer.RockProp.fLayerThickness * dLevel) / 43560.0);
+                lpValues.Add(0.2339 * dRate * dFVF / (lpLayer.RockProp.fAvPorosity * dCompress * lpLayer.RockProp.fLayerThickness * dLevel) / dACRE_FT2);
             }
             else if (iCalc == iCALC_BOUNDARY_DISTANCE)
             {
@@ -447,8 +447,8 @@ namespace PanSysData
         /// <summary>
         /// The rate change of the analysed flow period (STB/d or Mscf/d) and the fluid's volume
         /// factor, viscosity and total compressibility; for gas those of bGetGasModelProperties
-        /// where the file gives none (the layer's gas FVF, ft3/scf, in RB/Mscf), and on pseudo-pressure the volume factor for which q B mu
-        /// is 1422 q T / 141.2.
+        /// where the file gives none (the layer's gas FVF, ft3/scf, in RB/Mscf), and on
+        /// pseudo-pressure the volume factor for which q B mu is 1422 q T / 141.2.
         /// </summary>
         private void GetFlowProperties(out double dRate, out double dFVF, out double dViscosity, out double dCompress)
         {

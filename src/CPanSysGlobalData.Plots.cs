@@ -54,12 +54,7 @@ namespace PanSysData
             GRAPH lpGraph = new GRAPH();
             lpGraph.iPlotType = iPlotType;
             lpGraph.iWellNo = iWell;
-            lpGraph.iTPRNo = Reservoir.lpWells[iWell].iAnalysisTPR;
-            if (Reservoir.lpWells[iWell].iNoOfTPR > 0)
-                lpGraph.iPressureCol = Reservoir.lpWells[iWell].lpTPR[lpGraph.iTPRNo].iPressureColumn;
-            lpGraph.iNoofTestPeriod = iNoAnalysisTP;
-            Array.Copy(iAnalysisTP, lpGraph.arriTestPeriod, iNoAnalysisTP);
-            lpGraph.iSelectedTP = iAnalysisTP[0];
+            SetAnalysedPeriods(lpGraph);
             lpGraph.lpDataSets = new DATASET[0];
             lpGraph.iNoOfDataSets = 0;
             lpGraph.Annotation = new List<AnnotationInfo>();
@@ -73,6 +68,21 @@ namespace PanSysData
             RaiseAddGraphNodeInTreeViewEvent(this, new NewGraphInfoEventArgs(iGraph));
             return iGraph;
         }   //  AddNewGraph()
+
+        /// <summary>
+        /// Gives lpGraph its well's analysis TPR, that TPR's pressure column and the analysed
+        /// test periods.
+        /// </summary>
+        private void SetAnalysedPeriods(GRAPH lpGraph)
+        {
+            WELL lpWell = Reservoir.lpWells[lpGraph.iWellNo];
+            lpGraph.iTPRNo = lpWell.iAnalysisTPR;
+            if (lpWell.iNoOfTPR > 0)
+                lpGraph.iPressureCol = lpWell.lpTPR[lpGraph.iTPRNo].iPressureColumn;
+            lpGraph.iNoofTestPeriod = iNoAnalysisTP;
+            Array.Copy(iAnalysisTP, lpGraph.arriTestPeriod, iNoAnalysisTP);
+            lpGraph.iSelectedTP = iAnalysisTP[0];
+        }   //  SetAnalysedPeriods()
 
         /// <summary>
         /// The time function a new graph starts with: superposition for a buildup or multirate
@@ -137,11 +147,7 @@ namespace PanSysData
             {
                 if (lpGraph.iPlotType != iPlotType || lpGraph.iWellNo != iCurrentWell)
                     continue;
-                lpGraph.iTPRNo = Reservoir.lpWells[iCurrentWell].iAnalysisTPR;
-                lpGraph.iPressureCol = lpTPR.iPressureColumn;
-                lpGraph.iNoofTestPeriod = iNoAnalysisTP;
-                Array.Copy(iAnalysisTP, lpGraph.arriTestPeriod, iNoAnalysisTP);
-                lpGraph.iSelectedTP = iAnalysisTP[0];
+                SetAnalysedPeriods(lpGraph);
 
                 List<DATASET> lpDataSets = new List<DATASET>();
                 double[] dDeltaT, dPressure, dDeltaP, dTimeFunction;

@@ -505,6 +505,7 @@ namespace PanSysData
         private void btn_OK_Click(object sender, System.EventArgs e)
         {
             bool bIsPlot = true;
+            double fSmoothingConst;
 
             //get the current smoothing constants before saving the new one
             double[] fTempSmoothingConsts = null; //Original smoothing constant
@@ -520,7 +521,7 @@ namespace PanSysData
             if (chk_SSS.Checked)
             {
                 CobjPS.wDerivativeMask |= 1;
-                if (Convert.ToDouble(Txt_SSS.Text) < 0)
+                if (!double.TryParse(Txt_SSS.Text, out fSmoothingConst) || fSmoothingConst < 0)
                 {
                     this.objPanUtils.bHandleError(101, "ST_TC_ERROR17");
                     // Returning here leaves the mask bits already changed above in place, but no
@@ -542,7 +543,7 @@ namespace PanSysData
             if (chk_Radial.Checked)
             {
                 CobjPS.wDerivativeMask |= 2;
-                if (Convert.ToDouble(txt_Radial.Text) < 0)
+                if (!double.TryParse(txt_Radial.Text, out fSmoothingConst) || fSmoothingConst < 0)
                 {
                     this.objPanUtils.bHandleError(101, "ST_TC_ERROR17");
                     return;
@@ -559,7 +560,7 @@ namespace PanSysData
             if (chk_Linear.Checked)
             {
                 CobjPS.wDerivativeMask |= 4;
-                if (Convert.ToDouble(txt_Linear.Text) < 0)
+                if (!double.TryParse(txt_Linear.Text, out fSmoothingConst) || fSmoothingConst < 0)
                 {
                     this.objPanUtils.bHandleError(101, "ST_TC_ERROR17");
                     return;
@@ -576,7 +577,7 @@ namespace PanSysData
             if (chk_BiLinear.Checked)
             {
                 CobjPS.wDerivativeMask |= 8;
-                if (Convert.ToDouble(txt_BiLinear.Text) < 0)
+                if (!double.TryParse(txt_BiLinear.Text, out fSmoothingConst) || fSmoothingConst < 0)
                 {
                     this.objPanUtils.bHandleError(101, "ST_TC_ERROR17");
                     return;
@@ -593,7 +594,7 @@ namespace PanSysData
             if (chk_Spherical.Checked)
             {
                 CobjPS.wDerivativeMask |= 16;
-                if (Convert.ToDouble(txt_Spherical.Text) < 0)
+                if (!double.TryParse(txt_Spherical.Text, out fSmoothingConst) || fSmoothingConst < 0)
                 {
                     this.objPanUtils.bHandleError(101, "ST_TC_ERROR17");
                     return;

@@ -68,21 +68,25 @@ namespace WellTestAnalysis.Tests
         }
 
         [Fact]
-        public void DerivativesStoreCurvesAndSmoothingAndRejectANegativeConstant()
+        public void DerivativesStoreCurvesAndSmoothingAndRejectANegativeOrEmptyConstant()
         {
             CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
             {
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
                 CDialogDriver.Run<CFrmDerivatives>(frmMain.mnuAnalysisDerivatives.PerformClick, frm =>
                 {
-                    Get<TextBox>(frm, "txt_Radial").Text = "-1";
-                    Click(frm, "btn_OK");
-                    Assert.True(frm.Visible);
+                    foreach (string szBad in new[] { "-1", "" })
+                    {
+                        Get<TextBox>(frm, "txt_Radial").Text = szBad;
+                        Click(frm, "btn_OK");
+                        Assert.True(frm.Visible);
+                    }
                     Get<TextBox>(frm, "txt_Radial").Text = "0.3";
                     Check(frm, "chk_Linear");
                     Click(frm, "btn_OK");
                 });
-                Assert.Equal(objQuiet.szLoadString("ST_TC_ERROR17", "TorraRo.PanSystem40"), objQuiet.lpMessages.Single());
+                string szError = objQuiet.szLoadString("ST_TC_ERROR17", "TorraRo.PanSystem40");
+                Assert.Equal(new[] { szError, szError }, objQuiet.lpMessages);
                 Assert.Equal(2 | 4, CobjPS.wDerivativeMask);
                 Assert.Equal(0.3, CobjPS.fSmoothingConsts[1]);
                 GRAPH lpLogLog = CobjPS.lpAnalysisPlots.Graphs[CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0)];

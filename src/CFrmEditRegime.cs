@@ -214,9 +214,10 @@ namespace PanSysData
 			rdb_RegimeType6.Text = objPanUtils.szLoadString("ST_REGIME_TYPE6", "TorraRo.PanSystem40");
 
 			CobjPS.strHelpID = Convert.ToString(283);
+			int iShown = (CobjPS.iz == -1) ? 6 : CobjPS.iz;
 			// Hides the buttons from index iz up to the sixth; this form has only six slots. For
 			// example, iz = 2 leaves rdb_RegimeType1 and rdb_RegimeType2 visible.
-			for (i = CobjPS.iz; i <= 5; i++)
+			for (i = iShown; i <= 5; i++)
 			{
 				strControlNone = "rdb_RegimeType" + (i + 1);
 				Controls.Find(strControlNone, true)[0].Visible = false;
@@ -225,8 +226,8 @@ namespace PanSysData
 			{
 				if (CobjPS.iRegimeType != -1)
 				{
-					// This reads the field this.i, not the local loop counter i.
-					strControlName = "rdb_RegimeType" + (this.i + 1);
+					// Checks the button of the current regime type.
+					strControlName = "rdb_RegimeType" + (CobjPS.iRegimeType + 1);
 					rdbCtl = (RadioButton)this.Controls.Find(strControlName, true)[0];
 					rdbCtl.Checked = true;
 					k = CobjPS.iRegimeType;
@@ -272,8 +273,8 @@ namespace PanSysData
 			}
 			// Shrinks by one row, the button height plus 4, for each unused slot out of six. With
 			// a 21-pixel button and iz = 4, the form loses 50 pixels.
-			gpb_FlowRegime.Height = gpb_FlowRegime.Height - (6 - CobjPS.iz) * (rdb_RegimeType1.Height + 4);
-			this.Height = this.Height - (6 - CobjPS.iz) * (rdb_RegimeType1.Height + 4);
+			gpb_FlowRegime.Height = gpb_FlowRegime.Height - (6 - iShown) * (rdb_RegimeType1.Height + 4);
+			this.Height = this.Height - (6 - iShown) * (rdb_RegimeType1.Height + 4);
 		}
 
 		/// <summary>

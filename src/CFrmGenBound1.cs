@@ -137,10 +137,11 @@ namespace PanSysData
             CobjPS.strHelpID = Convert.ToString(80);
 
             // With bHideProdForeDlg set, the dialog accepts itself without being seen. Shown has
-            // not run yet, so iBound still holds its field default of 0, and OK stores that value.
+            // not run yet, so iBound is set to the layer's default model here before OK stores it.
             if (CobjPS.bHideProdForeDlg == true)
             {
                 this.Visible = false;
+                iBound = CobjPS.SetupDefaultGenModel(CobjPS.Reservoir.lpLayers[CobjPS.iCurrentLayer].BoundGeom.iBoundaryType);
                 btn_Ok_Click(this.btn_Ok, new System.EventArgs());
             }
             

@@ -300,8 +300,9 @@ namespace PanSysData
 	    if(CobjPS.bHideProdForeDlg) 
 	    {
 		this.Visible = false;
-		// Runs from Load, before Shown has picked the default model, so iBound still holds its
-		// initial 0 and 0 is what gets stored.
+		// Runs from Load, before Shown has picked the default model, so the default model is
+		// picked here before it is stored.
+		iBound = CobjPS.SetupDefaultGenModel(CobjPS.Reservoir.lpLayers[CobjPS.iCurrentLayer].BoundGeom.iBoundaryType);
 		btn_Ok_Click(btn_Ok, new System.EventArgs());
 	    }
 	}

@@ -166,11 +166,12 @@ namespace PanSysData
             if (!string.IsNullOrEmpty(CobjPS.objPanUtils.szLoadString("CFrmGenBound17.Text", "CFrmGenBound17", Assembly.GetExecutingAssembly())))
                 this.Text = CobjPS.objPanUtils.szLoadString("CFrmGenBound17.Text", "CFrmGenBound17", Assembly.GetExecutingAssembly());
             this.Font = new Font("Calibri", 11);
-            // This auto-accept runs in Load, before Shown has set iBound, so the value stored is
-            // the one held at that moment.
+            // This auto-accept runs in Load, before Shown has set iBound, so the default model is
+            // set here first.
             if (CobjPS.bHideProdForeDlg)
             {
                 Visible = false;
+                iBound = CobjPS.SetupDefaultGenModel(CobjPS.Reservoir.lpLayers[CobjPS.iCurrentLayer].BoundGeom.iBoundaryType);
                 btn_Ok_Click(btn_Ok, new EventArgs());
             }
         }

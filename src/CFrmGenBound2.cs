@@ -239,11 +239,12 @@ namespace PanSysData
             this.Font = new System.Drawing.Font("Calibri", 11F); 
 
 
-            // Hidden mode accepts the dialog from Load, before Shown assigns the default model, so
-            // iBound is still 0 when it is stored.
+            // Hidden mode accepts the dialog from Load, before Shown runs, so the default model is
+            // assigned here before it is stored.
             if (CobjPS.bHideProdForeDlg == true)
             {
                 this.Visible = false;
+                iBound = CobjPS.SetupDefaultGenModel(CobjPS.Reservoir.lpLayers[CobjPS.iCurrentLayer].BoundGeom.iBoundaryType);
                 // Called directly, so DialogResult is set to OK and Close runs during Load.
                 btn_Ok_Click(this.btn_Ok, new System.EventArgs());
             }

@@ -222,8 +222,9 @@ public class CFrmGenBound8 : Form
 		Font = new Font("Calibri", 11f);
 		if (CobjPS.bHideProdForeDlg)
 		{
-			// Silent mode: the dialog hides itself and confirms with whatever iBound holds at
-			// Load, before Shown has set the default.
+			// Silent mode: the dialog hides itself and confirms with the default model for the
+			// current layer's boundary type, computed here because Shown has not run yet.
+			iBound = CobjPS.SetupDefaultGenModel(CobjPS.Reservoir.lpLayers[CobjPS.iCurrentLayer].BoundGeom.iBoundaryType);
 			Visible = false;
 			btn_Ok_Click(btn_Ok, new EventArgs());
 		}

@@ -254,12 +254,13 @@ namespace PanSysData
             // confirm-and-close path.
             if (CobjPS.HandleOkClick(this) == bUCTError)
             {
-                // A UCT table error raised during OK is cleared and handled as a cancel, but
-                // DialogResult is still set to OK below.
+                // A UCT table error raised during OK is cleared and handled as a cancel, and the
+                // OK steps below are skipped.
                 if (CobjPS.bUCTTableError == bUCTError)
                 {
                     CobjPS.bUCTTableError = false;
                     this.btn_Cancel_Click(sender, e);
+                    return;
                 }
                 DialogResult = DialogResult.OK;
 
@@ -474,6 +475,7 @@ namespace PanSysData
                     CobjPS.CopyAnalysisMethodsList(ref CobjPS.AnalysisMethodsList, ref CobjPS.gInterpretation[CobjPS.iCurrentLayer][iLastSelectedTab].lpAnalysisMethodsList);
                     tbc_QuickMatch.TabPages[iLastSelectedTab].Controls.Add(pnl_MatchParameters);
                     CobjPS.bIsBoundFormCanceled = false;
+                    CobjPS.bIsInQMDialogTabSelect = false;
                 }
                 else
                 {

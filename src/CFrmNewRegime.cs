@@ -217,9 +217,10 @@ namespace PanSysData
 			rdb_RegimeType6.Text = objPanUtils.szLoadString("ST_REGIME_TYPE6", "TorraRo.PanSystem40");
 
 			CobjPS.strHelpID = Convert.ToString(283);
+			int iShown = (CobjPS.iz == -1) ? 7 : CobjPS.iz;
 			// Hides every button from index iz up to the seventh, so only the first iz buttons
 			// stay visible. For example, iz = 3 hides rdb_RegimeType4 through rdb_RegimeType7.
-			for (i = CobjPS.iz; i <= 6; i++)
+			for (i = iShown; i <= 6; i++)
 			{
 				strControlNone = "rdb_RegimeType" + (i + 1);
 				Controls.Find(strControlNone, true)[0].Visible = false;
@@ -228,8 +229,8 @@ namespace PanSysData
 			{
 				if (CobjPS.iRegimeType != -1)
 				{
-					// This uses the field this.i, not the local loop counter i.
-					strControlName = "rdb_RegimeType" + (this.i + 1);
+					// Checks the button of the saved regime type.
+					strControlName = "rdb_RegimeType" + (CobjPS.iRegimeType + 1);
 					rdbCtl = (RadioButton)this.Controls.Find(strControlName, true)[0];
 					rdbCtl.Checked = true;
 					k = CobjPS.iRegimeType;
@@ -282,8 +283,8 @@ namespace PanSysData
 			}
 			// Shrinks the group box and the form by one row, the button height plus 4, for each
 			// unused slot out of seven. With a 21-pixel button and iz = 5, each shrinks by 50.
-			gpb_FlowRegime.Height = gpb_FlowRegime.Height - (7 - CobjPS.iz) * (rdb_RegimeType1.Height + 4);
-			this.Height = this.Height - (7 - CobjPS.iz) * (rdb_RegimeType1.Height + 4);
+			gpb_FlowRegime.Height = gpb_FlowRegime.Height - (7 - iShown) * (rdb_RegimeType1.Height + 4);
+			this.Height = this.Height - (7 - iShown) * (rdb_RegimeType1.Height + 4);
 		}
 
 		private void btn_OK_Click(System.Object sender, System.EventArgs e)

@@ -641,6 +641,10 @@ namespace PanSysData
             //Calling common method for getting title data
             CobjPS.objPanUtils.bGetTitleData(94, TitleData);
 
+            //Holding converted input until every row is filled
+            double[] dXInput = new double[5];
+            double[] dYInput = new double[5];
+
             //Storing input
             for(i=0;i<5;++i)
             {
@@ -656,8 +660,8 @@ namespace PanSysData
                     //Set focus to the X Gauge distance control
                     this.Controls.Find("txt_XDistance" + (i + 1), true)[0].Focus();
                     // Leaving the loop here keeps i below 5, which makes the OK handler return
-                    // without counting wells or closing. Wells before this row have already been
-                    // written to ObservationWells and stay written.
+                    // without counting wells or closing. Nothing has been written to
+                    // ObservationWells yet.
                     break;
                 }
                 else
@@ -668,8 +672,8 @@ namespace PanSysData
                     //Converting to internal unit
                     dVal = CobjPS.dConvertUserToInternalUnit(TitleData, dVal);
 
-                    //Storing X gauge Distance to the class
-                    CobjPS.ObservationWells.dXCoord[i] = dVal;
+                    //Holding X gauge Distance until all rows are read
+                    dXInput[i] = dVal;
 
                     //Getting Y Distance of the current observatio well
                     szTemp = this.Controls.Find("txt_YDistance" + (i + 1), true)[0].Text;
@@ -682,9 +686,9 @@ namespace PanSysData
 
                         //Set focus to the Y Gauge distance control
                         this.Controls.Find("txt_YDistance" + (i + 1), true)[0].Focus();
-                        // The X value for this same row was stored before this check. So when Y is
-                        // blank, dXCoord[i] is already updated while dYCoord[i] keeps its previous
-                        // value. i stays below 5, so the dialog stays open.
+                        // The X value for this same row was read before this check, but it is only
+                        // held locally, so dXCoord and dYCoord keep their previous values.
+                        // i stays below 5, so the dialog stays open.
                         break;
                     }
                     else
@@ -695,8 +699,8 @@ namespace PanSysData
                         //Converting to internal unit
                         dVal = CobjPS.dConvertUserToInternalUnit(TitleData, dVal);
 
-                        //Storing Y gauge Distance to the class
-                        CobjPS.ObservationWells.dYCoord[i] = dVal;
+                        //Holding Y gauge Distance until all rows are read
+                        dYInput[i] = dVal;
                     }
                 }
             }
@@ -704,6 +708,14 @@ namespace PanSysData
             //Returning if coordinates are not stored correctly
             if(i != 5)
                 return;
+
+            //Storing the coordinates to the class
+            for(j=0;j<5;++j)
+            {
+                CobjPS.ObservationWells.dXCoord[j] = dXInput[j];
+                CobjPS.ObservationWells.dYCoord[j] = dYInput[j];
+            }
+
             //Initialising no.of Observation wells to 0
             CobjPS.ObservationWells.iNoObsWells = 0;
 

@@ -100,6 +100,15 @@ namespace WellTestAnalysis.Tests
                         CDialogDriver.Find<Button>(frmObs, "btn_OK").PerformClick();
                     });
                     Assert.Equal(1, CobjPS.ObservationWells.iNoObsWells);
+                    // A refused OK and then Cancel keep the points stored before.
+                    CDialogDriver.Run<CFrmObsWells>(CDialogDriver.Find<Button>(frm, "btn_ObservationPoints").PerformClick, frmObs =>
+                    {
+                        CDialogDriver.Find<TextBox>(frmObs, "txt_XDistance1").Text = "300";
+                        CDialogDriver.Find<TextBox>(frmObs, "txt_XDistance2").Text = "";
+                        CDialogDriver.Find<Button>(frmObs, "btn_OK").PerformClick();
+                        CDialogDriver.Find<Button>(frmObs, "btn_Cancel").PerformClick();
+                    });
+                    Assert.Equal(500.0, CobjPS.ObservationWells.dXCoord[0]);
                     CDialogDriver.Find<Button>(frm, "btn_OK").PerformClick();
                 }), FinishProgress);
 

@@ -174,6 +174,7 @@ namespace PanSysData
 
         private void btn_OK_Click(object sender, System.EventArgs e)
         {
+            bool bPrevPseudoTimechecked = CobjPS.bPseudoTimechecked;
             if (radioButton0.Checked == true)
             {
                 CobjPS.bPseudoTimechecked = false;
@@ -193,7 +194,7 @@ namespace PanSysData
 
             // Any nonzero choice needs a compressibility table with at least two values for the
             // current layer. On failure an error is shown, the dialog stays open and iPseudoTime
-            // is kept. bPseudoTimechecked has already been set above by then.
+            // is kept. bPseudoTimechecked is restored to its earlier value.
             if (iTime > 0)
             {
                 // iCurrentLayer must be a valid index into lpLayers.
@@ -201,6 +202,7 @@ namespace PanSysData
                    (CobjPS.Reservoir.lpLayers[CobjPS.iCurrentLayer].UCtTable.lpUCtVals == null))
                 {
                     objPanUtils.bHandleError(101, "ST_PSEUDOT_ERROR1");
+                    CobjPS.bPseudoTimechecked = bPrevPseudoTimechecked;
                 }
                 else
                 {

@@ -182,9 +182,9 @@ namespace PanSysData
 						dTableData[j * iNumColumn + iTarget] = dData[iTarget][j];
 					}
 				}
-			// Only rows lgRowStart through lgRowEnd and the columns listed in igColumns are
-			// written back.
-			objCPanSys.bPutRowData(ref objCPanSys.lpTPR, objCPanSys.lgRowStart, objCPanSys.lgRowEnd, iNumColumn, objCPanSys.igColumns, dTableData);
+			// Only rows lgRowStart through lgRowEnd and the selected columns taken from igColumns
+			// are written back.
+			objCPanSys.bPutRowData(ref objCPanSys.lpTPR, objCPanSys.lgRowStart, objCPanSys.lgRowEnd, iNumColumn, aiUpperColumn, dTableData);
 			DialogResult = DialogResult.OK;
 			Close();
 			}

@@ -782,14 +782,15 @@ namespace PanSysData
 
 		public void VaryingRateChecked(bool bChecked)
 		{
+			iUseRate = bChecked  ;
 			if(bChecked == true)
 			{
-				// The state of iUseRate decides whether checking varying rate is undone or unlocks
-				// the RPI box; iUseRate itself is set only in FormLoad and HornerChecked.
-				if(iUseRate == true)
+				// An active RPI choice decides whether checking varying rate is undone or unlocks
+				// the RPI box; iUseRate follows the state of the box.
+				if(iUseRPI == true)
 				{
-					iUseRPI = false  ;
-					chk_VaryingRate.Checked = iUseRPI  ;
+					iUseRate = false  ;
+					chk_VaryingRate.Checked = iUseRate  ;
 					chk_VaryingRate.Enabled = false  ;
 				}
 				else
@@ -858,6 +859,7 @@ namespace PanSysData
 		}
 		public void RPIMethodChecked(bool bChecked)
 		{
+			iUseRPI = bChecked  ;
 			if(bChecked == true)
 			{
 				// Checking RPI method while a varying rate is active is reverted and the box

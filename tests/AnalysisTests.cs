@@ -54,7 +54,7 @@ namespace WellTestAnalysis.Tests
         }
 
         [Fact]
-        public void HornerTimeFunctionGoesOnEveryGraphAndTheSemilogX()
+        public void HornerAndVaryingRateTimeFunctionsGoOnEveryGraph()
         {
             CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
             {
@@ -64,6 +64,21 @@ namespace WellTestAnalysis.Tests
                 GRAPH lpSemilog = CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot];
                 double dDeltaT = CobjPS.lpGetAnalysisTPR().lpColData[0].lpDataBuffer[0].Last() - 72.0;
                 Assert.Equal(Math.Log10((72.0 + dDeltaT) / dDeltaT), dColumn(lpSemilog, 0).Last(), 9);
+
+                // The drawdown's history with varying rate, which Horner's box locks until it is cleared.
+                CDialogDriver.Run<SelectTestPeriod>(frmMain.mnuAnalysisTestPeriod.PerformClick, frm =>
+                {
+                    Get<ComboBox>(frm, "comboBox1").SelectedIndex = 0;
+                    Click(frm, "button1");
+                });
+                CDialogDriver.Run<CFrmTimeFunc>(frmMain.mnuAnalysisTimeFunction.PerformClick, frm =>
+                {
+                    Get<CheckBox>(frm, "chk_Horner").Checked = false;
+                    Assert.True(Get<CheckBox>(frm, "chk_VaryingRate").Enabled);
+                    Check(frm, "chk_VaryingRate");
+                    Click(frm, "btn_Ok");
+                });
+                Assert.All(CobjPS.lpAnalysisPlots.Graphs, g => Assert.Equal(3, g.iTimeAxis));
             });
         }
 

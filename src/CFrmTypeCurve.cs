@@ -325,8 +325,23 @@ namespace PanSysData
     		
 			objPanSys.LoadMethods(lst_TypeCurveMethod, objPanSys.iModel);
     
-    		// The index is stored here without the 1001 to 1004 swap done in the event handlers.
+    		// The index is stored here with the same 1001 to 1004 swap done in the event handlers.
     		objPanSys.iMethod	= Convert.ToInt32(lst_TypeCurveMethod.SelectedIndex);
+    		
+    		if( (objPanSys.iModel == 1001) 
+				|| (objPanSys.iModel == 1002) 
+				|| (objPanSys.iModel == 1003) 
+				|| (objPanSys.iModel == 1004) )
+            {
+                if( (objPanSys.iMethod == 0) )	
+    			{
+    				objPanSys.iMethod	= 1;
+    			}
+    			else
+    			{
+    				objPanSys.iMethod	= 0;
+    			}
+            }
     
     		//
     		//The following methods list the type curve stages that exist (such as Early, Equitant,
@@ -403,7 +418,7 @@ namespace PanSysData
     		
 			// Models 1001 to 1004 list their methods in the opposite order to the iMethod
 			// numbering, so index 0 becomes 1 and any other index becomes 0. The same swap is done
-			// in the stage and OK handlers and must be kept the same in all three places.
+			// in the Load, stage and OK handlers and must be kept the same in all four places.
 			if( (objPanSys.iModel == 1001) 
 				|| (objPanSys.iModel == 1002) 
 				|| (objPanSys.iModel == 1003) 
@@ -676,10 +691,11 @@ namespace PanSysData
     
                 szError	= objPanSys.iTCImport(true);
     
-                // An import error here is reported, but the dialog still closes with OK.
+                // An import error here is reported and the dialog stays open.
                 if (!(string.Empty == szError))
     			{
     			    objPanSys.objPanUtils.bHandleError(gciERR_PAN_TYPECURVE, szError);
+    			    return;
     			} 
     		}
     			

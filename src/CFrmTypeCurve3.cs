@@ -30,6 +30,8 @@ namespace PanSysData
         private double[] fCheckList;
         private System.ValueType TitleData;
         private int iLastDirection;		//stores the direction, status of the current stage under iStage
+        private double dLastOffsetY;	//stores the vertical offset found on load
+        private double dLastTotalY;		//stores the total Y found on load
 
         private System.Windows.Forms.Button btn_Apply;
         private System.Windows.Forms.Button btn_Cancel;
@@ -190,6 +192,8 @@ namespace PanSysData
             }
             this.Font = new Font("Calibri", 11f);
             iLastDirection = objPanSys.iStageStatus[objPanSys.iStage];
+            dLastOffsetY = objPanSys.fOffsetY;
+            dLastTotalY = objPanSys.fTotalY;
 
             objPanSys.strHelpID = Convert.ToString(311);
             this.Text = objPanSys.objPanUtils.szLoadString("ST_TC_TITLE7", "TorraRo.PanSystem40", null);
@@ -247,10 +251,20 @@ namespace PanSysData
         }
 
         /// <summary>
-        /// Puts back the stage status captured on load, which OK and Apply set to 2.
+        /// Puts back the stage status, offset and total Y captured on load, which OK and Apply change.
         /// </summary>
         private void btn_Cancel_Click(object sender, System.EventArgs e)
         {
+            bool bChanged = objPanSys.fOffsetY != dLastOffsetY || objPanSys.fTotalY != dLastTotalY;
+            objPanSys.fOffsetY = dLastOffsetY;
+            objPanSys.fTotalY = dLastTotalY;
+            if (bChanged)
+            {
+                objPanSys.bResetScales = false;
+                objPanSys.CreateTypeCurves(objPanSys.lpAnalysisPlots.Graphs[objPanSys.iCurrentPlot], objPanSys.lpTCFamilyTPR, true, 0);
+                objPanSys.SearchForClosestCurve();
+                objPanSys.lpAnalysisPlots.Graphs[objPanSys.iCurrentPlot].CobjFrmChildTemplate.CobjPlot.RefreshPlot();
+            }
             objPanSys.iStageStatus[objPanSys.iStage] = iLastDirection;
             this.DialogResult = DialogResult.Cancel;
             this.Close();

@@ -59,7 +59,7 @@ namespace WellTestAnalysis.Tests
         }
 
         [Fact]
-        public void ForcingTheStatedPermeabilityGivesTheStatedSkin()
+        public void ForcingTheStatedPermeabilityGivesTheStatedSkinAndCancelRestores()
         {
             CFrmMain frmMain = frmSelected();
             CPanSysGlobalData CobjPS = frmMain.CobjPS;
@@ -75,6 +75,14 @@ namespace WellTestAnalysis.Tests
             // The nearest curve's CD e^2S is the matched CD times e^(2 x 3).
             Assert.InRange(Math.Log(CobjPS.dTCLabelValue(CobjPS.iClosestCurve, 0) / CobjPS.dTCCD) / 2.0, 2.9, 3.1);
             Assert.Equal(new[] { CobjPS.dTCPermeability, CobjPS.dTCWellboreStorage, CobjPS.dTCSkin }, CobjPS.lpTypeCurveGraph().Results.fResult);
+
+            CDialogDriver.Run<CFrmTypeCurve3>(frmMain.mnuTypeCurvesForceK.PerformClick, frm =>
+            {
+                CDialogDriver.Find<NumericUpDown>(frm, "nupd_Permeability").Value = 80m;
+                CDialogDriver.Find<Button>(frm, "btn_Cancel").PerformClick();
+            });
+            Assert.Equal(-Math.Log10(dPRESSURE_MATCH), CobjPS.fOffsetY, 9);
+            Assert.Equal(CPanSysGlobalData.iSTAGE_Y_FORCED, CobjPS.iStageStatus[0]);
             frmMain.Close();
         }
 

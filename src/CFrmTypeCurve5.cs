@@ -326,7 +326,7 @@ namespace PanSysData
 
 
 			// Convert DOUBLE VALUE ON COLUMN TO TEXT  // iCol is 1-based
-            objPanSys.ConvertColumnToText(objPanSys.TCRawCurveNumToDisplayNum(objPanSys.iClosestCurve) + 1, ref szText, 40);
+            objPanSys.ConvertColumnToText(objPanSys.iClosestCurve + 1, ref szText, 40);
 
             lbl_TC_CurveValue.Text = szText;
 
@@ -337,9 +337,9 @@ namespace PanSysData
             {
 	            if (objPanSys.iPdCurves < 2) 
 					// drag Range Curves across
-					iCol = objPanSys.TCRawCurveNumToDisplayNum(objPanSys.iClosestCurve) + 1;
+					iCol = objPanSys.iClosestCurve + 1;
 				else        // display Discrimination Curves
-					iCol = iMaxCurve + objPanSys.TCRawCurveNumToDisplayNum(objPanSys.iClosestCurve) + 1;
+					iCol = iMaxCurve + objPanSys.iClosestCurve + 1;
 
                 // The following lines of code convert the values contained within the columns
                 szText = objPanSys.lpTCFamilyTPR.lpColData[iCol].szDataName;

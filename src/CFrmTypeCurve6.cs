@@ -149,8 +149,8 @@ namespace PanSysData
 				lst_ZwdValue.Items.Add(Txt);
 			}
 			// iZwd is 1-based, so 3 selects "0.3". A value of 0 gives -1 and leaves nothing
-			// selected; a value above the list length throws.
-			lst_ZwdValue.SelectedIndex = (int)(objPanSys.iZwd - 1);
+			// selected; a value above the list length selects the last entry.
+			lst_ZwdValue.SelectedIndex = Math.Min((int)(objPanSys.iZwd - 1), lst_ZwdValue.Items.Count - 1);
 		}
 
 		private void btn_OK_Click(object sender, System.EventArgs e)

@@ -67,7 +67,7 @@ public class CFrmTypeCurve8 : Form
 		this.gpb_Smoothing.TabStop = false;
 		// 
 		// chk_ElapsedTime
-		if (!CobjPS.bPDA_AGRC_TC_Plot || !CobjPS.bPDA_AGRT_TC_Plot || !CobjPS.bPDAAGRCPlot)
+		if (!CobjPS.bPDA_AGRC_TC_Plot && !CobjPS.bPDA_AGRT_TC_Plot && !CobjPS.bPDAAGRCPlot)
 			{
 			bShowElapsedTime = false;
 			}
@@ -199,7 +199,13 @@ public class CFrmTypeCurve8 : Form
 
 		private void btn_OK_Click (object sender, EventArgs e)
 			{
-			CobjPS.fSmoothingConsts[1] = Convert.ToDouble(txt_SmoothingConstant_Value.Text);
+			double dValue;
+			if (!double.TryParse(txt_SmoothingConstant_Value.Text, out dValue))
+			{
+				txt_SmoothingConstant_Value.Focus();
+				return;
+			}
+			CobjPS.fSmoothingConsts[1] = dValue;
 			if (bShowElapsedTime)
 			{
 				CobjPS.bgDeltaTimeDerivative = chk_ElapsedTime.Checked;

@@ -45,6 +45,7 @@ namespace PanSysData
         private System.Windows.Forms.CheckBox chkDDUsePseudoT;
         private System.Windows.Forms.CheckBox chkBUUsePseudoT;
         private System.ComponentModel.Container components = null;
+        private bool bUpdatingText = false;
         #endregion
 
         #region Constructor
@@ -256,24 +257,42 @@ namespace PanSysData
         /// </summary>
         private void txtWellboreStorage_TextChanged(object sender, EventArgs e)
         {
+            if (bUpdatingText) return;
             /*Read value of wellbore storage*/
             objPanSys.objPanUtils.ReadParameterValues(GASSYSTEMCAPACITY, txtWellboreStorage, ref WellboreStorage);
             /*Calculate value of wellbore volume*/
             fWellboreVolume = WellboreStorage / GasCompressibility;
             /*Display the calculated wellbore volume*/
-            objPanSys.objPanUtils.DisplayParameterValues(DRYGASSETVOLUME, txtWellboreVolume, lblWellboreVolumeUnit, fWellboreVolume);
+            bUpdatingText = true;
+            try
+            {
+                objPanSys.objPanUtils.DisplayParameterValues(DRYGASSETVOLUME, txtWellboreVolume, lblWellboreVolumeUnit, fWellboreVolume);
+            }
+            finally
+            {
+                bUpdatingText = false;
+            }
         }
         /// <summary>
         /// This is the inverse of the storage handler, e.g. 50 * 0.0004 = 0.02.
         /// </summary>
         private void txtWellboreVolume_TextChanged(object sender, EventArgs e)
         {
+            if (bUpdatingText) return;
             /*Read value of wellbore volume*/
             objPanSys.objPanUtils.ReadParameterValues(DRYGASSETVOLUME, txtWellboreVolume, ref fWellboreVolume);
             /*Calculate value of wellbore storage*/
             WellboreStorage = fWellboreVolume * GasCompressibility;
             /*Display the calculated wellbore storage*/
-            objPanSys.objPanUtils.DisplayParameterValues(GASSYSTEMCAPACITY, txtWellboreStorage, lblWellboreStorageUnit, WellboreStorage);
+            bUpdatingText = true;
+            try
+            {
+                objPanSys.objPanUtils.DisplayParameterValues(GASSYSTEMCAPACITY, txtWellboreStorage, lblWellboreStorageUnit, WellboreStorage);
+            }
+            finally
+            {
+                bUpdatingText = false;
+            }
 
         }
 

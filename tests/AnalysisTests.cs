@@ -187,7 +187,8 @@ namespace WellTestAnalysis.Tests
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
                 CDialogDriver.Run<WellboreVolumeDialog>(frmMain.mnuAnalysisWellboreVolume.PerformClick, frm =>
                 {
-                    Get<TextBox>(frm, "txtWellboreStorage").Text = "0.02";
+                    Get<TextBox>(frm, "txtWellboreStorage").Text = "0.020";
+                    Assert.Equal("0.020", Get<TextBox>(frm, "txtWellboreStorage").Text);
                     Assert.InRange(frm.fWellboreVolume * CobjPS.Reservoir.lpLayers[0].GasPVT.fGasCompress / 0.02, 0.99999, 1.00001);
                     Get<TextBox>(frm, "txtWellboreVolume").Text = "100";
                     Assert.InRange(frm.WellboreStorage / CobjPS.Reservoir.lpLayers[0].GasPVT.fGasCompress / 100.0, 0.99999, 1.00001);

@@ -221,7 +221,8 @@ namespace PanSysData
 	if(CobjPS.bHideProdForeDlg) 
 	{
 		this.Visible = false;
-		// Runs before Shown, so the model stored here is the 0 set in the constructor.
+		// Runs before Shown, so the default model is set here before it is stored.
+		iBound = CobjPS.SetupDefaultGenModel(CobjPS.Reservoir.lpLayers[CobjPS.iCurrentLayer].BoundGeom.iBoundaryType);
 		btn_Ok_Click(btn_Ok, new System.EventArgs());
 	}
     }

@@ -176,11 +176,12 @@ namespace PanSysData
 				this.Text = this.CobjPS.objPanUtils.szLoadString("CFrmGenBound15.Text", "CFrmGenBound15", Assembly.GetExecutingAssembly());
 			}
 			this.Font = new System.Drawing.Font("Calibri", 11f);
-			// When the dialog is to stay hidden, OK runs straight from Load, so Shown's default
-			// selection has not run yet and iBound is still 0.
+			// When the dialog is to stay hidden, OK runs straight from Load, before Shown, so the
+			// default model is set here first.
 			if (this.CobjPS.bHideProdForeDlg)
 			{
 				this.Visible = false;
+				this.iBound = this.CobjPS.SetupDefaultGenModel(this.CobjPS.Reservoir.lpLayers[this.CobjPS.iCurrentLayer].BoundGeom.iBoundaryType);
 				this.btn_Ok_Click(this.btn_Ok, new System.EventArgs());
 			}
 		}

@@ -197,11 +197,12 @@ namespace PanSysData
             if (!string.IsNullOrEmpty(CobjPS.objPanUtils.szLoadString("CFrmGenBound16.Text", "CFrmGenBound16", Assembly.GetExecutingAssembly())))
                 this.Text = CobjPS.objPanUtils.szLoadString("CFrmGenBound16.Text", "CFrmGenBound16", Assembly.GetExecutingAssembly());
             this.Font = new Font("Calibri", 11);
-            // Load runs before Shown, so this auto-accept sees iBound still at 0 and stores 0
-            // unless Shown has already run.
+            // Load runs before Shown, so this auto-accept sets the default model before it is
+            // stored.
             if (CobjPS.bHideProdForeDlg)
             {
                 Visible = false;
+                iBound = CobjPS.SetupDefaultGenModel(CobjPS.Reservoir.lpLayers[CobjPS.iCurrentLayer].BoundGeom.iBoundaryType);
                 btn_Ok_Click(btn_Ok, new EventArgs());
             }
         }

@@ -272,7 +272,7 @@ namespace PanSysData
 				iCol = iMaxCurve + objPanSys.TCRawCurveNumToDisplayNum(objPanSys.iClosestCurve)+1;
 	
 			// Convert DOUBLE VALUE ON COLUMN TO TEXT  // iCol is 1-based
-            objPanSys.ConvertColumnToText(objPanSys.TCRawCurveNumToDisplayNum(objPanSys.iClosestCurve)+1, ref szText, 40);
+            objPanSys.ConvertColumnToText(objPanSys.iClosestCurve+1, ref szText, 40);
             lbl_TC_CurveValue.Text = szText;
 
 			//Display text message based on training or production mode

@@ -185,7 +185,7 @@ namespace WellTestAnalysis.Tests
         }
 
         [Fact]
-        public void FilterShowsEverySecondCurve()
+        public void FilterShowsEverySecondCurveAndTheNearestCurveKeepsItsName()
         {
             CFrmMain frmMain = frmSelected();
             CDialogDriver.Run<CFrmTypeCurve11>(frmMain.mnuTypeCurvesFilter.PerformClick, frm =>
@@ -198,6 +198,14 @@ namespace WellTestAnalysis.Tests
             Assert.Equal(25, CobjPS.TCEnumDisplayedCurves(ref iShown));
             Assert.Equal(25, iCount(CobjPS.lpTypeCurveGraph(), CPanSysGlobalData.iDATASET_TYPECURVE));
             Assert.Equal(0, CobjPS.iClosestCurve % 2);
+            // The nearest-curve dialog names the closest curve by its own column, not its display number's.
+            string szShown = null;
+            CDialogDriver.Run<CFrmTypeCurve4>(frmMain.mnuTypeCurvesNearest.PerformClick, frm =>
+            {
+                szShown = CDialogDriver.Find<Label>(frm, "lbl_TC_CurveValue").Text;
+                CDialogDriver.Find<Button>(frm, "btn_OK").PerformClick();
+            });
+            Assert.Equal(CobjPS.lpTCFamilyTPR.lpColData[CobjPS.iClosestCurve + 1].szDataName, szShown);
             frmMain.Close();
         }
 

@@ -32,7 +32,7 @@ namespace PanSysData
         public Boolean bValid=false;
         public string szError = "";
         public bool byCode;
-        public bool iOnce = true;
+        public bool bOnce = true;
         public bool chkState;
         public TorraRo.IPanUtils objPanUtils = new TorraRo.IPanUtils();
 
@@ -299,7 +299,7 @@ namespace PanSysData
         {
             if (byCode == false)
             {
-                if (iOnce == true)
+                if (bOnce == true)
                 {
                     if ((rdb_Pressure.Checked == true) || (rdb_Pressure_Squared.Checked == true))
                     {
@@ -324,7 +324,7 @@ namespace PanSysData
             // phase too. The logic above runs only on every other event, because switching radio
             // buttons raises one event for the button losing its check and one for the one gaining
             // it.
-            iOnce = (iOnce == true) ? false : true;
+            bOnce = (bOnce == true) ? false : true;
         }
 
         private void chk_Balance_Correction_CheckedChanged(object sender, EventArgs e)

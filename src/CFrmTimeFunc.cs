@@ -26,9 +26,9 @@ namespace PanSysData
         private int iTimeFunc;
 		private int iHistory2;
 		private int iHistory3;
-		private bool iUseHorner;
-		private bool iUseRate;
-		private bool iUseRPI;
+		private bool bUseHorner;
+		private bool bUseRate;
+		private bool bUseRPI;
 		private bool bRPI;
 		private int iPlot;
 		private int iReferencePi;
@@ -361,9 +361,9 @@ namespace PanSysData
 			objAnalysisPlot = (GRAPH) ( CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot])  ;
 			iTimeFunc = (int) objAnalysisPlot.iTimeAxis  ;
 			bRPI = (bool) CobjPS.bgRPI  ;
-			// iUseRPI starts from the global RPI flag, so for extended buildup the RPI radio shows
+			// bUseRPI starts from the global RPI flag, so for extended buildup the RPI radio shows
 			// the last confirmed choice.
-			iUseRPI = bRPI  ;
+			bUseRPI = bRPI  ;
 			if(CobjPS.iNoAnalysisTP != 1)
 			{
 				chk_RefInitPrs.Checked = CobjPS.bReferencePi  ;
@@ -380,16 +380,16 @@ namespace PanSysData
 							case 0:			//none (calculated history for buildup = [(tp+dt)-t] = 1), just for consistency
 							case 8:         //elog
 								iHistory2 = 0  ;
-								iUseHorner = false  ;
+								bUseHorner = false  ;
 								break;
 							case 1:			//buildup: [(tp+dt)-t]
 								iHistory2 = 1  ;
-								iUseHorner = false  ;
+								bUseHorner = false  ;
 								break;
 							case 2:			//horner1956: log{(tp+dt)/[(tp+dt)-t]}
 							default:
 								iHistory2 = 1  ;
-								iUseHorner = true  ;
+								bUseHorner = true  ;
 								break;
 						}
 						if(iHistory2 == 1)
@@ -404,9 +404,9 @@ namespace PanSysData
 						// function says.
 						if(CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot].iPlotType == 7)
 						{
-							iUseHorner = true  ;
+							bUseHorner = true  ;
 						}
-						chk_Horner.Checked = iUseHorner  ;
+						chk_Horner.Checked = bUseHorner  ;
 						if((iHistory2 == 0) || (CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot].iPlotType == 7))
 						{
 							chk_Horner.Enabled = false  ;
@@ -419,36 +419,36 @@ namespace PanSysData
 							case 0:			//none (calculated history for drawdown = (t-tp) = 0
 							case 8:         //elog
 								iHistory2 = 0  ;
-								iUseHorner = false  ;
-								iUseRate = false  ;
+								bUseHorner = false  ;
+								bUseRate = false  ;
 								break;
 							case 1:			//full: (t-tp)
 								iHistory2 = 1  ;
-								iUseHorner = false  ;
-								iUseRate = false  ;
+								bUseHorner = false  ;
+								bUseRate = false  ;
 								break;
 							case 2:			//horner1956: (t-tp)
 								iHistory2 = 1  ;
-								iUseHorner = true  ;
-								iUseRate = false  ;
+								bUseHorner = true  ;
+								bUseRate = false  ;
 								break;
 							// 3 and 10 both read as history with varying rate; confirming writes
 							// back 3.
 							case 3:         //(q/tp)*{tp-[tp+dt)-t]}
 	                        case 10:         //(q/tp)*{tp-[tp+dt)-t]} improved PSData.xls
 								iHistory2 = 1  ;
-								iUseHorner = false  ;
-								iUseRate = true  ;
+								bUseHorner = false  ;
+								bUseRate = true  ;
 								break;
 							case 4:			//(q/tp)*(t-tp)
 								iHistory2 = 0  ;
-								iUseHorner = false  ;
-								iUseRate = true  ;
+								bUseHorner = false  ;
+								bUseRate = true  ;
 								break;
 							default:
 								iHistory2 = 1  ;
-								iUseHorner = false  ;
-								iUseRate = false  ;
+								bUseHorner = false  ;
+								bUseRate = false  ;
 								break;
 						}
 						if(iHistory2 == 1)
@@ -461,15 +461,15 @@ namespace PanSysData
 						}
 						if(CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot].iPlotType == 7)
 						{
-							iUseHorner = true  ;
+							bUseHorner = true  ;
 						}
-						chk_Horner.Checked = iUseHorner  ;
-						chk_VaryingRate.Checked = iUseRate  ;
-						if((iHistory2 == 0) || (iUseRate == true))
+						chk_Horner.Checked = bUseHorner  ;
+						chk_VaryingRate.Checked = bUseRate  ;
+						if((iHistory2 == 0) || (bUseRate == true))
 						{
 							chk_Horner.Enabled = true  ;
 						}
-						if(iUseHorner == true)
+						if(bUseHorner == true)
 						{
 							chk_VaryingRate.Enabled = true  ;
 						}
@@ -481,28 +481,28 @@ namespace PanSysData
 							case 0:			//none (calculated history for mr w/o convolution = (t-tp) = 0
 							case 8:         //elog
 								iHistory3 = 0  ;
-								iUseHorner = false  ;
+								bUseHorner = false  ;
 								break;
 							case 1:			//constant individual rates: (t-tp)
 								iHistory3 = 1  ;
-								iUseHorner = false  ;
+								bUseHorner = false  ;
 								break;
 							case 2:			//horner1956: (t-tp)
 								iHistory3 = 1  ;
-								iUseHorner = true  ;
+								bUseHorner = true  ;
 								break;
 							case 3:			//full (t-tp) deconvolution with all rates
 							case 10:
 								iHistory3 = 2  ;
-								iUseHorner = false  ;
+								bUseHorner = false  ;
 								break;
 							case 6:			//horner1956: full (t-tp) deconvolution with all rates
 								iHistory3 = 2  ;
-								iUseHorner = true  ;
+								bUseHorner = true  ;
 								break;
 							default:
 								iHistory3 = 2  ;
-								iUseHorner = false  ;
+								bUseHorner = false  ;
 								break;
 						}
 						if(iHistory3 == 0)
@@ -519,10 +519,10 @@ namespace PanSysData
 						}
 						if(CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot].iPlotType == 7)
 						{
-							iUseHorner = true  ;
+							bUseHorner = true  ;
 						}
-						chk_Horner.Checked = iUseHorner  ;
-						chk_VaryingRate.Checked = iUseRate  ;
+						chk_Horner.Checked = bUseHorner  ;
+						chk_VaryingRate.Checked = bUseRate  ;
 						if((iHistory3 == 0) || (CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot].iPlotType == 7))
 						{
 							chk_Horner.Enabled = false  ;
@@ -535,53 +535,53 @@ namespace PanSysData
 							case 0:			//none (calculated history for combo = (t-tp) = 0
 							case 8:        //elog
 								iHistory3 = 0  ;
-								iUseHorner = false  ;
-								iUseRate = false  ;
+								bUseHorner = false  ;
+								bUseRate = false  ;
 								break;
 							case 1:			//constant individual rates: (t-tp)
 								iHistory3 = 1  ;
-								iUseHorner = false  ;
-								iUseRate = false  ;
+								bUseHorner = false  ;
+								bUseRate = false  ;
 								break;
 							case 2:			//horner1956: (t-tp)
 								iHistory3 = 1  ;
-								iUseHorner = true  ;
-								iUseRate = false  ;
+								bUseHorner = true  ;
+								bUseRate = false  ;
 								break;
 							case 3:			//full (t-tp) deconvolution with varying rate
 							case 10:         //(q/tp)*{tp-[tp+dt)-t]} improved PSData.xls
 								iHistory3 = 2  ;
-								iUseHorner = false  ;
-								iUseRate = true  ;
+								bUseHorner = false  ;
+								bUseRate = true  ;
 								break;
 							case 4:			//full (q/tp)*{tp-[tp+dt)-t]} deconvolution with varying rate
 								// Function 4 selects no history but with varying rate, so the
 								// radio shows none while the rate box stays checked;
 								// OkbuttonPressed maps this pair back to 4.
 								iHistory3 = 0  ;
-								iUseHorner = false  ;
-								iUseRate = true  ;
+								bUseHorner = false  ;
+								bUseRate = true  ;
 								break;
 							case 5:			//full (t-tp) deconvolution with constant rate
 								iHistory3 = 2  ;
-								iUseHorner = false  ;
-								iUseRate = false  ;
+								bUseHorner = false  ;
+								bUseRate = false  ;
 								break;
 							case 6:			//horner: full (t-tp) deconvolution with constant rate
 								iHistory3 = 2  ;
-								iUseHorner = true  ;
-								iUseRate = false  ;
+								bUseHorner = true  ;
+								bUseRate = false  ;
 								break;
 							case 7:			//(q/tp)*{tp-[tp+dt)-t]} constant rate w/o convolution
 							case 9:         //(q/tp)*{tp-[tp+dt)-t]} improved PSData.xls
 								iHistory3 = 1  ;
-								iUseHorner = false  ;
-								iUseRate = true  ;
+								bUseHorner = false  ;
+								bUseRate = true  ;
 								break;
 							default:
 								iHistory3 = 2  ;
-								iUseHorner = false  ;
-								iUseRate = true  ;
+								bUseHorner = false  ;
+								bUseRate = true  ;
 								break;
 						}
 						if(iHistory3 == 0)
@@ -598,15 +598,15 @@ namespace PanSysData
 						}
 						if(CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot].iPlotType == 7)
 						{
-							iUseHorner = true  ;
+							bUseHorner = true  ;
 						}
-						chk_Horner.Checked = iUseHorner  ;
-						chk_VaryingRate.Checked = iUseRate  ;
-						if((iHistory3 == 0) || (iUseRate == true))
+						chk_Horner.Checked = bUseHorner  ;
+						chk_VaryingRate.Checked = bUseRate  ;
+						if((iHistory3 == 0) || (bUseRate == true))
 						{
 							chk_Horner.Enabled = true  ;
 						}
-						if(iUseHorner == true)
+						if(bUseHorner == true)
 						{
 							chk_VaryingRate.Enabled = true  ;
 						}
@@ -615,16 +615,16 @@ namespace PanSysData
 						// Varying rate is shown for any non-empty time function unless the RPI
 						// method was in use, because both write back time function 3 and only
 						// bgRPI tells them apart.
-						if((iTimeFunc == 0) || (iTimeFunc == 8) || (iUseRPI == true))
+						if((iTimeFunc == 0) || (iTimeFunc == 8) || (bUseRPI == true))
 						{			//0 = none; 8 = elog
-							iUseRate = false  ;
+							bUseRate = false  ;
 						}
 						else
 						{
-							iUseRate = true  ;
+							bUseRate = true  ;
 						}
-						chk_VaryingRate.Checked = iUseRate  ;
-						rdb_RPImethod.Checked =  iUseRPI  ;
+						chk_VaryingRate.Checked = bUseRate  ;
+						rdb_RPImethod.Checked =  bUseRPI  ;
 						break;
 					case 6:			//extended drawdown
 						switch(iTimeFunc)
@@ -697,18 +697,18 @@ namespace PanSysData
 				{//buildup, multi-rate or combo
 					if(CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot].iPlotType == 7)
 					{
-						iUseHorner = true  ;
+						bUseHorner = true  ;
 					}
 					else
 					{
-						iUseHorner = false  ;
+						bUseHorner = false  ;
 					}
-					chk_Horner.Checked = iUseHorner  ;
+					chk_Horner.Checked = bUseHorner  ;
 					// Inside the buildup/multi-rate/combo branch only combo (4) can satisfy this
 					// test; type 2 never reaches here.
 					if((CobjPS.igTestType == 2) || (CobjPS.igTestType == 4))
 					{
-						if(iUseHorner == false)
+						if(bUseHorner == false)
 						{
 							chk_VaryingRate.Enabled = true  ;
 						}
@@ -717,10 +717,10 @@ namespace PanSysData
 							chk_VaryingRate.Enabled = false  ;
 						}
 					}
-					// iUseRate is false for every test type except drawdown and combo after
+					// bUseRate is false for every test type except drawdown and combo after
 					// loading, so Horner is locked whenever no history is picked without a varying
 					// rate.
-					if(iUseRate == false)
+					if(bUseRate == false)
 					{
 						chk_Horner.Enabled = false  ;
 					}
@@ -739,7 +739,7 @@ namespace PanSysData
 			{
 				if((CobjPS.igTestType == 3) || (CobjPS.igTestType == 4))
 				{//multi-rate or combo
-					if(iUseRate == false)
+					if(bUseRate == false)
 					{
 						if(CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot].iPlotType == 7)
 						{
@@ -761,15 +761,15 @@ namespace PanSysData
 		{
 			// For drawdown and combo, Horner and varying rate exclude each other: turning Horner
 			// on clears the rate flag and locks its box, turning it off unlocks it.
-			iUseHorner = bChecked  ;
+			bUseHorner = bChecked  ;
 			if((CobjPS.igTestType == 2) || (CobjPS.igTestType == 4))
 			{//drawdown or combo
-				if(iUseRate == true)
+				if(bUseRate == true)
 				{
-					iUseRate = false  ;
-					chk_VaryingRate.Checked = iUseRate  ;
+					bUseRate = false  ;
+					chk_VaryingRate.Checked = bUseRate  ;
 				}
-				if(iUseHorner == false)
+				if(bUseHorner == false)
 				{
 					chk_VaryingRate.Enabled = true  ;
 				}
@@ -782,15 +782,15 @@ namespace PanSysData
 
 		public void VaryingRateChecked(bool bChecked)
 		{
-			iUseRate = bChecked  ;
+			bUseRate = bChecked  ;
 			if(bChecked == true)
 			{
 				// An active RPI choice decides whether checking varying rate is undone or unlocks
-				// the RPI box; iUseRate follows the state of the box.
-				if(iUseRPI == true)
+				// the RPI box; bUseRate follows the state of the box.
+				if(bUseRPI == true)
 				{
-					iUseRate = false  ;
-					chk_VaryingRate.Checked = iUseRate  ;
+					bUseRate = false  ;
+					chk_VaryingRate.Checked = bUseRate  ;
 					chk_VaryingRate.Enabled = false  ;
 				}
 				else
@@ -799,17 +799,17 @@ namespace PanSysData
 				}
 				if((CobjPS.igTestType == 2) || (CobjPS.igTestType == 4))
 				{//drawdown or combo
-					if(iUseHorner == true)
+					if(bUseHorner == true)
 					{
 						if(CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot].iPlotType == 7)
 						{
-							iUseHorner = true  ;
+							bUseHorner = true  ;
 						}
 						else
 						{
-							iUseHorner = false  ;
+							bUseHorner = false  ;
 						}
-						chk_Horner.Checked = iUseHorner  ;
+						chk_Horner.Checked = bUseHorner  ;
 					}
 					if(CobjPS.igTestType == 4 )
 					{//combo
@@ -819,7 +819,7 @@ namespace PanSysData
 						}
 						else
 						{
-							if(iUseRate == false)
+							if(bUseRate == false)
 							{
 								chk_Horner.Enabled = true  ;
 							}
@@ -837,7 +837,7 @@ namespace PanSysData
 						}
 						else
 						{
-							if(iUseRate == false)
+							if(bUseRate == false)
 							{
 								chk_Horner.Enabled = true  ;
 							}
@@ -852,22 +852,22 @@ namespace PanSysData
 		}
 		public void RefInitPrsChecked(bool bChecked)
 		{
-			// The reference-pressure box writes into iUseRPI, the same flag the extended-buildup
+			// The reference-pressure box writes into bUseRPI, the same flag the extended-buildup
 			// RPI choice uses; for extended drawdown, OkbuttonPressed reads chk_RefInitPrs.Checked
 			// directly instead.
-			iUseRPI = bChecked  ;
+			bUseRPI = bChecked  ;
 		}
 		public void RPIMethodChecked(bool bChecked)
 		{
-			iUseRPI = bChecked  ;
+			bUseRPI = bChecked  ;
 			if(bChecked == true)
 			{
 				// Checking RPI method while a varying rate is active is reverted and the box
 				// locked, keeping the two choices exclusive.
-				if(iUseRate == true)
+				if(bUseRate == true)
 				{
-					iUseRPI = false  ;
-					chk_RPIMethod.Checked = iUseRPI  ;
+					bUseRPI = false  ;
+					chk_RPIMethod.Checked = bUseRPI  ;
 					chk_RPIMethod.Enabled = false  ;
 				}
 				else
@@ -876,17 +876,17 @@ namespace PanSysData
 				}
 				if((CobjPS.igTestType == 2) || (CobjPS.igTestType == 4))
 				{//drawdown or combo
-					if(iUseHorner == true)
+					if(bUseHorner == true)
 					{
 						if(CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot].iPlotType == 7)
 						{
-							iUseHorner = true  ;
+							bUseHorner = true  ;
 						}
 						else
 						{
-							iUseHorner = false  ;
+							bUseHorner = false  ;
 						}
-						chk_Horner.Checked = iUseHorner  ;
+						chk_Horner.Checked = bUseHorner  ;
 					}
 					if(CobjPS.igTestType == 4 )
 					{//combo
@@ -896,7 +896,7 @@ namespace PanSysData
 						}
 						else
 						{
-							if(iUseRate == false)
+							if(bUseRate == false)
 							{
 								chk_Horner.Enabled = true  ;
 							}
@@ -914,7 +914,7 @@ namespace PanSysData
 						}
 						else
 						{
-							if(iUseRate == false)
+							if(bUseRate == false)
 							{
 								chk_Horner.Enabled = true  ;
 							}
@@ -933,7 +933,7 @@ namespace PanSysData
 			{
 				if((CobjPS.igTestType == 3) || (CobjPS.igTestType == 4))
 				{//multi-rate or combo
-					if(iUseRate == false)
+					if(bUseRate == false)
 					{
 						if(CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot].iPlotType == 7)
 						{
@@ -958,7 +958,7 @@ namespace PanSysData
 			{
 				if((CobjPS.igTestType == 2))
 				{//drawdown
-					if(iUseRate == true)
+					if(bUseRate == true)
 					{
 						if(CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot].iPlotType == 7)
 						{
@@ -989,7 +989,7 @@ namespace PanSysData
 			{
 				if((CobjPS.igTestType == 3) || (CobjPS.igTestType == 4))
 				{//multi-rate or combo
-					if(iUseRate == false)
+					if(bUseRate == false)
 					{
 						if(CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot].iPlotType == 7)
 						{
@@ -1036,7 +1036,7 @@ namespace PanSysData
 					case 1:			//buildup
 						if(rdb_NoHistory.Checked == false)
 						{
-							if(iUseHorner == true)
+							if(bUseHorner == true)
 							{
 								iTimeFunc = 2  ;
 							}
@@ -1055,11 +1055,11 @@ namespace PanSysData
 						// history: 4 with varying rate, else 0. Horner wins if both flags are set.
 						if(rdb_NoHistory.Checked == false)
 						{//variable reg dd
-							if(iUseHorner == true)
+							if(bUseHorner == true)
 							{
 								iTimeFunc = 2  ;
 							}
-							else if(iUseRate == true)
+							else if(bUseRate == true)
 							{
 								iTimeFunc = 3  ;
 							}
@@ -1070,7 +1070,7 @@ namespace PanSysData
 						}
 						else
 						{//constant rate
-							if(iUseRate == true)
+							if(bUseRate == true)
 							{
 								iTimeFunc = 4  ;
 							}
@@ -1084,7 +1084,7 @@ namespace PanSysData
 					case 3:			//multi-rate
 						if(rdb_ConstRate.Checked == true)
 						{//constant rate
-							if(iUseHorner == true)
+							if(bUseHorner == true)
 							{
 								iTimeFunc = 2  ;
 							}
@@ -1095,7 +1095,7 @@ namespace PanSysData
 						}
 						else if(rdb_FullHistory.Checked == true)
 						{//variable rate
-							if(iUseHorner ==  true)
+							if(bUseHorner ==  true)
 							{
 								iTimeFunc = 6  ;
 							}
@@ -1116,11 +1116,11 @@ namespace PanSysData
 						// else 0.
 						if(rdb_ConstRate.Checked == true)
 						{//variable history
-							if(iUseHorner == true)
+							if(bUseHorner == true)
 							{
 								iTimeFunc = 2  ;
 							}
-							else if(iUseRate == true)
+							else if(bUseRate == true)
 							{
 								iTimeFunc = 7  ;
 							}
@@ -1131,11 +1131,11 @@ namespace PanSysData
 						}
 						else if(rdb_FullHistory.Checked == true)
 						{
-							if(iUseHorner == true)
+							if(bUseHorner == true)
 							{
 								iTimeFunc = 6  ;
 							}
-							else if(iUseRate ==  true)
+							else if(bUseRate ==  true)
 							{
 								iTimeFunc = 3  ;
 							}
@@ -1144,7 +1144,7 @@ namespace PanSysData
 								iTimeFunc = 5  ;
 							}
 						}
-						else if(iUseRate == true)
+						else if(bUseRate == true)
 						{
 							iTimeFunc = 4  ;
 						}
@@ -1156,7 +1156,7 @@ namespace PanSysData
 					case 5:        //extended buildup
 						// Varying rate and RPI both give time function 3; only bgRPI, set just
 						// below, tells the RPI refill method apart.
-						if((iUseRate == true) || (iUseRPI == true))
+						if((bUseRate == true) || (bUseRPI == true))
 						{			//variable history buildup
 							iTimeFunc = 3  ;
 						}
@@ -1164,7 +1164,7 @@ namespace PanSysData
 						{
 							iTimeFunc = 0  ;
 						}
-						if(iUseRPI == true)
+						if(bUseRPI == true)
 						{//refill method
 							CobjPS.bgRPI = true  ;
 						}

@@ -99,6 +99,31 @@ namespace PanSysData
 				components.Dispose();
 			}
 		}
+
+		/// <summary>
+		/// Stores the method chosen in the list as iMethod. Models 1001 to 1004 list their methods
+		/// in the opposite order to the iMethod numbering, so index 0 becomes 1 and any other
+		/// index becomes 0.
+		/// </summary>
+		private void StoreSelectedMethod()
+		{
+			objPanSys.iMethod	= Convert.ToInt32(lst_TypeCurveMethod.SelectedIndex);
+			if( (objPanSys.iModel == 1001) 
+				|| (objPanSys.iModel == 1002) 
+				|| (objPanSys.iModel == 1003) 
+				|| (objPanSys.iModel == 1004) )
+			{
+				if( (objPanSys.iMethod == 0) )
+				{
+					objPanSys.iMethod	= 1;
+				}
+				else
+				{
+					objPanSys.iMethod	= 0;
+				}
+			}
+		}
+
 		#region Designer_generated_code
 
 		//
@@ -326,22 +351,7 @@ namespace PanSysData
 			objPanSys.LoadMethods(lst_TypeCurveMethod, objPanSys.iModel);
     
     		// The index is stored here with the same 1001 to 1004 swap done in the event handlers.
-    		objPanSys.iMethod	= Convert.ToInt32(lst_TypeCurveMethod.SelectedIndex);
-    		
-    		if( (objPanSys.iModel == 1001) 
-				|| (objPanSys.iModel == 1002) 
-				|| (objPanSys.iModel == 1003) 
-				|| (objPanSys.iModel == 1004) )
-            {
-                if( (objPanSys.iMethod == 0) )	
-    			{
-    				objPanSys.iMethod	= 1;
-    			}
-    			else
-    			{
-    				objPanSys.iMethod	= 0;
-    			}
-            }
+    		StoreSelectedMethod();
     
     		//
     		//The following methods list the type curve stages that exist (such as Early, Equitant,
@@ -414,26 +424,7 @@ namespace PanSysData
     
     		//
     
-            objPanSys.iMethod	= Convert.ToInt32(lst_TypeCurveMethod.SelectedIndex);
-    		
-			// Models 1001 to 1004 list their methods in the opposite order to the iMethod
-			// numbering, so index 0 becomes 1 and any other index becomes 0. The same swap is done
-			// in the Load, stage and OK handlers and must be kept the same in all four places.
-			if( (objPanSys.iModel == 1001) 
-				|| (objPanSys.iModel == 1002) 
-				|| (objPanSys.iModel == 1003) 
-				|| (objPanSys.iModel == 1004) )
-            {
-    			
-                if( (objPanSys.iMethod == 0) )	
-    			{
-    				objPanSys.iMethod	= 1;
-    			}
-    			else
-    			{
-    				objPanSys.iMethod	= 0;
-    			}
-            }
+            StoreSelectedMethod();
     		
     		//
     		//Fill in stages based upon selected type curve type.
@@ -458,24 +449,8 @@ namespace PanSysData
     
     		//
                   
-            objPanSys.iMethod	= Convert.ToInt32(lst_TypeCurveMethod.SelectedIndex);
-    		
-    		// This is the same method index swap as in the method list handler, so that
-    		// iGetMatchType and IsMcKinley see the internal numbering.
-    		if( (objPanSys.iModel == 1001) 
-				|| (objPanSys.iModel == 1002) 
-				|| (objPanSys.iModel == 1003) 
-				|| (objPanSys.iModel == 1004) )
-            {    			
-                if( (objPanSys.iMethod == 0) )	
-    			{
-    				objPanSys.iMethod	= 1;
-    			}
-    			else
-    			{
-    				objPanSys.iMethod	= 0;
-    			}
-            }
+    		// The swapped index lets iGetMatchType and IsMcKinley see the internal numbering.
+            StoreSelectedMethod();
    
             objPanSys.iStage	= Convert.ToInt32(lst_TypeCurve_Starting.SelectedIndex);
     
@@ -506,24 +481,8 @@ namespace PanSysData
     
     		//
     
-            objPanSys.iMethod	= Convert.ToInt32(lst_TypeCurveMethod.SelectedIndex);
-            
-            // This is the same method index swap as in the list handlers. It must happen before
-            // iFirstStage and the file loading below use iMethod.
-            if( (objPanSys.iModel == 1001) 
-				|| (objPanSys.iModel == 1002) 
-				|| (objPanSys.iModel == 1003) 
-				|| (objPanSys.iModel == 1004) )
-            {   			
-                if( (objPanSys.iMethod == 0) )	
-    			{
-    				objPanSys.iMethod	= 1;
-    			}
-    			else
-    			{
-    				objPanSys.iMethod	= 0;
-    			}
-            }
+            // This must happen before iFirstStage and the file loading below use iMethod.
+            StoreSelectedMethod();
     		
     		//    
     		//Update the current type curve type and stage

@@ -98,9 +98,10 @@ namespace PanSysData
             this.iPlot = 0;
             while (this.iPlot < this.CobjPS.lpAnalysisPlots.Graphs.Count)
             {
-                // For "this plot only", every plot of the same type as the current one is redrawn,
-                // not only the current one.
-                if ((this.bJustOne == true) && (this.CobjPS.lpAnalysisPlots.Graphs[this.iPlot].iPlotType != this.CobjPS.lpAnalysisPlots.Graphs[this.CobjPS.iCurrentPlot].iPlotType))
+                // Only the current well's analysis plots are redrawn; for "this plot only", every
+                // one of the same type as the current plot, not only the current one.
+                if (((this.bJustOne == true) && (this.CobjPS.lpAnalysisPlots.Graphs[this.iPlot].iPlotType != this.CobjPS.lpAnalysisPlots.Graphs[this.CobjPS.iCurrentPlot].iPlotType))
+                    || (this.CobjPS.lpAnalysisPlots.Graphs[this.iPlot].iWellNo != this.CobjPS.iCurrentWell) || !CPanSysGlobalData.bIsAnalysisPlot(this.CobjPS.lpAnalysisPlots.Graphs[this.iPlot].iPlotType))
                 {
                     this.iPlot++;
                     continue;

@@ -557,7 +557,7 @@ namespace PanSysData
         /// <summary>
         /// The analysis plots that show a generated match: Cartesian, semilog, log-log.
         /// </summary>
-        private static bool bIsAnalysisPlot(int iPlotType)
+        public static bool bIsAnalysisPlot(int iPlotType)
         {
             return iPlotType == PLOTTYPE.CARTESIAN || iPlotType == PLOTTYPE.SEMILOG || iPlotType == PLOTTYPE.LOGLOG;
         }   //  bIsAnalysisPlot()

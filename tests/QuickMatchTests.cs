@@ -107,7 +107,7 @@ namespace WellTestAnalysis.Tests
         }
 
         [Fact]
-        public void EditMatchesHidesOnAllPlotsAndDeletesTraces()
+        public void EditMatchesHidesOnAllAnalysisPlotsAndDeletesTraces()
         {
             using (CFrmMain frmMain = CDialogDriver.frmOpenSample("oil-drawdown-buildup.txt"))
             {
@@ -116,6 +116,10 @@ namespace WellTestAnalysis.Tests
                 Calculate(frmMain, frm, "50");
                 Calculate(frmMain, frm, "40");
                 CDialogDriver.Find<Button>(frm, "btn_Ok").PerformClick();
+                // A production forecast's graph, which keeps its curves whatever is ticked.
+                CDialogDriver.RunFullModelForecast(frmMain, "3000");
+                GRAPH lpForecast = CobjPS.lpAnalysisPlots.Graphs[CobjPS.iCurrentPlot];
+                DATASET[] lpForecastSets = lpForecast.lpDataSets;
 
                 // "This plot" then "all plots": the second box takes over (the boxes exclude each
                 // other); trace 1 deleted.
@@ -128,18 +132,20 @@ namespace WellTestAnalysis.Tests
                     CDialogDriver.Find<CheckBox>(frmEdit, "chk_QuickMatch1").Checked = true;
                     CDialogDriver.Find<Button>(frmEdit, "btn_OK").PerformClick();
                 });
-                foreach (GRAPH lpGraph in CobjPS.lpAnalysisPlots.Graphs)
+                foreach (GRAPH lpGraph in CobjPS.lpAnalysisPlots.Graphs.Where(g => g != lpForecast))
                 {
                     Assert.Empty(lpGenerated(lpGraph));
                     Assert.Empty(lpGenerated(lpGraph, 1));
                     Assert.Null(lpGraph.QMControl.lpTPR[1]);
                 }
                 Assert.Equal(-1, CobjPS.lpAnalysisPlots.Graphs[CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0)].igLoglogDataset);
+                Assert.Equal(lpForecastSets, lpForecast.lpDataSets);
 
-                // Neither box: every plot shows its match again.
+                // Neither box: every analysis plot shows its match again.
                 CDialogDriver.Run<CFrmGenerate22>(frmMain.mnuModelEditMatches.PerformClick, frmEdit =>
                     CDialogDriver.Find<Button>(frmEdit, "btn_OK").PerformClick());
-                Assert.All(CobjPS.lpAnalysisPlots.Graphs, g => Assert.NotEmpty(lpGenerated(g)));
+                Assert.All(CobjPS.lpAnalysisPlots.Graphs.Where(g => g != lpForecast), g => Assert.NotEmpty(lpGenerated(g)));
+                Assert.Equal(lpForecastSets, lpForecast.lpDataSets);
             }
         }
 

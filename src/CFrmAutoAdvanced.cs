@@ -9,7 +9,7 @@ namespace PanSysData
 {
 	/// <summary>
 	/// Dialog for advanced matching options. The check boxes edit the static CPanSysGlobalData
-	/// flags directly, and OK copies those flags into lpAutoInput.
+	/// flags directly, OK copies those flags into lpAutoInput, and any other close puts them back.
 	/// </summary>
 	public class CFrmAutoAdvanced : Form
 	{
@@ -20,6 +20,8 @@ namespace PanSysData
 		/// written back.
 		/// </summary>
 		private bool bIsManuallyChanged ;
+		private bool bShownTransform ;
+		private bool bShownScaling ;
 		private CheckBox chk_Parameter_Transform ;
 		private CheckBox chk_Parameter_Rescaling ;
 		private Button btn_OK ;
@@ -132,6 +134,7 @@ namespace PanSysData
 			this . ShowInTaskbar = false ;
 			this . Load += new System . EventHandler ( this . CFrmAutoAdvanced_Load ) ;
 			this . Shown += new System . EventHandler ( this . CFrmAutoAdvanced_Shown ) ;
+			this . FormClosed += new System . Windows . Forms . FormClosedEventHandler ( this . CFrmAutoAdvanced_FormClosed ) ;
 			this . gpb_AdvancedMatching . ResumeLayout ( false ) ;
 			this . ResumeLayout ( false ) ;
 		}
@@ -159,14 +162,28 @@ namespace PanSysData
 		private void CFrmAutoAdvanced_Shown ( object sender, EventArgs e )
 		{
 			this . bIsManuallyChanged = false ;
+			this . bShownTransform = CPanSysGlobalData . bTransform ;
+			this . bShownScaling = CPanSysGlobalData . bScaling ;
 			this . chk_Parameter_Transform . Checked = CPanSysGlobalData . bTransform ;
 			this . chk_Parameter_Rescaling . Checked = CPanSysGlobalData . bScaling ;
 			this . bIsManuallyChanged = true ;
 		}
 
 		/// <summary>
-		/// Writes the static flag at once, so every instance sees the change. It stays even if
-		/// Cancel is pressed, because Cancel does not restore it.
+		/// Cancel or the close box (any close but OK) puts the static flags back as they were shown.
+		/// </summary>
+		private void CFrmAutoAdvanced_FormClosed ( object sender , FormClosedEventArgs e )
+		{
+			if ( this . DialogResult != DialogResult . OK )
+			{
+				CPanSysGlobalData . bTransform = this . bShownTransform ;
+				CPanSysGlobalData . bScaling = this . bShownScaling ;
+			}
+		}
+
+		/// <summary>
+		/// Writes the static flag at once, so every instance sees the change; a close without OK
+		/// puts it back.
 		/// </summary>
 		private void chk_Parameter_Transform_CheckedChanged ( object sender , EventArgs e )
 		{
@@ -175,8 +192,8 @@ namespace PanSysData
 		}
 
 		/// <summary>
-		/// Same rule as the transform box: the static scaling flag changes at once and is not
-		/// undone by Cancel.
+		/// Same rule as the transform box: the static scaling flag changes at once and a close
+		/// without OK puts it back.
 		/// </summary>
 		private void chk_Parameter_Rescaling_CheckedChanged ( object sender , EventArgs e )
 		{

@@ -335,7 +335,7 @@ namespace WellTestAnalysis.Tests
         }
     
         [Fact]
-        public void FixedStartThatIsNoNumberIsReportedAndTheDialogStays()
+        public void BadStartIsReportedAndCancelledAdvancedSettingsAreKept()
         {
             CQuietPanUtils objUtils = new CQuietPanUtils();
             using (CFrmMain frmMain = CDialogDriver.frmOpenSample("oil-drawdown-buildup.txt", objUtils))
@@ -346,10 +346,26 @@ namespace WellTestAnalysis.Tests
                     Find<TextBox>(frm, "txt_Start4").Text = "abc";
                     Find<Button>(frm, "btn_OK").PerformClick();
                     Assert.True(frm.Visible);
+                    // Advanced (adaptive method's): rescaling unticked then Cancel, transform ticked
+                    // then the close box.
+                    Find<RadioButton>(frm, "rdb_Adaptive").Checked = true;
+                    CDialogDriver.Run<CFrmAutoAdvanced>(Find<Button>(frm, "btn_Advanced").PerformClick, frmAdvanced =>
+                    {
+                        Find<CheckBox>(frmAdvanced, "chk_Parameter_Rescaling").Checked = false;
+                        Find<Button>(frmAdvanced, "btn_Cancel").PerformClick();
+                    });
+                    CDialogDriver.Run<CFrmAutoAdvanced>(Find<Button>(frm, "btn_Advanced").PerformClick, frmAdvanced =>
+                    {
+                        Find<CheckBox>(frmAdvanced, "chk_Parameter_Transform").Checked = true;
+                        frmAdvanced.Close();
+                    });
+                    Find<RadioButton>(frm, "rdb_Levenberg").Checked = true;
                     Find<Button>(frm, "btn_Cancel").PerformClick();
                 });
                 Assert.Equal(new[] { objUtils.szLoadString("ST_VALUE_ERROR1", "TorraRo.PanSystem40") }, objUtils.lpMessages);
                 Assert.Equal(5000.0, frmMain.CobjPS.Reservoir.lpLayers[0].RockProp.fLayerPressure);
+                Assert.True(CPanSysGlobalData.bScaling);
+                Assert.False(CPanSysGlobalData.bTransform);
             }
         }
     }

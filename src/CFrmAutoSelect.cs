@@ -487,19 +487,21 @@ namespace PanSysData
 
         private void btn_OK_Click(object sender, EventArgs e)
         {
+            int iRequiredPts;
             szText = this.txt_MaximumPoints.Text;
             // If parsing fails, TryParse sets the value to 0, so the range check below rejects
             // empty or non-numeric input.
-            int.TryParse(szText, out CobjPS.iRequiredNumberOfPts);
+            int.TryParse(szText, out iRequiredPts);
 
             // The count must be between 1 and nAvailablePts inclusive. On failure an error is
             // reported and the dialog stays open.
-            if ((CobjPS.iRequiredNumberOfPts < 1) || (CobjPS.iRequiredNumberOfPts > CobjPS.nAvailablePts))
+            if ((iRequiredPts < 1) || (iRequiredPts > CobjPS.nAvailablePts))
             {
                 CobjPS.objPanUtils.bHandleError(101, "ST_MISC_ERROR54");
                 return;
 
             }
+            CobjPS.iRequiredNumberOfPts = iRequiredPts;
 
             this.DialogResult = DialogResult.OK;
             this.Close();

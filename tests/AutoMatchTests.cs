@@ -335,7 +335,7 @@ namespace WellTestAnalysis.Tests
         }
     
         [Fact]
-        public void BadStartIsReportedAndCancelledAdvancedSettingsAreKept()
+        public void BadStartIsReportedAndCancelledAdvancedOrPointSettingsAreKept()
         {
             CQuietPanUtils objUtils = new CQuietPanUtils();
             using (CFrmMain frmMain = CDialogDriver.frmOpenSample("oil-drawdown-buildup.txt", objUtils))
@@ -366,6 +366,18 @@ namespace WellTestAnalysis.Tests
                 Assert.Equal(5000.0, frmMain.CobjPS.Reservoir.lpLayers[0].RockProp.fLayerPressure);
                 Assert.True(CPanSysGlobalData.bScaling);
                 Assert.False(CPanSysGlobalData.bTransform);
+
+                // An empty point count is refused; Cancel keeps the 100 offered.
+                CDialogDriver.RunChain(frmMain.mnuModelAutoMatch.PerformClick,
+                    frm => Find<Button>(frm, "btn_OK").PerformClick(),
+                    frm => Find<Button>(frm, "btn_OK").PerformClick(),
+                    frm =>
+                    {
+                        Find<TextBox>(frm, "txt_MaximumPoints").Text = "";
+                        Find<Button>(frm, "btn_OK").PerformClick();
+                        Find<Button>(frm, "btn_Cancel").PerformClick();
+                    });
+                Assert.Equal(100, frmMain.CobjPS.iRequiredNumberOfPts);
             }
         }
     }

@@ -1121,9 +1121,8 @@ namespace PanSysData
 			TPR_DATA lpTPR = null;
 			ProdForePlot = null;	// Just to suppress the Unassigned warning
 
-			// The plot is backed up before any checks. Each early return below leaves the dialog
-			// open with that backup taken.
-			objPanSys.BackupProdForePlot();
+			// A refused OK puts back the settings it has written, so it leaves them as it found them.
+			PRODFOREDATA SavedData = objPanSys.ProdForeData;
 		// A constant tubing-head pressure needs a lift-curve file with at least one rate. When
 		// there are none, the dialog returns before any field is written.
 		if((objPanSys.igPFPressureProfileTemp == (int)PFPressureProfile.CONSTANT_THP) && (objPanSys.ProdForeData.VFPData.iNumRates == 0))
@@ -1131,6 +1130,73 @@ namespace PanSysData
 			objPanSys.objPanUtils.bHandleError((int)(ErrorTypes.INFORMATION_MSG), "ST_GENERAL_STRING196");
 			return;
 		}
+		szTemp = this.txt_NoOfSteps.Text;
+		int siTemp = 0;
+		int.TryParse(szTemp, out siTemp);
+		objPanSys.ProdForeData.siNumSteps = (short)siTemp;
+
+		if((objPanSys.Reservoir.iFluidType == 0) || (objPanSys.Reservoir.iFluidType == 3) || (objPanSys.Reservoir.iFluidType == 4))
+		{
+			iRateID = 26;
+		}
+		else
+		{
+			iRateID = 27;
+		}
+
+		//ReadParameterValues is an overloaded function...	
+		//Parameter Units are got from Resource file and then display is formatted accordingly
+		objPanSys.objPanUtils.ReadParameterValues(iRateID, txt_ContractRate, ref fTemp);
+		objPanSys.ProdForeData.dContractRate = fTemp;
+		objPanSys.objPanUtils.ReadParameterValues(iRateID, txt_MinimumProductionRate, ref fTemp);
+		objPanSys.ProdForeData.dMinRate = fTemp;
+		objPanSys.objPanUtils.ReadParameterValues((int)ParamID.BottomHolePressure, txt_ConstantBHP,ref fTemp);
+		// The constant bottom-hole pressure must stay below the current layer's pressure. At or
+		// above it, a message is shown and the dialog stays open with nothing saved.
+		if (fTemp >= objPanSys.Reservoir.lpLayers[objPanSys.iCurrentLayer].RockProp.fLayerPressure)
+		{
+			objPanSys.objPanUtils.bHandleError((int)(ErrorTypes.INFORMATION_MSG), "ST_TMARK_TYPE8");
+			objPanSys.ProdForeData = SavedData;
+			return;
+		}
+		objPanSys.ProdForeData.dBotHolePressure = fTemp;
+		objPanSys.ProdForeData.siTimeUnit = (System.Int16)(cmb_TimeUnits.SelectedIndex);
+
+		//Time Information
+		szTemp = this.txt_End.Text;
+		double.TryParse(szTemp, out dTimeEnd);
+		objPanSys.ProdForeData.dTimeEnd = objPanSys.dDisplayTimeToInternal(dTimeEnd,objPanSys.ProdForeData.siTimeUnit);
+
+		objPanSys.ProdForeData.siTimeStepping = objPanSys.igPFTimeSteppingTemp;
+		if(objPanSys.igPFTimeSteppingTemp == (short)PFTimeStepping.LOGARITHM)
+		{
+			szTemp = this.txt_Start.Text;
+			double.TryParse(szTemp, out dTimeStart);
+			objPanSys.ProdForeData.dTimeStart = objPanSys.dDisplayTimeToInternal(dTimeStart,objPanSys.ProdForeData.siTimeUnit);
+			// dTimeStart still holds the display value. A start of zero or less is rejected only
+			// for logarithmic stepping.
+			if(dTimeStart <=0 )
+			{
+				objPanSys.objPanUtils.bHandleError((int)(ErrorTypes.INFORMATION_MSG), "ST_MISC_ERROR11");
+				objPanSys.ProdForeData = SavedData;
+				return;
+			}
+		}
+
+		objPanSys.ProdForeData.siPressureProfile = objPanSys.igPFPressureProfileTemp;
+
+		//Validate Parameters and give messages
+		if(objPanSys.bValidatePFParams(objPanSys.ProdForeData.dTimeEnd, objPanSys.ProdForeData.siNumSteps) == false)
+		{
+			objPanSys.ProdForeData = SavedData;
+			return;
+		}
+		// The time unit is written back to the registry so the next load starts in the same unit.
+		szTemp = string.Format("{0}",objPanSys.ProdForeData.siTimeUnit);
+		//Write the Time Unit to registry
+		szConf = objPanSys.objPanUtils.szLoadString("ST_GENERAL_STRING42","TorraRo.PanSystem40");
+		szLoad = objPanSys.objPanUtils.szLoadString("ST_GENERAL_STRING183","TorraRo.PanSystem40");
+		objPanSys.objPanUtils.Registry_WriteString(szConf, szLoad, szTemp);
 		// When the analysis type is the position-error value, the plot lookup and creation are
 		// skipped. The remaining settings are still saved.
 		if(objPanSys.igTempAnalysisType != (short)PFAnalysisType.PFA_POSITION_ERROR)
@@ -1157,72 +1223,6 @@ namespace PanSysData
 				objPanSys.bNewPlot = true;
 			}
 		}
-		szTemp = this.txt_NoOfSteps.Text;
-		int siTemp = 0;
-		int.TryParse(szTemp, out siTemp);
-		objPanSys.ProdForeData.siNumSteps = (short)siTemp;
-
-		if((objPanSys.Reservoir.iFluidType == 0) || (objPanSys.Reservoir.iFluidType == 3) || (objPanSys.Reservoir.iFluidType == 4))
-		{
-			iRateID = 26;
-		}
-		else
-		{
-			iRateID = 27;
-		}
-
-		//ReadParameterValues is an overloaded function...	
-		//Parameter Units are got from Resource file and then display is formatted accordingly
-		objPanSys.objPanUtils.ReadParameterValues(iRateID, txt_ContractRate, ref fTemp);
-		objPanSys.ProdForeData.dContractRate = fTemp;
-		objPanSys.objPanUtils.ReadParameterValues(iRateID, txt_MinimumProductionRate, ref fTemp);
-		objPanSys.ProdForeData.dMinRate = fTemp;
-		objPanSys.objPanUtils.ReadParameterValues((int)ParamID.BottomHolePressure, txt_ConstantBHP,ref fTemp);
-		// The constant bottom-hole pressure must stay below the current layer's pressure. At or
-		// above it, a message is shown and the dialog stays open with nothing after this point
-		// saved. The contract and minimum rates are already stored at this point.
-		if (fTemp >= objPanSys.Reservoir.lpLayers[objPanSys.iCurrentLayer].RockProp.fLayerPressure)
-		{
-			objPanSys.objPanUtils.bHandleError((int)(ErrorTypes.INFORMATION_MSG), "ST_TMARK_TYPE8");
-			return;
-		}
-		objPanSys.ProdForeData.dBotHolePressure = fTemp;
-		// The time unit is written back to the registry so the next load starts in the same unit.
-		objPanSys.ProdForeData.siTimeUnit = (System.Int16)(cmb_TimeUnits.SelectedIndex);
-		szTemp = string.Format("{0}",objPanSys.ProdForeData.siTimeUnit);
-		//Write the Time Unit to registry
-		szConf = objPanSys.objPanUtils.szLoadString("ST_GENERAL_STRING42","TorraRo.PanSystem40");
-		szLoad = objPanSys.objPanUtils.szLoadString("ST_GENERAL_STRING183","TorraRo.PanSystem40");
-		objPanSys.objPanUtils.Registry_WriteString(szConf, szLoad, szTemp);
-
-		//Time Information
-		szTemp = this.txt_End.Text;
-		double.TryParse(szTemp, out dTimeEnd);
-		objPanSys.ProdForeData.dTimeEnd = objPanSys.dDisplayTimeToInternal(dTimeEnd,objPanSys.ProdForeData.siTimeUnit);
-
-		objPanSys.ProdForeData.siTimeStepping = objPanSys.igPFTimeSteppingTemp;
-		if(objPanSys.igPFTimeSteppingTemp == (short)PFTimeStepping.LOGARITHM)
-		{
-			szTemp = this.txt_Start.Text;
-			double.TryParse(szTemp, out dTimeStart);
-			objPanSys.ProdForeData.dTimeStart = objPanSys.dDisplayTimeToInternal(dTimeStart,objPanSys.ProdForeData.siTimeUnit);
-			// dTimeStart still holds the display value, and it is checked after the internal value
-			// has been stored. A start of zero or less is rejected only for logarithmic stepping,
-			// and that stored value is then left in place.
-			if(dTimeStart <=0 )
-			{
-				objPanSys.objPanUtils.bHandleError((int)(ErrorTypes.INFORMATION_MSG), "ST_MISC_ERROR11");
-				return;
-			}
-		}
-
-		objPanSys.ProdForeData.siPressureProfile = objPanSys.igPFPressureProfileTemp;
-
-		//Validate Parameters and give messages
-		if(objPanSys.bValidatePFParams(objPanSys.ProdForeData.dTimeEnd, objPanSys.ProdForeData.siNumSteps) == false)
-		{
-			return;
-		}
 
 		// The plot axis store is reset only when the time unit changed or the stored start or end
 		// differ from the values captured at load. dOrgStart and dOrgEnd hold internal times and
@@ -1242,10 +1242,6 @@ namespace PanSysData
 
 		private void btn_Cancel_Click(object sender, System.EventArgs e)
 		{
-			// Cancel restores the lift-curve data from its backup, because an imported file has
-			// already changed it. Changes made directly by other handlers, such as the time unit
-			// or pressure choice, are not rolled back here.
-			objPanSys.RestoreVFPDataFromBackup();
 			this.DialogResult = DialogResult.Cancel;
 			this.Close();
 		}

@@ -213,7 +213,7 @@ namespace PanSysData
 
         /// <summary>
         /// Keeps a copy of the forecast settings, lift curves included, for Cancel of the set-up
-        /// dialog (RestoreVFPDataFromBackup).
+        /// dialog (RestoreProdForePlot).
         /// </summary>
         public void BackupProdForePlot()
         {
@@ -225,12 +225,15 @@ namespace PanSysData
         }   //  BackupProdForePlot()
 
         /// <summary>
-        /// Puts back the lift curves of the last BackupProdForePlot.
+        /// Puts back the forecast settings of the last BackupProdForePlot, lift curves and time
+        /// unit included; the field-wide trend, committed by its own dialog, is kept.
         /// </summary>
-        public void RestoreVFPDataFromBackup()
+        public void RestoreProdForePlot()
         {
-            ProdForeData.VFPData = ProdForeBackup.VFPData;
-        }   //  RestoreVFPDataFromBackup()
+            double dTrend = ProdForeData.dFieldWideTrend;
+            ProdForeData = ProdForeBackup;
+            ProdForeData.dFieldWideTrend = dTrend;
+        }   //  RestoreProdForePlot()
         #endregion
 
         #region Set-up checks

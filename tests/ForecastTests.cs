@@ -104,12 +104,30 @@ namespace WellTestAnalysis.Tests
         }
 
         [Fact]
-        public void RefusedOksOfTheProductionForecastLeaveOneForecastWindowOfTheAnalysedPeriod()
+        public void RefusedOksOfTheProductionForecastWriteNothingCancelPutsAllBackAndOneForecastWindowIsLeft()
         {
             CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
             {
+                PRODFOREDATA Before = frmMain.CobjPS.ProdForeData;
+                int iUnit = -1;
+                // Lift curves imported (as the file button does), another time unit, a refused OK, Cancel.
+                CDialogDriver.Run<CFrmProdForecasting>(frmMain.mnuForecastProduction.PerformClick, frm =>
+                {
+                    iUnit = CDialogDriver.Find<ComboBox>(frm, "cmb_TimeUnits").SelectedIndex;
+                    Check(frm, "rdb_ConstantTHP");
+                    Assert.True(frmMain.CobjPS.bReadVFPFile(CDialogDriver.szDataFile("sample-lift-curves.vfp")));
+                    CDialogDriver.Find<ComboBox>(frm, "cmb_TimeUnits").SelectedIndex = (iUnit + 1) % 4;
+                    Set(frm, "txt_End", "0");
+                    PRODFOREDATA AtOk = frmMain.CobjPS.ProdForeData;
+                    Click(frm, "btn_OK");
+                    Assert.Equal(AtOk, frmMain.CobjPS.ProdForeData);
+                    Click(frm, "btn_Cancel");
+                });
+                Assert.Equal(Before, frmMain.CobjPS.ProdForeData);
+                Assert.DoesNotContain(frmMain.CobjPS.lpAnalysisPlots.Graphs, g => g.iPlotType == PLOTTYPE.PERMX_FORECAST);
                 RunFullModelForecast(frmMain, frm =>
                 {
+                    Assert.Equal(iUnit, CDialogDriver.Find<ComboBox>(frm, "cmb_TimeUnits").SelectedIndex);
                     foreach (string[] szTyped in new[] { new[] { "", "40" }, new[] { "36S", "40" }, new[] { "1", "4O" } })
                     {
                         Set(frm, "txt_End", szTyped[0]);
@@ -117,7 +135,7 @@ namespace WellTestAnalysis.Tests
                         Click(frm, "btn_OK");
                     }
                 });
-                Assert.Equal(3, objQuiet.lpMessages.Count);
+                Assert.Equal(4, objQuiet.lpMessages.Count);
                 GRAPH Graph = frmMain.CobjPS.lpAnalysisPlots.Graphs.Single(g => g.iPlotType == PLOTTYPE.PERMX_FORECAST);
                 Assert.StartsWith("Production forecast - test period 2 (buildup, 40 points)", Graph.CobjFrmChildTemplate.Text);
             });

@@ -22,8 +22,8 @@ namespace TorraRo
         }   //  AddForecastItems()
 
         /// <summary>
-        /// Forecast > Production forecast: set-up and run (CFrmProdForecasting; Cancel puts back
-        /// the lift curves held when it opened), then the plots are redrawn.
+        /// Forecast > Production forecast: set-up and run (CFrmProdForecasting; Cancel or the X box
+        /// puts back the forecast settings held when it opened), then the plots are redrawn.
         /// </summary>
         private void mnuForecastProduction_Click(object sender, EventArgs e)
         {
@@ -32,6 +32,8 @@ namespace TorraRo
             {
                 if (frmForecast.ShowDialog(this) == DialogResult.OK)
                     RefreshAllPlots();
+                else
+                    CobjPS.RestoreProdForePlot();
             }
         }   //  mnuForecastProduction_Click()
 

@@ -1563,8 +1563,9 @@ namespace PanSysData
         private void btn_PrevPage_Click(object sender, EventArgs e)
         {
             // The current page's edits are written back to the data before the page index changes.
-            // The return value is ignored, so moving pages is not blocked by failed validation.
-            ReadTransientData(CobjPS.iCurrentIPRPage);
+            // A failed validation keeps the page.
+            if (ReadTransientData(CobjPS.iCurrentIPRPage) == false)
+                return;
             // In C# the remainder keeps the sign of the dividend, so stepping back from page 0
             // gives -1. The next line adds the page count to that, so page 0 wraps to the last
             // page (N - 1).
@@ -1584,9 +1585,10 @@ namespace PanSysData
         /// <param name="e"></param>
         private void btn_NextPage_Click(object sender, EventArgs e)
         {
-            // The current page's edits are stored before moving on, whether or not validation
-            // passes.
-            ReadTransientData(CobjPS.iCurrentIPRPage);
+            // The current page's edits are stored before moving on; a failed validation keeps
+            // the page.
+            if (ReadTransientData(CobjPS.iCurrentIPRPage) == false)
+                return;
             // This wraps forward. With N pages, page N - 1 moves to page 0.
             CobjPS.iCurrentIPRPage = (CobjPS.iCurrentIPRPage + 1) % CPanSysGlobalData.N_NUM_DELIVERABILITY_PLOT_PAGES;
             if (CobjPS.iCurrentIPRPage < 0 || CobjPS.iCurrentIPRPage > CPanSysGlobalData.N_NUM_DELIVERABILITY_PLOT_PAGES - 1)

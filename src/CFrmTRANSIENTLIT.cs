@@ -1425,13 +1425,15 @@ namespace PanSysData
         {
             if (CobjPS.bgIPRShowLIT == true)
             {
-                // Save the page being left before the page index changes. Validation failure is
-                // ignored here, so values are stored even if they fail screening.
-                ReadLITData();
+                // Save the page being left before the page index changes. A failed validation
+                // keeps the page.
+                if (ReadLITData() == false)
+                    return;
             }
             else
             {
-                ReadTransientData(CobjPS.iCurrentIPRPage);
+                if (ReadTransientData(CobjPS.iCurrentIPRPage) == false)
+                    return;
             }
             // Step back one page, wrapping 0 to 4. For example, page 0 gives (0 - 1) % 4 = -1, and
             // adding 5 makes it 4. Page 3 gives 2.
@@ -1463,11 +1465,13 @@ namespace PanSysData
         {
             if (CobjPS.bgIPRShowLIT == true)
             {
-                ReadLITData();
+                if (ReadLITData() == false)
+                    return;
             }
             else
             {
-                ReadTransientData(CobjPS.iCurrentIPRPage);
+                if (ReadTransientData(CobjPS.iCurrentIPRPage) == false)
+                    return;
             }
             // Step forward one page, wrapping 4 to 0. For example, (4 + 1) % 5 = 0.
             CobjPS.iCurrentIPRPage= (CobjPS.iCurrentIPRPage + 1)%5;

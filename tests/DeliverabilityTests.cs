@@ -88,6 +88,8 @@ namespace WellTestAnalysis.Tests
                     CDialogDriver.Find<TextBox>(frm, "txt_Permeability").Text = "";
                     Click(frm, "btn_Calculate");
                     Assert.StartsWith("Permeability must be between", objQuiet.lpMessages.Last());
+                    Click(frm, "btn_NextPage");
+                    Assert.Equal(0, frmMain.CobjPS.iCurrentIPRPage);
                     Click(frm, "btn_Cancel");
                 });
                 Assert.Equal(0.0, frmMain.CobjPS.Reservoir.lpLayers[0].LayerIPR.fJ);
@@ -113,6 +115,12 @@ namespace WellTestAnalysis.Tests
                     Click(frm, "btn_Calculate");
                     Assert.Equal(CobjPS.objPanUtils.szLoadString("ST_IPR_ERROR14", "TorraRo.PanSystem40"), objQuiet.lpMessages.Single());
                     txtPressure.Text = "3000";
+                    // A refused Dietz shape factor keeps the page.
+                    CDialogDriver.Find<CheckBox>(frm, "chk_Dietz").Checked = false;
+                    CDialogDriver.Find<TextBox>(frm, "txt_Dietz").Text = "500";
+                    Click(frm, "btn_NextPage");
+                    Assert.Equal(0, CobjPS.iCurrentIPRPage);
+                    CDialogDriver.Find<CheckBox>(frm, "chk_Dietz").Checked = true;
                     Click(frm, "btn_OK");
                 });
 

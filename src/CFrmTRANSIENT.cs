@@ -1287,6 +1287,12 @@ namespace PanSysData
                     break;
                 i++;
             }
+            // A page that fails keeps the dialog open with a message, and nothing is committed.
+            if (i < CPanSysGlobalData.N_NUM_DELIVERABILITY_PLOT_PAGES)
+            {
+                CobjPS.objPanUtils.bHandleError(101, "ST_IPR_ERROR1");
+                return;
+            }
 
             // The working data is committed only after all plotted pages are recalculated. The
             // plot is then shown with axes resized once, and the resize flag is cleared again.

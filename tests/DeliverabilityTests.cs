@@ -90,6 +90,11 @@ namespace WellTestAnalysis.Tests
                     Assert.StartsWith("Permeability must be between", objQuiet.lpMessages.Last());
                     Click(frm, "btn_NextPage");
                     Assert.Equal(0, frmMain.CobjPS.iCurrentIPRPage);
+                    // A page whose AOF fails (no layer pressure) keeps the dialog open with a message.
+                    CDialogDriver.Find<TextBox>(frm, "txt_Permeability").Text = "50";
+                    CDialogDriver.Find<TextBox>(frm, "txt_LayerPressure").Text = "";
+                    Click(frm, "btn_OK");
+                    Assert.Equal(frmMain.CobjPS.objPanUtils.szLoadString("ST_IPR_ERROR1", "TorraRo.PanSystem40"), objQuiet.lpMessages.Last());
                     Click(frm, "btn_Cancel");
                 });
                 Assert.Equal(0.0, frmMain.CobjPS.Reservoir.lpLayers[0].LayerIPR.fJ);

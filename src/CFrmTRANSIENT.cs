@@ -1248,22 +1248,15 @@ namespace PanSysData
         {
             const bool bEnableNode = true;
 
-            // On OK the checkbox state becomes the global injection setting. Injection wells get
-            // the production-forecasting ribbon button disabled; other wells get it enabled.
-            CobjPS.bgInjectionWell = chk_InjectionWell.Checked;
-            if (CobjPS.bgInjectionWell)
-            {
-                PanSysData.PanSystemEvent.RaiseUpdateToolbarRibbonButtonEvent(this, "Kbtn_ProdForecasting", "", false, false);
-            }
-            else
-            {
-                PanSysData.PanSystemEvent.RaiseUpdateToolbarRibbonButtonEvent(this, "Kbtn_ProdForecasting", "", bEnableNode, bEnableNode);
-            }
             // Only the page shown now is read from the controls. Other pages were already stored
             // when the user navigated away from them.
             if (ReadTransientData(CobjPS.iCurrentIPRPage) == false)
                 return;
 
+            // The IPR curves follow the checkbox's injection state; a failing page puts the old
+            // state back.
+            bool bOldInjectionStatus = CobjPS.bgInjectionWell;
+            CobjPS.bgInjectionWell = chk_InjectionWell.Checked;
             int i = 0;
 
             while (i < CPanSysGlobalData.N_NUM_DELIVERABILITY_PLOT_PAGES)
@@ -1290,8 +1283,19 @@ namespace PanSysData
             // A page that fails keeps the dialog open with a message, and nothing is committed.
             if (i < CPanSysGlobalData.N_NUM_DELIVERABILITY_PLOT_PAGES)
             {
+                CobjPS.bgInjectionWell = bOldInjectionStatus;
                 CobjPS.objPanUtils.bHandleError(101, "ST_IPR_ERROR1");
                 return;
+            }
+            // On OK the checkbox state becomes the global injection setting. Injection wells get
+            // the production-forecasting ribbon button disabled; other wells get it enabled.
+            if (CobjPS.bgInjectionWell)
+            {
+                PanSysData.PanSystemEvent.RaiseUpdateToolbarRibbonButtonEvent(this, "Kbtn_ProdForecasting", "", false, false);
+            }
+            else
+            {
+                PanSysData.PanSystemEvent.RaiseUpdateToolbarRibbonButtonEvent(this, "Kbtn_ProdForecasting", "", bEnableNode, bEnableNode);
             }
 
             // The working data is committed only after all plotted pages are recalculated. The

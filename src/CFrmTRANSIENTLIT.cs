@@ -1152,17 +1152,10 @@ namespace PanSysData
             int iPage;
             bool bError = false;
 
-            // The injection-well choice is saved globally and disables the production-forecasting
-            // ribbon button. A production well re-enables it.
+            // The IPR curves follow the checkbox's injection state; a refused OK puts the old
+            // state back.
+            bool bInjectionTemp = CobjPS.bgInjectionWell;
             CobjPS.bgInjectionWell = chk_InjectionWell.Checked;
-            if (CobjPS.bgInjectionWell == true)
-            {
-                PanSystemEvent.RaiseUpdateToolbarRibbonButtonEvent(this, "Kbtn_ProdForecasting", "", false, false);
-            }
-            else
-            {
-                PanSystemEvent.RaiseUpdateToolbarRibbonButtonEvent(this, "Kbtn_ProdForecasting", "", true, true);
-            }
             if (CobjPS.bgIPRShowLIT == true)
             {
                 // Only the current page is read from the controls. The other pages use data
@@ -1264,9 +1257,21 @@ namespace PanSysData
             }
             if (bError == false)
             {
+                // The injection-well choice is saved globally and disables the
+                // production-forecasting ribbon button. A production well re-enables it.
+                if (CobjPS.bgInjectionWell == true)
+                {
+                    PanSystemEvent.RaiseUpdateToolbarRibbonButtonEvent(this, "Kbtn_ProdForecasting", "", false, false);
+                }
+                else
+                {
+                    PanSystemEvent.RaiseUpdateToolbarRibbonButtonEvent(this, "Kbtn_ProdForecasting", "", true, true);
+                }
                 this.DialogResult = System.Windows.Forms.DialogResult.OK;
                 this.Close();
             }
+            else
+                CobjPS.bgInjectionWell = bInjectionTemp;
         }
        
         public bool ReadLITData()

@@ -141,6 +141,17 @@ namespace WellTestAnalysis.Tests
 
                 Assert.True(CobjPS.CalculateGasAOF(0));
                 Assert.Equal(dM / lpGas.fB, lpPage(CobjPS, CPanSysGlobalData.iIPR_GAS).fAOF, 6);
+
+                // A refused OK (no layer pressure) sets no injection well.
+                CDialogDriver.Run<CFrmTRANSIENTLIT>(frmMain.mnuDeliverabilityGas.PerformClick, frm =>
+                {
+                    CDialogDriver.Find<CheckBox>(frm, "chk_InjectionWell").Checked = true;
+                    CDialogDriver.Find<TextBox>(frm, "txt_LayerPressure").Text = "";
+                    Click(frm, "btn_OK");
+                    Click(frm, "btn_Cancel");
+                });
+                Assert.False(CobjPS.bgInjectionWell);
+                Assert.True(frmMain.bProdForecastEnabled);
             }
         }
 
@@ -230,6 +241,17 @@ namespace WellTestAnalysis.Tests
             CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
             {
                 frmMain.CobjPS.Reservoir.lpLayers[0].RockProp.fRadialPerm = 50.0;
+                // Not before the checks pass: a refused OK and Cancel leave it a production well.
+                CDialogDriver.Run<CFrmTRANSIENT>(frmMain.mnuDeliverabilityOil.PerformClick, frm =>
+                {
+                    CDialogDriver.Find<CheckBox>(frm, "chk_InjectionWell").Checked = true;
+                    CDialogDriver.Find<CheckBox>(frm, "chk_Permeability").Checked = false;
+                    CDialogDriver.Find<TextBox>(frm, "txt_Permeability").Text = "";
+                    Click(frm, "btn_OK");
+                    Click(frm, "btn_Cancel");
+                });
+                Assert.False(frmMain.CobjPS.bgInjectionWell);
+                Assert.True(frmMain.mnuForecastProduction.Enabled);
                 CDialogDriver.Run<CFrmTRANSIENT>(frmMain.mnuDeliverabilityOil.PerformClick, frm =>
                 {
                     CDialogDriver.Find<CheckBox>(frm, "chk_InjectionWell").Checked = true;

@@ -1192,9 +1192,7 @@ namespace PanSysData
                 chk_Skin.Checked = true;
                 chk_DrinageArea.Checked = true;
                 chk_DietzShape.Checked = true;
-                // The Dietz checkbox itself is disabled only on this first-start path;
-                // SetCheckBoxStates never re-enables it.
-                chk_DietzShape.Enabled = false;
+                chk_Page.Checked = true;
                 txt_DrinageArea.Enabled = false;
                 txt_Skin.Enabled = false;
                 txt_Permeability.Enabled = false;

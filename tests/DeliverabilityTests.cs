@@ -35,6 +35,8 @@ namespace WellTestAnalysis.Tests
                 lpLayer.BoundGeom.fDietzShape = 31.62;
                 CDialogDriver.Run<CFrmTRANSIENT>(frmMain.mnuDeliverabilityOil.PerformClick, frm =>
                 {
+                    Assert.True(CDialogDriver.Find<CheckBox>(frm, "chk_Page").Checked);
+                    Assert.True(CDialogDriver.Find<CheckBox>(frm, "chk_DietzShape").Enabled);
                     Click(frm, "btn_Calculate");
                     Assert.Equal("1.15051", CDialogDriver.Find<Label>(frm, "lbl_ProductiveIndexValue").Text);
                     Click(frm, "btn_OK");

@@ -1021,9 +1021,9 @@ namespace PanSysData
 			txt_Interpretation.Text = sTemp;
 			
 			// Run skin, non-Darcy, drainage-area and Dietz calculations for all five pages in that
-			// order. The first page whose skin or non-Darcy calculation fails ends the whole
-			// initialisation. The later steps (current page reset, LIT display, injection-well
-			// state, auto-OK while reading) are then skipped too.
+			// order. The first page whose skin or non-Darcy calculation fails ends the loop; the
+			// later steps (current page reset, LIT display, injection-well state, auto-OK while
+			// reading) still run.
 			for(iPage=0;iPage<=4;iPage++)
 			{
 				//If for any page IPR calculations process encounter any error then IPR calculations would not be performed for any other page as well.
@@ -1037,12 +1037,12 @@ namespace PanSysData
 					}
 					else 
 					{
-						return; 
+						break; 
 					}
 				}
 				else
 				{
-					return; 
+					break; 
 				}
 			}
 			

@@ -110,6 +110,13 @@ namespace WellTestAnalysis.Tests
             using (CFrmMain frmMain = CDialogDriver.frmOpenSample("gas-flow-after-flow.txt", objQuiet))
             {
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                // Without a permeability no page has a B, yet the dialog opens with the layer's data.
+                CobjPS.Reservoir.lpLayers[0].RockProp.fRadialPerm = 0.0;
+                CDialogDriver.Run<CFrmTRANSIENTLIT>(frmMain.mnuDeliverabilityGas.PerformClick, frm =>
+                {
+                    Assert.Equal("3000", CDialogDriver.Find<TextBox>(frm, "txt_LayerPressure").Text);
+                    Click(frm, "btn_Cancel");
+                });
                 CobjPS.Reservoir.lpLayers[0].RockProp.fRadialPerm = 10.0;
                 CobjPS.Reservoir.lpLayers[0].Completion.fDarcySkin[0] = 2.0;
                 CDialogDriver.Run<CFrmTRANSIENTLIT>(frmMain.mnuDeliverabilityGas.PerformClick, frm =>

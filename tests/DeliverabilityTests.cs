@@ -23,7 +23,7 @@ namespace WellTestAnalysis.Tests
         }
 
         [Fact]
-        public void OilTransientIprGivesPseudoSteadyStateJAndAofAndPlotsThem()
+        public void OilTransientIprGivesAndPlotsPseudoSteadyStateJAndAofAndCancelKeepsThem()
         {
             CQuietPanUtils objQuiet = new CQuietPanUtils();
             using (CFrmMain frmMain = CDialogDriver.frmOpenSample("oil-drawdown-buildup.txt", objQuiet))
@@ -59,6 +59,17 @@ namespace WellTestAnalysis.Tests
                 Assert.Equal(0.0, dRates[0]);
                 Assert.Equal(lpOil.fAOF, dRates[dRates.Length - 1], 6);
                 Assert.Equal(1.1 * 5000.0, lpGraph.arrAXIS[1].fMax, 6);
+
+                // A typed skin that is cancelled is gone at the next opening.
+                CDialogDriver.Run<CFrmTRANSIENT>(frmMain.mnuDeliverabilityOil.PerformClick, frm =>
+                {
+                    CDialogDriver.Find<CheckBox>(frm, "chk_Skin").Checked = false;
+                    CDialogDriver.Find<TextBox>(frm, "txt_Skin").Text = "5";
+                    Click(frm, "btn_Calculate");
+                    Click(frm, "btn_Cancel");
+                });
+                CDialogDriver.Run<CFrmTRANSIENT>(frmMain.mnuDeliverabilityOil.PerformClick, frm => Click(frm, "btn_OK"));
+                Assert.Equal(1.150509, lpPage(frmMain.CobjPS, CPanSysGlobalData.iIPR_OIL).fJ, 5);
             }
         }
 
@@ -151,16 +162,18 @@ namespace WellTestAnalysis.Tests
                 Assert.True(CobjPS.CalculateGasAOF(0));
                 Assert.Equal(dM / lpGas.fB, lpPage(CobjPS, CPanSysGlobalData.iIPR_GAS).fAOF, 6);
 
-                // A refused OK (no layer pressure) sets no injection well.
+                // A refused OK (no layer pressure) sets no injection well, and Cancel keeps the LIT choice.
                 CDialogDriver.Run<CFrmTRANSIENTLIT>(frmMain.mnuDeliverabilityGas.PerformClick, frm =>
                 {
                     CDialogDriver.Find<CheckBox>(frm, "chk_InjectionWell").Checked = true;
                     CDialogDriver.Find<TextBox>(frm, "txt_LayerPressure").Text = "";
                     Click(frm, "btn_OK");
+                    CDialogDriver.Find<CheckBox>(frm, "chk_IncludeLITData").Checked = false;
                     Click(frm, "btn_Cancel");
                 });
                 Assert.False(CobjPS.bgInjectionWell);
                 Assert.True(frmMain.bProdForecastEnabled);
+                Assert.True(CobjPS.bgIPRShowLIT);
             }
         }
 

@@ -41,13 +41,17 @@ namespace TorraRo
         /// Opens the IPR dialog of analysis type iType on page 0, starting from the layer's data
         /// until the type was first committed; after OK the C and n pages are committed (the IPR
         /// dialogs commit their own) and the plots redrawn, then page 0's C, n and AOF shown in a
-        /// results window.
+        /// results window. A cancelled IPR dialog leaves the model parameters, check boxes and
+        /// LIT choice as they were.
         /// </summary>
         private void OpenIPRDialog(int iType)
         {
             CobjPS.iCurrentIPRAnalysisType = iType;
             CobjPS.iCurrentIPRPage = 0;
             CobjPS.bStartDeliverabilityPlot = !bIPRCommitted[iType];
+            IPREXDATA[] lpExData = (IPREXDATA[])CobjPS.IPRExData.Clone();
+            IPRCHECKBOXFLAGS[] lpFlags = (IPRCHECKBOXFLAGS[])CobjPS.IPRCheckBoxFlags.Clone();
+            bool bShowLIT = CobjPS.bgIPRShowLIT;
             Form frmIPR;
             if (iType == CPanSysGlobalData.iIPR_OIL)
                 frmIPR = new CFrmTRANSIENT(CobjPS);
@@ -58,7 +62,15 @@ namespace TorraRo
             using (frmIPR)
             {
                 if (frmIPR.ShowDialog(this) != DialogResult.OK)
+                {
+                    if (iType != CPanSysGlobalData.iIPR_CANDN)
+                    {
+                        lpExData.CopyTo(CobjPS.IPRExData, 0);
+                        lpFlags.CopyTo(CobjPS.IPRCheckBoxFlags, 0);
+                        CobjPS.bgIPRShowLIT = bShowLIT;
+                    }
                     return;
+                }
             }
             if (iType == CPanSysGlobalData.iIPR_CANDN)
                 CobjPS.PutWorkingData();

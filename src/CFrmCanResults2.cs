@@ -744,6 +744,8 @@ namespace PanSysData
             // not empty.
             this.Text = CobjPS.objPanUtils.szLoadString("ST_IPR_TITLE4", "TorraRo.PanSystem40", null);
 
+            // The committed pages are reloaded, dropping what a cancelled opening left.
+            CobjPS.GetWorkingData(0);
             // The return value is ignored here. A failure on page 0 at open shows no message; only
             // Calculate and OK report one.
             CobjPS.CalculateCandnResults(0);
@@ -950,8 +952,8 @@ namespace PanSysData
         }
 
         /// <summary>
-        /// Cancel only closes. Values already committed by the Leave handlers stay in the shared
-        /// data.
+        /// Cancel only closes; the next opening reloads the committed pages. A skin stored by its
+        /// Leave handler stays in the shared data.
         /// </summary>
         private void btn_Cancel_Click(object sender, System.EventArgs e)
         {

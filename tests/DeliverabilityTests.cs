@@ -178,7 +178,7 @@ namespace WellTestAnalysis.Tests
         }
 
         [Fact]
-        public void CandNOfTheFlowAfterFlowTestAndItsPages()
+        public void CandNOfTheFlowAfterFlowTestItsPagesAndACancelledRate()
         {
             CQuietPanUtils objQuiet = new CQuietPanUtils();
             using (CFrmMain frmMain = CDialogDriver.frmOpenSample("gas-flow-after-flow.txt", objQuiet))
@@ -209,6 +209,19 @@ namespace WellTestAnalysis.Tests
                 Assert.True(lpCandN.fStabilisationTime > 0.0 && lpCandN.fInvestigationRadius > 0.0);
                 Assert.Equal(lpCandN.Can_fC, frmMain.CobjPS.Reservoir.lpLayers[0].LayerIPR.Can_fC);
                 Assert.Empty(objQuiet.lpMessages);
+
+                // A cancelled stabilised rate is gone at the next opening.
+                CDialogDriver.Run<CFrmCanResults2>(frmMain.mnuDeliverabilityCandN.PerformClick, frm =>
+                {
+                    CDialogDriver.Find<TextBox>(frm, "txt_FlowRate").Text = "2500";
+                    Click(frm, "btn_Calculate");
+                    Click(frm, "btn_Cancel");
+                });
+                CDialogDriver.Run<CFrmCanResults2>(frmMain.mnuDeliverabilityCandN.PerformClick, frm =>
+                {
+                    Assert.Equal("4000", CDialogDriver.Find<TextBox>(frm, "txt_FlowRate").Text);
+                    Click(frm, "btn_Cancel");
+                });
             }
         }
 

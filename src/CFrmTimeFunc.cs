@@ -764,7 +764,7 @@ namespace PanSysData
 			bUseHorner = bChecked  ;
 			if((CobjPS.igTestType == 2) || (CobjPS.igTestType == 4))
 			{//drawdown or combo
-				if(bUseRate == true)
+				if((bUseHorner == true) && (bUseRate == true))
 				{
 					bUseRate = false  ;
 					chk_VaryingRate.Checked = bUseRate  ;

@@ -65,7 +65,7 @@ namespace WellTestAnalysis.Tests
                 double dDeltaT = CobjPS.lpGetAnalysisTPR().lpColData[0].lpDataBuffer[0].Last() - 72.0;
                 Assert.Equal(Math.Log10((72.0 + dDeltaT) / dDeltaT), dColumn(lpSemilog, 0).Last(), 9);
 
-                // The drawdown's history with varying rate, which Horner's box locks until it is cleared.
+                // The drawdown's history with varying rate, ticked while Horner is: it takes Horner's place.
                 CDialogDriver.Run<SelectTestPeriod>(frmMain.mnuAnalysisTestPeriod.PerformClick, frm =>
                 {
                     Get<ComboBox>(frm, "comboBox1").SelectedIndex = 0;
@@ -73,8 +73,6 @@ namespace WellTestAnalysis.Tests
                 });
                 CDialogDriver.Run<CFrmTimeFunc>(frmMain.mnuAnalysisTimeFunction.PerformClick, frm =>
                 {
-                    Get<CheckBox>(frm, "chk_Horner").Checked = false;
-                    Assert.True(Get<CheckBox>(frm, "chk_VaryingRate").Enabled);
                     Check(frm, "chk_VaryingRate");
                     Click(frm, "btn_Ok");
                 });

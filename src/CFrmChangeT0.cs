@@ -230,8 +230,14 @@ namespace PanSysData
             // OK is returned only when a text box was edited since the form was built; otherwise
             // Cancel is returned even after the values are stored.
             Boolean boolResult = true;
-            this.CobjPS.fgT0 = Convert.ToDouble(this.txt_T0.Text);
-            this.CobjPS.fgP0 = Convert.ToDouble(this.txt_P0.Text);
+            double fT0, fP0;
+            if (!double.TryParse(this.txt_T0.Text, out fT0) || !double.TryParse(this.txt_P0.Text, out fP0))
+            {
+                this.objPanUtils.bHandleError(101, "ST_VALUE_ERROR1");
+                return;
+            }
+            this.CobjPS.fgT0 = fT0;
+            this.CobjPS.fgP0 = fP0;
             this.objPanUtils.bGetTitleData(25, this.UnitTitle);
             // P0 is entered in user units and converted to the internal unit with the unit title
             // of code 25 before it is written to the flow period.

@@ -140,21 +140,30 @@ namespace WellTestAnalysis.Tests
         }
 
         [Fact]
-        public void ChangeT0MovesTheFlowPeriodOnlyWithinItsNeighbours()
+        public void ChangeT0MovesTheFlowPeriodOnlyWithinItsNeighboursAndRefusesAnEmptyOrNonNumber()
         {
             CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
             {
                 CDialogDriver.Run<CFrmChangeT0>(frmMain.mnuAnalysisChangeT0.PerformClick, frm =>
                 {
                     Assert.Equal("72", Get<TextBox>(frm, "txt_T0").Text);
+                    Get<TextBox>(frm, "txt_T0").Text = "72.5";
+                    foreach (string szBad in new[] { "", "x" })
+                    {
+                        Get<TextBox>(frm, "txt_P0").Text = szBad;
+                        Click(frm, "btn_OK");
+                        Assert.True(frm.Visible);
+                    }
+                    Assert.Equal(0.0, frmMain.CobjPS.fgT0);
+                    Get<TextBox>(frm, "txt_P0").Text = "4800";
                     Get<TextBox>(frm, "txt_T0").Text = "0";
                     Click(frm, "btn_OK");
                     Assert.Equal(72.0, frmMain.CobjPS.lpGetAnalysisTPR().lpFlowPeriods[1].fTime);
                     Get<TextBox>(frm, "txt_T0").Text = "72.5";
-                    Get<TextBox>(frm, "txt_P0").Text = "4800";
                     Click(frm, "btn_OK");
                 });
-                Assert.Equal(objQuiet.szLoadString("ST_MISC_ANALYSIS_ERROR2", "TorraRo.PanSystem40"), objQuiet.lpMessages.Single());
+                string szNoNumber = objQuiet.szLoadString("ST_VALUE_ERROR1", "TorraRo.PanSystem40");
+                Assert.Equal(new[] { szNoNumber, szNoNumber, objQuiet.szLoadString("ST_MISC_ANALYSIS_ERROR2", "TorraRo.PanSystem40") }, objQuiet.lpMessages);
                 FLOW_PERIOD lpFP = frmMain.CobjPS.lpGetAnalysisTPR().lpFlowPeriods[1];
                 Assert.Equal(72.5, lpFP.fTime);
                 Assert.Equal(4800.0, lpFP.fPressure);

@@ -506,6 +506,7 @@ namespace PanSysData
         {
             bool bIsPlot = true;
             double fSmoothingConst;
+            ushort wOldMask = CobjPS.wDerivativeMask;
 
             //get the current smoothing constants before saving the new one
             double[] fTempSmoothingConsts = null; //Original smoothing constant
@@ -524,9 +525,9 @@ namespace PanSysData
                 if (!double.TryParse(Txt_SSS.Text, out fSmoothingConst) || fSmoothingConst < 0)
                 {
                     this.objPanUtils.bHandleError(101, "ST_TC_ERROR17");
-                    // Returning here leaves the mask bits already changed above in place, but no
-                    // smoothing constant is written and the time and end-effect settings are not
-                    // saved.
+                    CobjPS.wDerivativeMask = wOldMask;
+                    // Returning here puts the mask back as it was; no smoothing constant is
+                    // written and the time and end-effect settings are not saved.
                     return;
                 }
                 else
@@ -546,6 +547,7 @@ namespace PanSysData
                 if (!double.TryParse(txt_Radial.Text, out fSmoothingConst) || fSmoothingConst < 0)
                 {
                     this.objPanUtils.bHandleError(101, "ST_TC_ERROR17");
+                    CobjPS.wDerivativeMask = wOldMask;
                     return;
                 }
                 else
@@ -563,6 +565,7 @@ namespace PanSysData
                 if (!double.TryParse(txt_Linear.Text, out fSmoothingConst) || fSmoothingConst < 0)
                 {
                     this.objPanUtils.bHandleError(101, "ST_TC_ERROR17");
+                    CobjPS.wDerivativeMask = wOldMask;
                     return;
                 }
                 else
@@ -580,6 +583,7 @@ namespace PanSysData
                 if (!double.TryParse(txt_BiLinear.Text, out fSmoothingConst) || fSmoothingConst < 0)
                 {
                     this.objPanUtils.bHandleError(101, "ST_TC_ERROR17");
+                    CobjPS.wDerivativeMask = wOldMask;
                     return;
                 }
                 else
@@ -597,6 +601,7 @@ namespace PanSysData
                 if (!double.TryParse(txt_Spherical.Text, out fSmoothingConst) || fSmoothingConst < 0)
                 {
                     this.objPanUtils.bHandleError(101, "ST_TC_ERROR17");
+                    CobjPS.wDerivativeMask = wOldMask;
                     return;
                 }
                 else

@@ -81,19 +81,25 @@ namespace WellTestAnalysis.Tests
         }
 
         [Fact]
-        public void DerivativesStoreCurvesAndSmoothingAndRejectANegativeOrEmptyConstant()
+        public void DerivativesStoreCurvesAndSmoothingAndARefusedConstantKeepsTheMask()
         {
             CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
             {
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
                 CDialogDriver.Run<CFrmDerivatives>(frmMain.mnuAnalysisDerivatives.PerformClick, frm =>
                 {
+                    Check(frm, "chk_SSS");
                     foreach (string szBad in new[] { "-1", "" })
                     {
                         Get<TextBox>(frm, "txt_Radial").Text = szBad;
                         Click(frm, "btn_OK");
                         Assert.True(frm.Visible);
                     }
+                    Click(frm, "btn_Cancel");
+                });
+                Assert.Equal(2, CobjPS.wDerivativeMask);
+                CDialogDriver.Run<CFrmDerivatives>(frmMain.mnuAnalysisDerivatives.PerformClick, frm =>
+                {
                     Get<TextBox>(frm, "txt_Radial").Text = "0.3";
                     Check(frm, "chk_Linear");
                     Click(frm, "btn_OK");

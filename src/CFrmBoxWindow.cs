@@ -10,6 +10,7 @@ namespace PanSysData
         #region Declaration
         string szText;
         bool bIsManuallyChanged;
+        int iWeightType;
         public CPanSysGlobalData CobjPS;
         #endregion
 
@@ -289,6 +290,8 @@ namespace PanSysData
             this.btn_Medium.Enabled = false;
             this.btn_Low.Enabled = false;
             this.txt_MaximumPoints.Enabled = false;
+            this.iWeightType = CobjPS.iBoxWeightType;
+            new Button[] { btn_High, btn_Medium, btn_Low }[iWeightType].FlatStyle = FlatStyle.Flat;
             this.bIsManuallyChanged = true;
         }
         /// <summary>
@@ -322,9 +325,6 @@ namespace PanSysData
                 this.btn_High.Enabled = true;
                 this.btn_Medium.Enabled = true;
                 this.btn_Low.Enabled = true;
-                // This marks Medium as the highlighted weight, but iBoxWeightType is not written
-                // here. It changes only when a weight button is clicked.
-                this.btn_Medium.FlatStyle = FlatStyle.Flat;
                 this.txt_MaximumPoints.Enabled = true;
                 CobjPS.iBoxSelectType = 1;
             }
@@ -341,7 +341,6 @@ namespace PanSysData
                 this.btn_High.Enabled = true;
                 this.btn_Medium.Enabled = true;
                 this.btn_Low.Enabled = true;
-                this.btn_Medium.FlatStyle = FlatStyle.Flat;
                 // Reweighting does not use a point cap, so the box is disabled in this mode.
                 this.txt_MaximumPoints.Enabled = false;
                 CobjPS.iBoxSelectType = 2;
@@ -356,7 +355,7 @@ namespace PanSysData
         {
             // Weight codes are 0 for high, 1 for medium and 2 for low. The flat style marks the
             // chosen button and the other two go back to standard.
-            CobjPS.iBoxWeightType = 0;
+            this.iWeightType = 0;
             this.btn_High.FlatStyle = FlatStyle.Flat;
             this.btn_Low.FlatStyle = FlatStyle.Standard;
             this.btn_Medium.FlatStyle = FlatStyle.Standard;
@@ -368,7 +367,7 @@ namespace PanSysData
         /// <param name="e"></param>
         private void btn_Medium_Click(object sender, EventArgs e)
         {
-            CobjPS.iBoxWeightType = 1;
+            this.iWeightType = 1;
             this.btn_Medium.FlatStyle = FlatStyle.Flat;
             this.btn_Low.FlatStyle = FlatStyle.Standard;
             this.btn_High.FlatStyle = FlatStyle.Standard;
@@ -380,7 +379,7 @@ namespace PanSysData
         /// <param name="e"></param>
         private void btn_Low_Click(object sender, EventArgs e)
         {
-            CobjPS.iBoxWeightType = 2;
+            this.iWeightType = 2;
             this.btn_Low.FlatStyle = FlatStyle.Flat;
             this.btn_Medium.FlatStyle = FlatStyle.Standard;
             this.btn_High.FlatStyle = FlatStyle.Standard;
@@ -417,6 +416,7 @@ namespace PanSysData
                     }
                 }
             }
+            CobjPS.iBoxWeightType = this.iWeightType;
             this.DialogResult = DialogResult.OK;
             this.Close();
         }

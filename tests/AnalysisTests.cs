@@ -231,7 +231,7 @@ namespace WellTestAnalysis.Tests
         }
 
         [Fact]
-        public void BoxSelectionStartsAtDeselectAndStoresSelectAndWeight()
+        public void BoxSelectionStartsAtDeselectAndStoresSelectAndWeightOnOkOnly()
         {
             CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
             {
@@ -247,6 +247,15 @@ namespace WellTestAnalysis.Tests
                     Click(frm, "btn_OK");
                 }, frm => Click(frm, "btn_Cancel"));
                 Assert.Equal(new[] { 1, 0, 200 }, new[] { CobjPS.iBoxSelectType, CobjPS.iBoxWeightType, CobjPS.iRequiredNumberOfBoxPts });
+                // Reopened, the stored weight is highlighted; a weight chosen and cancelled is not stored.
+                CDialogDriver.Run<CFrmBoxWindow>(frmMain.mnuAnalysisBoxSelection.PerformClick, frm =>
+                {
+                    Assert.Equal(FlatStyle.Flat, Get<Button>(frm, "btn_High").FlatStyle);
+                    Check(frm, "rdb_SelectAndWeight");
+                    Click(frm, "btn_Low");
+                    Click(frm, "btn_Cancel");
+                });
+                Assert.Equal(0, CobjPS.iBoxWeightType);
 
                 // The box: every row of the analysed period from 10 to 72 hours is selected.
                 CDialogDriver.SelectBox(frmMain, 10.0, 72.0);

@@ -435,7 +435,7 @@ namespace PanSysData
             }
             
             iCtrlID = 0;
-            if (CobjPS.Reservoir.iNoOfWells > 1)
+            if (CobjPS.Reservoir.iNoOfWells > 0)
             {
                 for (iLoop = 0; iLoop < CobjPS.Reservoir.iNoOfWells; iLoop++)                                
                 {
@@ -496,7 +496,7 @@ namespace PanSysData
                 rb10.Checked = true;
                 iLayer = CobjPS.iCurrentLayer;
             }
-            if (CobjPS.Reservoir.iNoOfWells > 1)
+            if (CobjPS.Reservoir.iNoOfWells > 0)
             {
                 rb9 = GetRadioButton(CobjPS.iCurrentWell, 0);
                 rb9.Checked = true;

@@ -36,11 +36,16 @@ namespace WellTestAnalysis.Tests
         }
 
         [Fact]
-        public void WellAndLayerMakesTheChosenLayerCurrentWithItsMethodTable()
+        public void WellAndLayerShowsTheOneWellOnlyAndMakesTheChosenLayerCurrentWithItsMethodTable()
         {
             CDialogDriver.WithSample("oil-drawdown-buildup.txt", (frmMain, objQuiet) =>
             {
                 CPanSysGlobalData CobjPS = frmMain.CobjPS;
+                CDialogDriver.Run<CFrmAnalysis1>(frmMain.mnuAnalysisWellLayer.PerformClick, frm =>
+                {
+                    Assert.Equal(new[] { true, false, false, false, false }, Enumerable.Range(1, 5).Select(i => Get<RadioButton>(frm, "rdb_Analysis_Well" + i).Visible));
+                    Click(frm, "btn_Cancel");
+                });
                 CobjPS.Reservoir.iNoOfLayers = 2;
                 CobjPS.Reservoir.lpLayers[1].bLayerActive = true;
                 CobjPS.Reservoir.lpLayers[1].szLayerName = "Lower";

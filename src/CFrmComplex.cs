@@ -784,12 +784,12 @@ namespace PanSysData
 
         private void CFrmComplex_Shown(object sender, System.EventArgs e)
         {
-            // If initialisation fails, the dialog closes as Cancel. The checks that follow still
-            // run.
+            // If initialisation fails, the dialog closes as Cancel and nothing more is done.
             if (!CobjPS.bInitialiseComplexDialog(this))
             {
                 this.Close();
                 DialogResult = DialogResult.Cancel;
+                return;
             }
             if (CobjPS.bgPanFlow)
             {

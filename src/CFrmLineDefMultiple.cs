@@ -361,9 +361,7 @@ namespace PanSysData
                                 j = szTemp.IndexOf("PSS");
                                 if (j > 0)
                                 {
-                                    // String.Insert returns a new string and the result is not
-                                    // assigned here, so szTemp keeps its original text.
-                                    szTemp.Insert(j, "S");
+                                    szTemp = szTemp.Insert(j, "S");
                                 }
                             }
                         }

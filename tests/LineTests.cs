@@ -342,6 +342,14 @@ namespace WellTestAnalysis.Tests
                 });
                 CDialogDriver.Run<CFrmGenBound2>(mnuGeometry(2).PerformClick, frm => Click(frm, "btn_Cancel"));
                 Assert.Equal(1, frmMain.CobjPS.Reservoir.lpLayers[0].BoundGeom.iBoundaryType);
+                // A closed system's late regime on the log-log plot takes the extra S.
+                CDialogDriver.Run<CFrmGenBound10>(mnuGeometry(10).PerformClick, frm => Click(frm, "btn_Ok"));
+                frmMain.CobjPS.iCurrentPlot = frmMain.CobjPS.iFindGraph(PLOTTYPE.LOGLOG, 0);
+                CDialogDriver.Run<CFrmLineDefMultiple>(frmMain.mnuAnalysisNewLine.PerformClick, frm =>
+                {
+                    Assert.Equal("Pseudo-steady state (SPSS)", Get<RadioButton>(frm, "rdb_LineType3").Text);
+                    Click(frm, "btn_Cancel");
+                });
             });
         }
 

@@ -49,6 +49,11 @@ namespace PanSysData
         private static double dLastArea;
         private Button btn_Apply;
         private static int SaveDir;
+        private double dLastOffsetX;
+        private double dLastOffsetY;
+        private double dLastTotalX;
+        private double dLastTotalY;
+        private int iLastClosestCurve;
         private Label lbl_Permeability;
         private NumericUpDown nupd_Permeability;
         private Label lbl_Permeability_Unit;
@@ -83,6 +88,11 @@ namespace PanSysData
             this.Font = new Font("Calibri", 11);
 
             SaveDir = objPanSys.iStageStatus[objPanSys.iStage];
+            dLastOffsetX = objPanSys.fOffsetX;
+            dLastOffsetY = objPanSys.fOffsetY;
+            dLastTotalX = objPanSys.fTotalX;
+            dLastTotalY = objPanSys.fTotalY;
+            iLastClosestCurve = objPanSys.iClosestCurve;
 
             this.Text = objPanSys.objPanUtils.szLoadString("ST_TC_TITLE7", "TorraRo.PanSystem40", null);
 
@@ -174,11 +184,19 @@ namespace PanSysData
         private void btn_Cancel_Click(object sender, EventArgs e)
         {
             objPanSys.dgPDAPoreVolume = dPoreVolume;
-            objPanSys.Reservoir.lpLayers[objPanSys.iCurrentLayer].BoundGeom.fDrainageArea = dOrigArea;
+            if (objPanSys.Reservoir.iFluidType != 0)
+            {
+                objPanSys.Reservoir.lpLayers[objPanSys.iCurrentLayer].BoundGeom.fDrainageArea = dOrigArea;
+            }
             objPanSys.Reservoir.lpLayers[objPanSys.iCurrentLayer].RockProp.fRadialPerm = dOrigPermeability;
+            objPanSys.fOffsetX = dLastOffsetX;
+            objPanSys.fOffsetY = dLastOffsetY;
+            objPanSys.fTotalX = dLastTotalX;
+            objPanSys.fTotalY = dLastTotalY;
+            objPanSys.iClosestCurve = iLastClosestCurve;
             objPanSys.bResetScales = false;
-            objPanSys.EPS_PurgeDataSets(8);
-            objPanSys.DrawMainTypeCurvePlot(false);
+            objPanSys.CreateTypeCurves(objPanSys.lpAnalysisPlots.Graphs[objPanSys.iCurrentPlot], objPanSys.lpTCFamilyTPR, true, 0);
+            objPanSys.CalculateTypeCurveResults(objPanSys.lpAnalysisPlots.Graphs[objPanSys.iCurrentPlot]);
             objPanSys.iStageStatus[objPanSys.iStage] = SaveDir;
 
             this.DialogResult = DialogResult.Cancel;

@@ -29,6 +29,14 @@ namespace WellTestAnalysis.Tests
             return lpGraph.lpDataSets.Count(lpSet => (lpSet.iFlags & iFlag) != 0);
         }
 
+        /// <summary>
+        /// The match: offsets, totals, closest curve and results.
+        /// </summary>
+        private static double[] dMatch(CPanSysGlobalData CobjPS)
+        {
+            return new[] { CobjPS.fOffsetX, CobjPS.fOffsetY, CobjPS.fTotalX, CobjPS.fTotalY, CobjPS.iClosestCurve, CobjPS.dTCPermeability, CobjPS.dTCWellboreStorage, CobjPS.dTCSkin };
+        }
+
         private static CPanSysGlobalData CobjWithFamily()
         {
             CPanSysGlobalData CobjPS = new CPanSysGlobalData(new CQuietPanUtils());
@@ -172,6 +180,7 @@ namespace WellTestAnalysis.Tests
             Assert.InRange(CobjPS.dTCSkin, 2.9, 3.1);
             Assert.Equal(100.0 * 50.0 * 0.15 * 43560.0, CobjPS.dgPDAPoreVolume, 3);
 
+            double[] dBefore = dMatch(CobjPS);
             CDialogDriver.Run<CFrmTypeCurve10>(frmMain.mnuTypeCurvesForceKArea.PerformClick, frm =>
             {
                 CDialogDriver.Find<NumericUpDown>(frm, "nupd_Area").Value = 80m;
@@ -181,6 +190,8 @@ namespace WellTestAnalysis.Tests
             Assert.Equal(100.0 * 50.0 * 0.15 * 43560.0, CobjPS.dgPDAPoreVolume, 3);
             Assert.Equal(CPanSysGlobalData.iSTAGE_Y_FORCED, CobjPS.iStageStatus[0]);
             Assert.Equal(0.0, CobjPS.Reservoir.lpLayers[0].RockProp.fRadialPerm);
+            Assert.Equal(dBefore, dMatch(CobjPS));
+            Assert.Equal(0.0, CobjPS.Reservoir.lpLayers[0].BoundGeom.fDrainageArea);
             frmMain.Close();
         }
 

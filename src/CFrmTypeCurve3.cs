@@ -32,6 +32,8 @@ namespace PanSysData
         private int iLastDirection;		//stores the direction, status of the current stage under iStage
         private double dLastOffsetY;	//stores the vertical offset found on load
         private double dLastTotalY;		//stores the total Y found on load
+        private double dLastTotalX;		//stores the total X found on load
+        private int iLastClosestCurve;	//stores the closest curve found on load
 
         private System.Windows.Forms.Button btn_Apply;
         private System.Windows.Forms.Button btn_Cancel;
@@ -194,6 +196,8 @@ namespace PanSysData
             iLastDirection = objPanSys.iStageStatus[objPanSys.iStage];
             dLastOffsetY = objPanSys.fOffsetY;
             dLastTotalY = objPanSys.fTotalY;
+            dLastTotalX = objPanSys.fTotalX;
+            iLastClosestCurve = objPanSys.iClosestCurve;
 
             objPanSys.strHelpID = Convert.ToString(311);
             this.Text = objPanSys.objPanUtils.szLoadString("ST_TC_TITLE7", "TorraRo.PanSystem40", null);
@@ -251,18 +255,21 @@ namespace PanSysData
         }
 
         /// <summary>
-        /// Puts back the stage status, offset and total Y captured on load, which OK and Apply change.
+        /// Puts back the stage status, offset, totals and closest curve captured on load, which OK
+        /// and Apply change, and redraws that match without searching again.
         /// </summary>
         private void btn_Cancel_Click(object sender, System.EventArgs e)
         {
-            bool bChanged = objPanSys.fOffsetY != dLastOffsetY || objPanSys.fTotalY != dLastTotalY;
+            bool bChanged = objPanSys.fOffsetY != dLastOffsetY || objPanSys.fTotalY != dLastTotalY || objPanSys.fTotalX != dLastTotalX || objPanSys.iClosestCurve != iLastClosestCurve;
             objPanSys.fOffsetY = dLastOffsetY;
             objPanSys.fTotalY = dLastTotalY;
+            objPanSys.fTotalX = dLastTotalX;
+            objPanSys.iClosestCurve = iLastClosestCurve;
             if (bChanged)
             {
                 objPanSys.bResetScales = false;
                 objPanSys.CreateTypeCurves(objPanSys.lpAnalysisPlots.Graphs[objPanSys.iCurrentPlot], objPanSys.lpTCFamilyTPR, true, 0);
-                objPanSys.SearchForClosestCurve();
+                objPanSys.CalculateTypeCurveResults(objPanSys.lpAnalysisPlots.Graphs[objPanSys.iCurrentPlot]);
                 objPanSys.lpAnalysisPlots.Graphs[objPanSys.iCurrentPlot].CobjFrmChildTemplate.CobjPlot.RefreshPlot();
             }
             objPanSys.iStageStatus[objPanSys.iStage] = iLastDirection;
@@ -288,13 +295,12 @@ namespace PanSysData
 
             objPanSys.fOffsetY = -objPanSys.fCalculateTypeCurveOffset(objPanSys.iMethod, objPanSys.iStage, fForced, 11);
             objPanSys.fTotalY = 0;
+            objPanSys.iStageStatus[objPanSys.iStage] = 2;
 
             objPanSys.bResetScales = false;
             objPanSys.CreateTypeCurves(objPanSys.lpAnalysisPlots.Graphs[objPanSys.iCurrentPlot], objPanSys.lpTCFamilyTPR, true, 0);
             objPanSys.SearchForClosestCurve();
             objPanSys.lpAnalysisPlots.Graphs[objPanSys.iCurrentPlot].CobjFrmChildTemplate.CobjPlot.RefreshPlot();
-            // The stage is marked 2 only after a validated value has been drawn.
-            objPanSys.iStageStatus[objPanSys.iStage] = 2;
         }
         #endregion
 

@@ -71,11 +71,16 @@ namespace WellTestAnalysis.Tests
         {
             CFrmMain frmMain = frmSelected();
             CPanSysGlobalData CobjPS = frmMain.CobjPS;
+            double dSpinnerY = 0.0;
             CDialogDriver.Run<CFrmTypeCurve3>(frmMain.mnuTypeCurvesForceK.PerformClick, frm =>
             {
+                CDialogDriver.Find<NumericUpDown>(frm, "nupd_Permeability").Value = 80m;
+                dSpinnerY = CobjPS.fOffsetY + CobjPS.fTotalY;
                 CDialogDriver.Find<NumericUpDown>(frm, "nupd_Permeability").Value = 50m;
                 CDialogDriver.Find<Button>(frm, "btn_OK").PerformClick();
             });
+            // The spinner's own (first) Apply forces k 80.
+            Assert.Equal(-Math.Log10(dPRESSURE_MATCH * 80.0 / 50.0), dSpinnerY, 9);
             Assert.Equal(-Math.Log10(dPRESSURE_MATCH), CobjPS.fOffsetY, 9);
             Assert.Equal(CPanSysGlobalData.iSTAGE_Y_FORCED, CobjPS.iStageStatus[0]);
             Assert.Equal(50.0, CobjPS.dTCPermeability, 6);
@@ -84,11 +89,19 @@ namespace WellTestAnalysis.Tests
             Assert.InRange(Math.Log(CobjPS.dTCLabelValue(CobjPS.iClosestCurve, 0) / CobjPS.dTCCD) / 2.0, 2.9, 3.1);
             Assert.Equal(new[] { CobjPS.dTCPermeability, CobjPS.dTCWellboreStorage, CobjPS.dTCSkin }, CobjPS.lpTypeCurveGraph().Results.fResult);
 
+            CDialogDriver.Run<CFrmTypeCurve4>(frmMain.mnuTypeCurvesNearest.PerformClick, frm =>
+            {
+                CDialogDriver.Find<NumericUpDown>(frm, "nump_NearestCurve").Value = 2m;
+                CDialogDriver.Find<Button>(frm, "btn_OK").PerformClick();
+            });
+            double[] dBefore = dMatch(CobjPS);
             CDialogDriver.Run<CFrmTypeCurve3>(frmMain.mnuTypeCurvesForceK.PerformClick, frm =>
             {
                 CDialogDriver.Find<NumericUpDown>(frm, "nupd_Permeability").Value = 80m;
                 CDialogDriver.Find<Button>(frm, "btn_Cancel").PerformClick();
             });
+            // Cancel keeps the nearest curve chosen.
+            Assert.Equal(dBefore, dMatch(CobjPS));
             Assert.Equal(-Math.Log10(dPRESSURE_MATCH), CobjPS.fOffsetY, 9);
             Assert.Equal(CPanSysGlobalData.iSTAGE_Y_FORCED, CobjPS.iStageStatus[0]);
             frmMain.Close();

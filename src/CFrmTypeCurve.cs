@@ -309,7 +309,11 @@ namespace PanSysData
     
     		//
     
-    		objPanSys.SetupTCStages();
+    		// Set up once: OK's import clears the stages' statuses, so Cancel leaves them as they were.
+    		if (objPanSys.TCData == null)
+    		{
+    		    objPanSys.SetupTCStages();
+    		}
 			
 			// This title replaces the one loaded from "CFrmTypeCurve.Text" above.
 			this.Text					= objPanSys.objPanUtils.szLoadString("ST_TC_TITLE1", 
@@ -502,10 +506,6 @@ namespace PanSysData
     
     		objPanSys.bgTCGenerated	= false;
     		
-    		// bUserSelected is stored before the branches. It stays stored even if a later step
-    		// returns and leaves the dialog open.
-    		objPanSys.bUserSelected	= rdb_UserSelected_TypeCurve.Checked;
-    		
     		if (objPanSys.bgDoingPDATypecurves)
     		{	
     		
@@ -542,7 +542,7 @@ namespace PanSysData
     			}
     			
     		}
-    		else if (objPanSys.bUserSelected == true)
+    		else if (rdb_UserSelected_TypeCurve.Checked == true)
     		{
     		    // If no file is chosen, the dialog stays open and its result is not set.
     		    if (!(objPanSys.LoadFile(	  objPanSys.iModel
@@ -659,6 +659,8 @@ namespace PanSysData
     		}
     			
     	    		
+            // bUserSelected is stored only when OK succeeds.
+            objPanSys.bUserSelected	= rdb_UserSelected_TypeCurve.Checked;
             //send OK to parent form
             DialogResult	= DialogResult.OK;
     		

@@ -51,7 +51,7 @@ namespace WellTestAnalysis.Tests
         }
 
         [Fact]
-        public void SelectTypeCurveShowsTheDefaultFamilyWithTheData()
+        public void SelectTypeCurveShowsTheDefaultFamilyWithTheDataAndCancelKeepsTheMatch()
         {
             CFrmMain frmMain = frmSelected();
             GRAPH lpGraph = frmMain.CobjPS.lpTypeCurveGraph();
@@ -63,6 +63,18 @@ namespace WellTestAnalysis.Tests
             Assert.Equal(49, iCount(lpGraph, CPanSysGlobalData.iDATASET_TYPECURVE_DERIVATIVE));
             // Unmatched yet, the free match already finds the sample's k from the derivative's level.
             Assert.InRange(frmMain.CobjPS.dTCPermeability, 48.0, 52.0);
+
+            CDialogDriver.Run<CFrmTypeCurve3>(frmMain.mnuTypeCurvesForceK.PerformClick, frm =>
+            {
+                CDialogDriver.Find<NumericUpDown>(frm, "nupd_Permeability").Value = 50m;
+                CDialogDriver.Find<Button>(frm, "btn_OK").PerformClick();
+            });
+            // User-selected ticked, its file dialog and then the dialog cancelled.
+            CDialogDriver.RunChain(frmMain.mnuTypeCurvesSelect.PerformClick,
+                frm => { CDialogDriver.Find<RadioButton>(frm, "rdb_UserSelected_TypeCurve").Checked = true; CDialogDriver.Find<Button>(frm, "btnCancel").PerformClick(); },
+                frm => frm.Close());
+            Assert.False(frmMain.CobjPS.bUserSelected);
+            Assert.Equal(CPanSysGlobalData.iSTAGE_Y_FORCED, frmMain.CobjPS.iStageStatus[0]);
             frmMain.Close();
         }
 

@@ -746,9 +746,6 @@ namespace PanSysData
 
             // The committed pages are reloaded, dropping what a cancelled opening left.
             CobjPS.GetWorkingData(0);
-            // The return value is ignored here. A failure on page 0 at open shows no message; only
-            // Calculate and OK report one.
-            CobjPS.CalculateCandnResults(0);
 
             //Copy from defaults to inprogress data structures.
             if (CobjPS.bStartDeliverabilityPlot)
@@ -790,6 +787,10 @@ namespace PanSysData
                 CobjPS.CalculateDrainageArea(iPage);
                 CobjPS.CalculateDietz(iPage);
             }
+            // Page 0's results use the skin, area and shape factor set above. The return value is
+            // ignored here. A failure on page 0 at open shows no message; only Calculate and OK
+            // report one.
+            CobjPS.CalculateCandnResults(0);
 
             DisplayMoreCandnData();
 

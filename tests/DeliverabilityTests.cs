@@ -217,9 +217,13 @@ namespace WellTestAnalysis.Tests
                     Click(frm, "btn_Calculate");
                     Click(frm, "btn_Cancel");
                 });
+                // The layer's area, a quarter of the 640 acres committed, gives a quarter of the
+                // stabilisation time at the next opening.
+                frmMain.CobjPS.Reservoir.lpLayers[0].BoundGeom.fDrainageArea = 160.0;
                 CDialogDriver.Run<CFrmCanResults2>(frmMain.mnuDeliverabilityCandN.PerformClick, frm =>
                 {
                     Assert.Equal("4000", CDialogDriver.Find<TextBox>(frm, "txt_FlowRate").Text);
+                    Assert.Equal("181.763", CDialogDriver.Find<TextBox>(frm, "txt_StabilisationRatio").Text);
                     Click(frm, "btn_Cancel");
                 });
             }

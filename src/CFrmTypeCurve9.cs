@@ -146,7 +146,7 @@ namespace PanSysData
             this.lbl_PressureUnit.MaximumSize = new Size(60, 0x11);
             this.lbl_PressureUnit.MinimumSize = new Size(60, 0x11);
             this.lbl_PressureUnit.Name = "lbl_PressureUnit";
-            this.txt_ExtrapolateddPressure.AllowedType = GenericTextboxControl.AllowedText.DigitsOnly;
+            this.txt_ExtrapolateddPressure.AllowedType = GenericTextboxControl.AllowedText.NumbersWithDecimals;
             Amount amount = new Amount();
             amount.DigitsAfterDecimal = 0;
             amount.DigitsBeforeDecimal = 0;

@@ -194,6 +194,14 @@ namespace WellTestAnalysis.Tests
                     Assert.Equal("5010", Get<TextBox>(frm, "txt_ExtrapolateddPressure").Text);
                     Click(frm, "btn_Cancel");
                 });
+                // A pressure typed with decimals keeps them.
+                CDialogDriver.Run<CFrmTypeCurve9>(frmMain.mnuAnalysisExtrapolatedPressure.PerformClick, frm =>
+                {
+                    Get<TextBox>(frm, "txt_ExtrapolateddPressure").Text = "";
+                    CDialogDriver.TypeKeys(Get<TextBox>(frm, "txt_ExtrapolateddPressure"), "4945.5");
+                    Click(frm, "btn_OK");
+                });
+                Assert.Equal(4945.5, frmMain.CobjPS.lpGetAnalysisTPR().tpTestPeriod[1].fExtrapolatedPressure);
             });
         }
 

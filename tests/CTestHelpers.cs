@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Windows.Forms;
 using PanSysData;
 using TorraRo;
@@ -185,6 +186,22 @@ namespace WellTestAnalysis.Tests
         public static T Find<T>(Form frm, string szName) where T : Control
         {
             return (T)frm.Controls.Find(szName, true)[0];
+        }
+
+        /// <summary>
+        /// Types szKeys into txt one key at a time, as the keyboard does: a key that the box's
+        /// key handling drops is not inserted.
+        /// </summary>
+        public static void TypeKeys(TextBox txt, string szKeys)
+        {
+            MethodInfo lpOnKeyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (char cKey in szKeys)
+            {
+                KeyPressEventArgs objKey = new KeyPressEventArgs(cKey);
+                lpOnKeyPress.Invoke(txt, new object[] { objKey });
+                if (!objKey.Handled)
+                    txt.SelectedText = cKey.ToString();
+            }
         }
     }   //  CDialogDriver
 }

@@ -86,7 +86,7 @@ namespace PanSysData
             // 
             // txt_ZwdValue
             // 
-            this.txt_ZwdValue.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.IntegerOnly;
+            this.txt_ZwdValue.AllowedType = Infosys.QReuse.Reuse.GenericTextboxWindows.GenericTextboxControl.AllowedText.NumbersWithDecimals;
             amount1.DigitsAfterDecimal = 0;
             amount1.DigitsBeforeDecimal = 0;
             amount1.IsDollarSignAllowed = false;

@@ -304,5 +304,20 @@ namespace WellTestAnalysis.Tests
             CobjPS.aiFilterSkipIndex[0] = 3;
             Assert.Equal(7, CobjPS.TCEnumDisplayedCurves(ref iShown));
         }
+
+        [Fact]
+        public void WellPositionPromptTakesATypedFraction()
+        {
+            // The prompt of the horizontal-well families, which the shipped library does not hold.
+            CPanSysGlobalData CobjPS = new CPanSysGlobalData(new CQuietPanUtils());
+            CDialogDriver.Run<CFrmTypeCurve7>(() => { using (CFrmTypeCurve7 frmZwd = new CFrmTypeCurve7(CobjPS)) frmZwd.ShowDialog(); }, frm =>
+            {
+                TextBox txtRatio = CDialogDriver.Find<TextBox>(frm, "txt_ZwdValue");
+                txtRatio.Text = "";
+                CDialogDriver.TypeKeys(txtRatio, "0.3");
+                CDialogDriver.Find<Button>(frm, "btn_OK").PerformClick();
+            });
+            Assert.Equal(0.3, CobjPS.fZwd, 9);
+        }
     }
 }

@@ -786,11 +786,10 @@ namespace PanSysData
                 SetPseudoRadialLabels(iPage);
                 CobjPS.CalculateDrainageArea(iPage);
                 CobjPS.CalculateDietz(iPage);
+                // The results use the skin, area and shape factor set above. The return value is
+                // ignored here. A failure at open shows no message; only Calculate and OK report one.
+                CobjPS.CalculateCandnResults(iPage);
             }
-            // Page 0's results use the skin, area and shape factor set above. The return value is
-            // ignored here. A failure on page 0 at open shows no message; only Calculate and OK
-            // report one.
-            CobjPS.CalculateCandnResults(0);
 
             DisplayMoreCandnData();
 

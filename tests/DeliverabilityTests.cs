@@ -224,6 +224,8 @@ namespace WellTestAnalysis.Tests
                 {
                     Assert.Equal("4000", CDialogDriver.Find<TextBox>(frm, "txt_FlowRate").Text);
                     Assert.Equal("181.763", CDialogDriver.Find<TextBox>(frm, "txt_StabilisationRatio").Text);
+                    Click(frm, "btn_NextPage");
+                    Assert.Equal("181.763", CDialogDriver.Find<TextBox>(frm, "txt_StabilisationRatio").Text);
                     Click(frm, "btn_Cancel");
                 });
             }

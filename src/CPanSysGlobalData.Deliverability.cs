@@ -145,7 +145,7 @@ namespace PanSysData
         /// where none) and Dietz shape factor (31.62 where none), permeability and skin. The test
         /// points are the last three flowing periods of the analysed test data: each one's final
         /// pressure and its rate; the test's static pressure is its first pressure, and fTotalTime
-        /// the length of the last of those periods. C and n pages get their results at once.
+        /// the length of the last of those periods.
         /// </summary>
         public void LoadDefaultIPRData()
         {
@@ -216,8 +216,6 @@ namespace PanSysData
                 lpEx.fStorageRatio = lpLayer.RockProp.fRadialStorativityRatio;
                 lpEx.fRadialDiscontinuityDistance = lpLayer.RockProp.fRadialDisconDist;
                 lpIPRCurves[iPage] = null;
-                if (iCurrentIPRAnalysisType == iIPR_CANDN)
-                    CalculateCandnResults(iPage);
             }
         }   //  LoadDefaultIPRData()
         #endregion
